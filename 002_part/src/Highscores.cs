@@ -1,0 +1,232 @@
+using System;
+using System.Collections.Generic;
+using System.Globalization;
+using System.IO;
+using System.Runtime.InteropServices;
+using System.Xml;
+
+/// Класс, определяющий Xml-ные хайскоры.
+public sealed class Highscores
+{
+    protected string LevelName;
+    protected List<HighscoreTable> Entries;
+    protected string ArchivePath;
+    protected string HighscoreFile;
+    protected string BackupFile;
+
+    #region Imports
+
+    [DllImport("LevelImport.dll", EntryPoint = "LoadHighscore")]
+    protected static extern int LoadHighscore(string path);
+
+    [DllImport("LevelImport.dll", EntryPoint = "HighscoreCount")]
+    protected static extern int HighscoreCount();
+
+    #endregion
+
+    public Highscores(string levelName)
+    {
+        LevelName = levelName;
+        Entries = new List<HighscoreTable>();
+
+        ArchivePath = Path.Combine(StringTable.Get(-1538285113), Path.Combine(StringTable.Get(-1538285094), LevelName + StringTable.Get(-1538285144)));
+        HighscoreFile = Path.Combine(GetDataFolder(), LevelName + StringTable.Get(-1538285124));
+        BackupFile = Path.Combine(GetDataFolder(), LevelName + StringTable.Get(-1538285135));
+    }
+
+    public static string GetDataFolder()
+    {
+        string dir = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), StringTable.Get(-1538285182)), StringTable.Get(-1538285094));
+        if (!Directory.Exists(dir))
+        {
+            Directory.CreateDirectory(dir);
+        }
+        return dir;
+    }
+
+    #region pull
+    public HighscoreTable GetEntry(int index)
+    {
+        return Entries[index];
+    }
+
+    public bool LoadEntries(bool tourney, int playerNetMax)
+    {
+        bool b;
+
+        if (tourney)
+        {
+            b = File.Exists(HighscoreFile);
+        }
+        else
+        {
+            b = File.Exists(BackupFile);
+        }
+
+        bool result;
+        if (b)
+        {
+            result = ReadXml(tourney);
+        }
+        else
+        {
+            result = SyncFromNative(tourney) == 0;
+        }
+
+        //Additional entries? Add!
+        if (Entries.Count < playerNetMax)
+        {
+            for (int i = Entries.Count; i < playerNetMax; i++)
+            {
+                HighscoreTable newItem = new HighscoreTable();
+                Entries.Add(newItem);
+            }
+        }
+        return result;
+    }
+
+    public bool SaveXml(bool tourney)
+    {
+        XmlDocument xdoc = new XmlDocument();
+
+        XmlNode n = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284946), string.Empty);
+
+        XmlNode x1 = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284931), string.Empty);
+        x1.InnerText = LevelName;
+        n.AppendChild(x1);
+
+        XmlNode x2 = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284977), string.Empty);
+        x2.InnerText = Entries.Count.ToString(CultureInfo.InvariantCulture);
+        n.AppendChild(x2);
+
+        XmlNode zzz = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284989), string.Empty);
+        int count = 0;
+        foreach (HighscoreTable s in Entries)
+        {
+            XmlNode eee = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281542), string.Empty);
+
+            XmlAttribute aaa = xdoc.CreateAttribute(StringTable.Get(-1538284969));
+            aaa.Value = count.ToString(CultureInfo.InvariantCulture);
+            eee.Attributes.Append(aaa);
+
+            s.SaveEntries(xdoc, eee);
+            zzz.AppendChild(eee);
+            count++;
+        }
+        n.AppendChild(zzz);
+
+        xdoc.AppendChild(n);
+
+        try
+        {
+            if (tourney)
+            {
+                xdoc.Save(HighscoreFile);
+                GameSettings.GrantUsersFileAccess(HighscoreFile);
+            }
+            else
+            {
+                xdoc.Save(BackupFile);
+                GameSettings.GrantUsersFileAccess(BackupFile);
+            }
+            return true;
+        }
+        catch
+        {
+            return false;
+        }
+    }
+
+    public bool ReadXml(bool tourney)
+    {
+        Entries.Clear();
+
+        try
+        {
+            XmlDocument xdoc = new XmlDocument();
+            xdoc.XmlResolver = null;
+
+            if (tourney)
+            {
+                xdoc.Load(HighscoreFile);
+            }
+            else
+            {
+                xdoc.Load(BackupFile);
+            }
+
+            foreach (XmlNode n in xdoc.ChildNodes)
+            {
+                if (string.Compare(n.Name, StringTable.Get(-1538284946), true) == 0)
+                {
+                    int number = 0;
+                    XmlNode zzz = null;
+                    foreach (XmlNode y in n)
+                    {
+                        if (string.Compare(y.Name, StringTable.Get(-1538284931), true) == 0)
+                        {
+                            if (LevelName != y.InnerText)
+                            {
+                                return false;
+                            }
+                        }
+                        else if (string.Compare(y.Name, StringTable.Get(-1538284977), true) == 0)
+                        {
+                            number = Convert.ToInt16(y.InnerText, CultureInfo.InvariantCulture);
+                        }
+                        else if (string.Compare(y.Name, StringTable.Get(-1538284989), true) == 0)
+                        {
+                            zzz = y;
+                        }
+                    }
+                    if (number > 0 && zzz != null)
+                    {
+                        for (int i = 0; i < number; i++)
+                        {
+                            HighscoreTable newscore = new HighscoreTable();
+                            Entries.Add(newscore);
+                        }
+
+                        foreach (XmlNode eee in zzz)
+                        {
+                            foreach (XmlAttribute aaa in eee.Attributes)
+                            {
+                                if (string.Compare(aaa.Name, StringTable.Get(-1538284969), true) == 0)
+                                {
+                                    int index = Convert.ToInt16(aaa.Value, CultureInfo.InvariantCulture);
+                                    Entries[index].LoadEntries(xdoc, eee);
+                                }
+                            }
+                        }
+                    }
+                }
+            }
+
+            return true;
+        }
+        catch
+        {
+            return false;
+        }
+    }
+
+    public int SyncFromNative(bool tourney)
+    {
+        int lResult = LoadHighscore(ArchivePath);
+
+        if (lResult == 0)
+        {
+            Entries.Clear();
+            int hiscore = HighscoreCount();
+            for (int i = 0; i < hiscore; i++)
+            {
+                HighscoreTable newscore = new HighscoreTable();
+                newscore.LoadNativeEntries(i, tourney);
+                Entries.Add(newscore);
+            }
+        }
+        return lResult;
+    }
+
+    #endregion
+}

@@ -1,0 +1,342 @@
+using System;
+using Microsoft.Xna.Framework;
+using Microsoft.Xna.Framework.Content;
+using Microsoft.Xna.Framework.Input;
+
+public sealed class MapScroller : Controls
+{
+    public int ScrollX;
+    public int ScrollY;
+    public int DeltaX;
+    public int DeltaY;
+    public int LastScrollX;
+    public int LastScrollY;
+    public int PrevTargetX;
+    public int PrevTargetY;
+    public int TargetX;
+    public int TargetY;
+    public int StepX;
+    public int StepY;
+    public int OriginX;
+    public int ExtentX;
+    public int OriginY;
+    public int ExtentY;
+    public int ViewWidth;
+    public int ViewHeight;
+    public int MarginX;
+    public int MarginY;
+    public int ClampedMarginX;
+    public int ClampedMarginY;
+    public int MinScrollX;
+    public int MaxScrollX;
+    public int MinScrollY;
+    public int MaxScrollY;
+    public int InnerMinX;
+    public int InnerMaxX;
+    public int InnerMinY;
+    public int InnerMaxY;
+    public int OuterMinX;
+    public int OuterMaxX;
+    public int OuterMinY;
+    public int OuterMaxY;
+    public int TileCountX;
+    public int TileCountY;
+    public int MaxOffsetX;
+    public int MaxOffsetY;
+    public MapScroller(BoardRules board, short id) : base(board, id)
+    {
+    }
+    public void Initialize(BoardRules board, bool resume)
+    {
+        ViewWidth = board.Cells.azx * 16;
+        ViewHeight = board.Cells.azy * 16;
+        MarginX = (ExtentX - OriginX) / 2;
+        MarginY = (ExtentY - OriginY) / 2;
+        if (ViewWidth < MarginX)
+        {
+            OriginX += MarginX - ViewWidth;
+            ExtentX -= MarginX - ViewWidth;
+            MarginX = ViewWidth;
+            ClampedMarginX = ViewWidth;
+        }
+        else
+        {
+            ClampedMarginX = MarginX;
+        }
+        if (ViewHeight < MarginY)
+        {
+            OriginY += MarginY - ViewHeight;
+            ExtentY -= MarginY - ViewHeight;
+            MarginY = ViewHeight;
+            ClampedMarginY = ViewHeight;
+        }
+        else
+        {
+            ClampedMarginY = MarginY;
+        }
+        TileCountX = ClampedMarginX / 16 + 1;
+        TileCountY = ClampedMarginY / 16 + 1;
+        MaxOffsetX = ViewWidth - (TileCountX - 1) * 16;
+        MaxOffsetY = ViewHeight - (TileCountY - 1) * 16;
+        if (!board.Cells.azt)
+        {
+            MinScrollX = ClampedMarginX / 2;
+            MaxScrollX = board.Cells.azx * 16 - MinScrollX;
+        }
+        else
+        {
+            MinScrollX = ClampedMarginX / 2;
+            MaxScrollX = board.Cells.azx * 16 - MinScrollX;
+        }
+        MinScrollX = MinScrollX / 16 * 16;
+        MaxScrollX = MaxScrollX / 16 * 16;
+        if (!board.Cells.azu)
+        {
+            MinScrollY = ClampedMarginY / 2;
+            MaxScrollY = board.Cells.azy * 16 - MinScrollY;
+        }
+        else
+        {
+            MinScrollY = ClampedMarginY / 2;
+            MaxScrollY = board.Cells.azy * 16 - MinScrollY;
+        }
+        MinScrollY = MinScrollY / 16 * 16;
+        MaxScrollY = MaxScrollY / 16 * 16;
+        InnerMinX = MinScrollX - 16;
+        InnerMaxX = MaxScrollX - 16;
+        InnerMinY = MinScrollY - 16;
+        InnerMaxY = MaxScrollY - 16;
+        OuterMinX = MinScrollX + 16;
+        OuterMaxX = MaxScrollX + 16;
+        OuterMinY = MinScrollY + 16;
+        OuterMaxY = MaxScrollY + 16;
+        if (!resume)
+        {
+            aoo = true;
+        }
+        TargetX = bsc() * 16;
+        TargetY = bse() * 16;
+        if (!board.Cells.azt)
+        {
+            PrevTargetX = TargetX;
+            ScrollX = System.Math.Max(0, TargetX - MinScrollX);
+        }
+        else
+        {
+            TargetX -= MarginX / 32;
+            PrevTargetX = TargetX;
+            ScrollX = TargetX;
+        }
+        if (!board.Cells.azu)
+        {
+            PrevTargetY = TargetY;
+            ScrollY = System.Math.Max(0, TargetY - MinScrollY);
+        }
+        else
+        {
+            TargetY -= MarginY / 32;
+            PrevTargetY = TargetY;
+            ScrollY = TargetY;
+        }
+        DeltaX = 0;
+        DeltaY = 0;
+        aph = ScrollX / 16;
+        apj = ScrollY / 16;
+        UpdateTileRange();
+        LastScrollX = ScrollX;
+        LastScrollY = ScrollY;
+        apg = true;
+    }
+    private void UpdateTileRange()
+    {
+        api = aph + TileCountX;
+        apk = apj + TileCountY;
+        if (MarginX % 16 != 0)
+        {
+            api++;
+        }
+        if (MarginY % 16 != 0)
+        {
+            apk++;
+        }
+    }
+    public void Update(BoardRules board, bool follow)
+    {
+        if (follow)
+        {
+            PrevTargetX = TargetX;
+            PrevTargetY = TargetY;
+            if (!apg)
+            {
+                TargetX = bsc() * 16;
+                TargetY = bse() * 16;
+                DeltaX = (TargetX - PrevTargetX) / 2;
+                DeltaY = (TargetY - PrevTargetY) / 2;
+                StepX = System.Math.Abs((TargetX - PrevTargetX) / 8);
+                StepY = System.Math.Abs((TargetY - PrevTargetY) / 8);
+                if (!board.Cells.azt)
+                {
+                    if (DeltaX < 0 && TargetX > InnerMaxX - 1 || DeltaX > 0 && TargetX < OuterMinX + 1)
+                    {
+                        if (DeltaX < 0 && TargetX > InnerMaxX || DeltaX > 0 && TargetX < OuterMinX)
+                        {
+                            DeltaX = 0;
+                        }
+                        else if (DeltaX > 8)
+                        {
+                            DeltaX = 8;
+                            StepX = 2;
+                        }
+                        else if (DeltaX < -8)
+                        {
+                            DeltaX = -8;
+                            StepX = 2;
+                        }
+                    }
+                }
+                else if (DeltaX > 16)
+                {
+                    ScrollX += StepX * 8 + 16;
+                    DeltaX = 8;
+                    StepX = -2;
+                }
+                else if (DeltaX < -16)
+                {
+                    ScrollX -= StepX * 8 + 16;
+                    DeltaX = 8;
+                    StepX = 2;
+                }
+                if (!board.Cells.azu)
+                {
+                    if (DeltaY < 0 && TargetY > InnerMaxY - 1 || DeltaY > 0 && TargetY < OuterMinY + 1)
+                    {
+                        if (DeltaY < 0 && TargetY > InnerMaxY || DeltaY > 0 && TargetY < OuterMinY)
+                        {
+                            DeltaY = 0;
+                        }
+                        else if (DeltaY > 8)
+                        {
+                            DeltaY = 8;
+                            StepY = 2;
+                        }
+                        else if (DeltaY < -8)
+                        {
+                            DeltaY = -8;
+                            StepY = 2;
+                        }
+                    }
+                }
+                else if (DeltaY > 16)
+                {
+                    ScrollY += StepY * 8 + 16;
+                    DeltaY = 8;
+                    StepY = -2;
+                }
+                else if (DeltaY < -16)
+                {
+                    ScrollY -= StepY * 8 + 16;
+                    DeltaY = 8;
+                    StepY = 2;
+                }
+            }
+        }
+        if (apg)
+        {
+            DeltaX = 0;
+            DeltaY = 0;
+            TargetX = bsc() * 16;
+            TargetY = bse() * 16;
+            PrevTargetX = TargetX;
+            PrevTargetY = TargetY;
+            if (board.Cells.azt)
+            {
+                ScrollX = TargetX - MarginX / 2;
+            }
+            else
+            {
+                ScrollX = TargetX - MinScrollX;
+            }
+            if (board.Cells.azu)
+            {
+                ScrollY = TargetY - MarginY / 2;
+            }
+            else
+            {
+                ScrollY = TargetY - MinScrollY;
+            }
+        }
+        if (DeltaX != 0 || DeltaY != 0 || apg)
+        {
+            if (DeltaX > 0)
+            {
+                ScrollX += StepX;
+                DeltaX--;
+            }
+            else if (DeltaX < 0)
+            {
+                ScrollX -= StepX;
+                DeltaX++;
+            }
+            if (DeltaY > 0)
+            {
+                ScrollY += StepY;
+                DeltaY--;
+            }
+            else if (DeltaY < 0)
+            {
+                ScrollY -= StepY;
+                DeltaY++;
+            }
+            if (!board.Cells.azt)
+            {
+                ScrollX = System.Math.Min(MaxOffsetX, System.Math.Max(0, ScrollX));
+                aph = ScrollX / 16;
+            }
+            else if (ScrollX > 0)
+            {
+                aph = ScrollX / 16;
+            }
+            else
+            {
+                aph = ScrollX / 16 - 1;
+            }
+            if (!board.Cells.azu)
+            {
+                ScrollY = System.Math.Min(MaxOffsetY, System.Math.Max(0, ScrollY));
+                apj = ScrollY / 16;
+            }
+            else if (ScrollY > 0)
+            {
+                apj = ScrollY / 16;
+            }
+            else
+            {
+                apj = ScrollY / 16 - 1;
+            }
+            UpdateTileRange();
+            if (board.Cells.azt)
+            {
+                aok = -1;
+                aom = board.Cells.azx;
+            }
+            else
+            {
+                aok = aph;
+                aom = api - 2;
+            }
+            if (board.Cells.azu)
+            {
+                aol = -1;
+                aon = board.Cells.azy;
+            }
+            else
+            {
+                aol = apj;
+                aon = apk - 2;
+            }
+        }
+        apg = false;
+        LastScrollX = ScrollX;
+        LastScrollY = ScrollY;
+    }
+}
