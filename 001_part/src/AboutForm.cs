@@ -133,6 +133,6 @@ public sealed class AboutForm : Form
 
     private void linkLabel_Click(object sender, EventArgs e)
     {
-        Process.Start(this.linkLabel.Text);
+        MainForm.OpenDocument(this.linkLabel.Text);
     }
 }

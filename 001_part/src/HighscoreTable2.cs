@@ -87,10 +87,10 @@ public sealed class HighscoreTable2 {
 		try {
 			if( file10Format ) {
 				doc.Save(PrimaryFilePath);
-				GameSettings.GrantUsersFullControlFile(PrimaryFilePath);
+				GameSettings.GrantUsersFileAccess(PrimaryFilePath);
 			} else {
 				doc.Save(SecondaryFilePath);
-				GameSettings.GrantUsersFullControlFile(SecondaryFilePath);
+				GameSettings.GrantUsersFileAccess(SecondaryFilePath);
 			}
 			return true;
 		} catch {

@@ -404,25 +404,25 @@ public sealed class KeyNameResolver
 			case ReplayInterop.ReplayStep.Gamepad1Down:
 				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad2Button1:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669469);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad2Button2:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669464);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad2Button3:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669487);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad2Button4:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669474);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad2Button5:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669497);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad2Button6:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669492);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad2Button7:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669387);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad2Button8:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669406);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad2Button9:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669397);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad2Button10:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669424);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad2Left:
 				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad2Right:
@@ -432,25 +432,25 @@ public sealed class KeyNameResolver
 			case ReplayInterop.ReplayStep.Gamepad2Down:
 				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669545) + lng.GetString(StringLookup.beg(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad3Button1:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669469);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad3Button2:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669464);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad3Button3:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669487);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad3Button4:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669474);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad3Button5:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669497);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad3Button6:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669492);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad3Button7:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669387);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad3Button8:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669406);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad3Button9:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669397);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad3Button10:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669424);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad3Left:
 				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad3Right:
@@ -460,25 +460,25 @@ public sealed class KeyNameResolver
 			case ReplayInterop.ReplayStep.Gamepad3Down:
 				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669539) + lng.GetString(StringLookup.beg(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad4Button1:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669469);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad4Button2:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669464);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad4Button3:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669487);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad4Button4:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669474);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad4Button5:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669497);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad4Button6:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669492);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad4Button7:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669387);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad4Button8:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669406);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad4Button9:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669397);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad4Button10:
-				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669608) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669424);
+				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621669626)) + StringLookup.beg(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad4Left:
 				return lng.GetString(StringLookup.beg(-621669455)) + StringLookup.beg(-621669557) + lng.GetString(StringLookup.beg(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad4Right:

@@ -1161,56 +1161,56 @@ public sealed class SettingsForm : Form
 
     public void SaveSettings()
     {
-        CurrentSettings.PlayerCount = player1InputComboBox.SelectedIndex;
-        CurrentSettings.Lives = player2InputComboBox.SelectedIndex;
-        CurrentSettings.AutoPause = player2SharedInputRadioButton.Checked;
-        CurrentSettings.ShowNames = showNamesCheckBox.Checked;
+        CurrentSettings.ReplayCount = player1InputComboBox.SelectedIndex;
+        CurrentSettings.ScoreMultiplier = player2InputComboBox.SelectedIndex;
+        CurrentSettings.ShowScore = player2SharedInputRadioButton.Checked;
+        CurrentSettings.ShowTimer = showNamesCheckBox.Checked;
 
-        CurrentSettings.Player1UpKey = (int)(player1UpKey);
-        CurrentSettings.Player1DownKey = (int)(player1DownKey);
-        CurrentSettings.Player1LeftKey = (int)(player1LeftKey);
-        CurrentSettings.Player1RightKey = (int)(player1RightKey);
-        CurrentSettings.Player1ModifierKey = (int)(player1ModifierKey);
-        CurrentSettings.Player1ActionKey = (int)(player1ActionKey);
-        CurrentSettings.Player1AltUpKey = (int)(player1AltUpKey);
-        CurrentSettings.Player1AltDownKey = (int)(player1AltDownKey);
-        CurrentSettings.Player1AltLeftKey = (int)(player1AltLeftKey);
-        CurrentSettings.Player1AltRightKey = (int)(player1AltRightKey);
-        CurrentSettings.Player1AltModifierKey = (int)(player1AltModifierKey);
-        CurrentSettings.Player1AltActionKey = (int)(player1AltActionKey);
-        CurrentSettings.Player2UpKey = (int)(player2UpKey);
-        CurrentSettings.Player2DownKey = (int)(player2DownKey);
-        CurrentSettings.Player2LeftKey = (int)(player2LeftKey);
-        CurrentSettings.Player2RightKey = (int)(player2RightKey);
-        CurrentSettings.Player2ModifierKey = (int)(player2ModifierKey);
-        CurrentSettings.Player2ActionKey = (int)(player2ActionKey);
-        CurrentSettings.Player2AltUpKey = (int)(player2AltUpKey);
-        CurrentSettings.Player2AltDownKey = (int)(player2AltDownKey);
-        CurrentSettings.Player2AltLeftKey = (int)(player2AltLeftKey);
-        CurrentSettings.Player2AltRightKey = (int)(player2AltRightKey);
-        CurrentSettings.Player2AltModifierKey = (int)(player2AltModifierKey);
-        CurrentSettings.Player2AltActionKey = (int)(player2AltActionKey);
-        CurrentSettings.MenuIndex = (int)(menuIndexKey);
-        CurrentSettings.PauseKey = (int)(pauseKey);
-        CurrentSettings.QuickSaveKey = (int)(quickSaveKey);
-        CurrentSettings.QuickLoadKey = (int)(quickLoadKey);
-        CurrentSettings.ResetKey = (int)(resetKey);
-        CurrentSettings.ExitKey = (int)(exitKey);
-        CurrentSettings.MenuAltKey = (int)(menuAltKey);
-        CurrentSettings.MenuAltAction = (int)(menuAltActionKey);
+        CurrentSettings.Set1Up = (int)(player1UpKey);
+        CurrentSettings.Set1Down = (int)(player1DownKey);
+        CurrentSettings.Set1Left = (int)(player1LeftKey);
+        CurrentSettings.Set1Right = (int)(player1RightKey);
+        CurrentSettings.Set1Fire = (int)(player1ModifierKey);
+        CurrentSettings.Set1Bomb = (int)(player1ActionKey);
+        CurrentSettings.Set2Up = (int)(player1AltUpKey);
+        CurrentSettings.Set2Down = (int)(player1AltDownKey);
+        CurrentSettings.Set2Left = (int)(player1AltLeftKey);
+        CurrentSettings.Set2Right = (int)(player1AltRightKey);
+        CurrentSettings.Set2Fire = (int)(player1AltModifierKey);
+        CurrentSettings.Set2Bomb = (int)(player1AltActionKey);
+        CurrentSettings.WKey = (int)(player2UpKey);
+        CurrentSettings.SKey = (int)(player2DownKey);
+        CurrentSettings.AKey = (int)(player2LeftKey);
+        CurrentSettings.DKey = (int)(player2RightKey);
+        CurrentSettings.LeftControl = (int)(player2ModifierKey);
+        CurrentSettings.LeftAlt = (int)(player2ActionKey);
+        CurrentSettings.Set3Up = (int)(player2AltUpKey);
+        CurrentSettings.Set3Down = (int)(player2AltDownKey);
+        CurrentSettings.Set3Left = (int)(player2AltLeftKey);
+        CurrentSettings.Set3Right = (int)(player2AltRightKey);
+        CurrentSettings.Set3Fire = (int)(player2AltModifierKey);
+        CurrentSettings.Set3Bomb = (int)(player2AltActionKey);
+        CurrentSettings.BonusCount = (int)(menuIndexKey);
+        CurrentSettings.BonusStep = (int)(pauseKey);
+        CurrentSettings.BonusMin = (int)(quickSaveKey);
+        CurrentSettings.BonusMax = (int)(quickLoadKey);
+        CurrentSettings.BonusFirst = (int)(resetKey);
+        CurrentSettings.BonusLast = (int)(exitKey);
+        CurrentSettings.BonusIndex = (int)(menuAltKey);
+        CurrentSettings.BonusSpeed = (int)(menuAltActionKey);
 
-        CurrentSettings.VerticalSync = verticalSyncCheckBox.Checked;
-        CurrentSettings.ColorDepth = colorDepthProgressBar.Value;
+        CurrentSettings.ShowTips = verticalSyncCheckBox.Checked;
+        CurrentSettings.TipDelay = colorDepthProgressBar.Value;
         CurrentSettings.Fullscreen = fullscreenCheckBox.Checked;
         int width, height;
         if (fullscreenListView.SelectedItems.Count == 1 &&
             int.TryParse(fullscreenListView.SelectedItems[0].SubItems[1].Text, out width) &&
             int.TryParse(fullscreenListView.SelectedItems[0].SubItems[3].Text, out height))
         {
-            CurrentSettings.Width = width;
-            CurrentSettings.Height = height;
+            CurrentSettings.ScreenWidth = width;
+            CurrentSettings.ScreenHeight = height;
         }
-        CurrentSettings.Windowed = windowedCheckBox.Checked;
+        CurrentSettings.Borderless = windowedCheckBox.Checked;
         if (windowListView.SelectedItems.Count == 1 &&
             int.TryParse(windowListView.SelectedItems[0].SubItems[1].Text, out width) &&
             int.TryParse(windowListView.SelectedItems[0].SubItems[3].Text, out height))
@@ -1219,17 +1219,17 @@ public sealed class SettingsForm : Form
             CurrentSettings.WindowHeight = height;
         }
         if (difficultyMediumRadioButton.Checked)
-            CurrentSettings.Difficulty = 1;
+            CurrentSettings.MinLevel = 1;
         else if (difficultyHighRadioButton.Checked)
-            CurrentSettings.Difficulty = 2;
+            CurrentSettings.MinLevel = 2;
         else
-            CurrentSettings.Difficulty = 0;
+            CurrentSettings.MinLevel = 0;
         if (speedMediumRadioButton.Checked)
-            CurrentSettings.Speed = 1;
+            CurrentSettings.MaxLevel = 1;
         else if (speedHighRadioButton.Checked)
-            CurrentSettings.Speed = 2;
+            CurrentSettings.MaxLevel = 2;
         else
-            CurrentSettings.Speed = 0;
+            CurrentSettings.MaxLevel = 0;
 
         if (CurrentSettings.SaveSettings() == false)
         {
@@ -1247,7 +1247,7 @@ public sealed class SettingsForm : Form
         player1InputComboBox.Items.Add(MenuStrings.GetString("DI_Axis_XY"));
         player1InputComboBox.Items.Add(MenuStrings.GetString("DI_POV"));
         player1InputComboBox.EndUpdate();
-        player1InputComboBox.SelectedIndex = CurrentSettings.PlayerCount;
+        player1InputComboBox.SelectedIndex = CurrentSettings.ReplayCount;
 
         player2InputComboBox.BeginUpdate();
         player2InputComboBox.Items.Clear();
@@ -1257,9 +1257,9 @@ public sealed class SettingsForm : Form
         player2InputComboBox.Items.Add(MenuStrings.GetString("DI_Axis_XY"));
         player2InputComboBox.Items.Add(MenuStrings.GetString("DI_POV"));
         player2InputComboBox.EndUpdate();
-        player2InputComboBox.SelectedIndex = CurrentSettings.Lives;
+        player2InputComboBox.SelectedIndex = CurrentSettings.ScoreMultiplier;
 
-        if (CurrentSettings.AutoPause)
+        if (CurrentSettings.ShowScore)
         {
             player2SharedInputRadioButton.Checked = true;
             player2InputComboBox.Enabled = false;
@@ -1270,8 +1270,8 @@ public sealed class SettingsForm : Form
             player2InputComboBox.Enabled = true;
         }
 
-        showNamesCheckBox.Checked = CurrentSettings.ShowNames;
-        switch (CurrentSettings.Difficulty)
+        showNamesCheckBox.Checked = CurrentSettings.ShowTimer;
+        switch (CurrentSettings.MinLevel)
         {
             case 1:
                 difficultyMediumRadioButton.Checked = true;
@@ -1283,7 +1283,7 @@ public sealed class SettingsForm : Form
                 difficultyLowRadioButton.Checked = true;
                 break;
         }
-        switch (CurrentSettings.Speed)
+        switch (CurrentSettings.MaxLevel)
         {
             case 1:
                 speedMediumRadioButton.Checked = true;
@@ -1296,38 +1296,38 @@ public sealed class SettingsForm : Form
                 break;
         }
 
-        player1UpKey = (ReplayStep)(CurrentSettings.Player1UpKey);
-        player1DownKey = (ReplayStep)(CurrentSettings.Player1DownKey);
-        player1LeftKey = (ReplayStep)(CurrentSettings.Player1LeftKey);
-        player1RightKey = (ReplayStep)(CurrentSettings.Player1RightKey);
-        player1ModifierKey = (ReplayStep)(CurrentSettings.Player1ModifierKey);
-        player1ActionKey = (ReplayStep)(CurrentSettings.Player1ActionKey);
-        player1AltUpKey = (ReplayStep)(CurrentSettings.Player1AltUpKey);
-        player1AltDownKey = (ReplayStep)(CurrentSettings.Player1AltDownKey);
-        player1AltLeftKey = (ReplayStep)(CurrentSettings.Player1AltLeftKey);
-        player1AltRightKey = (ReplayStep)(CurrentSettings.Player1AltRightKey);
-        player1AltModifierKey = (ReplayStep)(CurrentSettings.Player1AltModifierKey);
-        player1AltActionKey = (ReplayStep)(CurrentSettings.Player1AltActionKey);
-        player2UpKey = (ReplayStep)(CurrentSettings.Player2UpKey);
-        player2DownKey = (ReplayStep)(CurrentSettings.Player2DownKey);
-        player2LeftKey = (ReplayStep)(CurrentSettings.Player2LeftKey);
-        player2RightKey = (ReplayStep)(CurrentSettings.Player2RightKey);
-        player2ModifierKey = (ReplayStep)(CurrentSettings.Player2ModifierKey);
-        player2ActionKey = (ReplayStep)(CurrentSettings.Player2ActionKey);
-        player2AltUpKey = (ReplayStep)(CurrentSettings.Player2AltUpKey);
-        player2AltDownKey = (ReplayStep)(CurrentSettings.Player2AltDownKey);
-        player2AltLeftKey = (ReplayStep)(CurrentSettings.Player2AltLeftKey);
-        player2AltRightKey = (ReplayStep)(CurrentSettings.Player2AltRightKey);
-        player2AltModifierKey = (ReplayStep)(CurrentSettings.Player2AltModifierKey);
-        player2AltActionKey = (ReplayStep)(CurrentSettings.Player2AltActionKey);
-        menuIndexKey = (ReplayStep)(CurrentSettings.MenuIndex);
-        pauseKey = (ReplayStep)(CurrentSettings.PauseKey);
-        quickSaveKey = (ReplayStep)(CurrentSettings.QuickSaveKey);
-        quickLoadKey = (ReplayStep)(CurrentSettings.QuickLoadKey);
-        resetKey = (ReplayStep)(CurrentSettings.ResetKey);
-        exitKey = (ReplayStep)(CurrentSettings.ExitKey);
-        menuAltKey = (ReplayStep)(CurrentSettings.MenuAltKey);
-        menuAltActionKey = (ReplayStep)(CurrentSettings.MenuAltAction);
+        player1UpKey = (ReplayStep)(CurrentSettings.Set1Up);
+        player1DownKey = (ReplayStep)(CurrentSettings.Set1Down);
+        player1LeftKey = (ReplayStep)(CurrentSettings.Set1Left);
+        player1RightKey = (ReplayStep)(CurrentSettings.Set1Right);
+        player1ModifierKey = (ReplayStep)(CurrentSettings.Set1Fire);
+        player1ActionKey = (ReplayStep)(CurrentSettings.Set1Bomb);
+        player1AltUpKey = (ReplayStep)(CurrentSettings.Set2Up);
+        player1AltDownKey = (ReplayStep)(CurrentSettings.Set2Down);
+        player1AltLeftKey = (ReplayStep)(CurrentSettings.Set2Left);
+        player1AltRightKey = (ReplayStep)(CurrentSettings.Set2Right);
+        player1AltModifierKey = (ReplayStep)(CurrentSettings.Set2Fire);
+        player1AltActionKey = (ReplayStep)(CurrentSettings.Set2Bomb);
+        player2UpKey = (ReplayStep)(CurrentSettings.WKey);
+        player2DownKey = (ReplayStep)(CurrentSettings.SKey);
+        player2LeftKey = (ReplayStep)(CurrentSettings.AKey);
+        player2RightKey = (ReplayStep)(CurrentSettings.DKey);
+        player2ModifierKey = (ReplayStep)(CurrentSettings.LeftControl);
+        player2ActionKey = (ReplayStep)(CurrentSettings.LeftAlt);
+        player2AltUpKey = (ReplayStep)(CurrentSettings.Set3Up);
+        player2AltDownKey = (ReplayStep)(CurrentSettings.Set3Down);
+        player2AltLeftKey = (ReplayStep)(CurrentSettings.Set3Left);
+        player2AltRightKey = (ReplayStep)(CurrentSettings.Set3Right);
+        player2AltModifierKey = (ReplayStep)(CurrentSettings.Set3Fire);
+        player2AltActionKey = (ReplayStep)(CurrentSettings.Set3Bomb);
+        menuIndexKey = (ReplayStep)(CurrentSettings.BonusCount);
+        pauseKey = (ReplayStep)(CurrentSettings.BonusStep);
+        quickSaveKey = (ReplayStep)(CurrentSettings.BonusMin);
+        quickLoadKey = (ReplayStep)(CurrentSettings.BonusMax);
+        resetKey = (ReplayStep)(CurrentSettings.BonusFirst);
+        exitKey = (ReplayStep)(CurrentSettings.BonusLast);
+        menuAltKey = (ReplayStep)(CurrentSettings.BonusIndex);
+        menuAltActionKey = (ReplayStep)(CurrentSettings.BonusSpeed);
 
         player1UpButton.Text = KeyNameResolver.GetKeyName(player1UpKey, KeyNameStrings);
         player1AltUpButton.Text = KeyNameResolver.GetKeyName(player1AltUpKey, KeyNameStrings);
@@ -1363,11 +1363,11 @@ public sealed class SettingsForm : Form
         menuAltButton.Text = KeyNameResolver.GetKeyName(menuAltKey, KeyNameStrings);
         menuAltActionButton.Text = KeyNameResolver.GetKeyName(menuAltActionKey, KeyNameStrings);
 
-        verticalSyncCheckBox.Checked = CurrentSettings.VerticalSync;
-        colorDepthProgressBar.Value = CurrentSettings.ColorDepth;
+        verticalSyncCheckBox.Checked = CurrentSettings.ShowTips;
+        colorDepthProgressBar.Value = CurrentSettings.TipDelay;
 
         fullscreenCheckBox.Checked = CurrentSettings.Fullscreen;
-        windowedCheckBox.Checked = CurrentSettings.Windowed;
+        windowedCheckBox.Checked = CurrentSettings.Borderless;
 
         Device device = new Device();
         if (device != null)
@@ -1398,8 +1398,8 @@ public sealed class SettingsForm : Form
                 item.SubItems.Add(mode.Width.ToString(CultureInfo.CurrentCulture));
                 item.SubItems.Add("x");
                 item.SubItems.Add(mode.Height.ToString(CultureInfo.CurrentCulture));
-                if (CurrentSettings.Width == mode.Width &&
-                    CurrentSettings.Height == mode.Height)
+                if (CurrentSettings.ScreenWidth == mode.Width &&
+                    CurrentSettings.ScreenHeight == mode.Height)
                     item.Selected = true;
 
                 item = windowListView.Items.Add(string.Empty);
@@ -1756,9 +1756,9 @@ public sealed class SettingsForm : Form
     private void player2UpButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1UpLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2UpLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2UpKey = key;
             RefreshKeyButtons();
         }
@@ -1767,9 +1767,9 @@ public sealed class SettingsForm : Form
     private void player2AltUpButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1UpLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2UpLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2AltUpKey = key;
             RefreshKeyButtons();
         }
@@ -1778,9 +1778,9 @@ public sealed class SettingsForm : Form
     private void player2DownButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1DownLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2DownLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2DownKey = key;
             RefreshKeyButtons();
         }
@@ -1789,9 +1789,9 @@ public sealed class SettingsForm : Form
     private void player2AltDownButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1DownLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2DownLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2AltDownKey = key;
             RefreshKeyButtons();
         }
@@ -1800,9 +1800,9 @@ public sealed class SettingsForm : Form
     private void player2LeftButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1LeftLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2LeftLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2LeftKey = key;
             RefreshKeyButtons();
         }
@@ -1811,9 +1811,9 @@ public sealed class SettingsForm : Form
     private void player2AltLeftButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1LeftLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2LeftLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2AltLeftKey = key;
             RefreshKeyButtons();
         }
@@ -1822,9 +1822,9 @@ public sealed class SettingsForm : Form
     private void player2RightButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1RightLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2RightLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2RightKey = key;
             RefreshKeyButtons();
         }
@@ -1833,9 +1833,9 @@ public sealed class SettingsForm : Form
     private void player2AltRightButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1RightLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2RightLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2AltRightKey = key;
             RefreshKeyButtons();
         }
@@ -1844,9 +1844,9 @@ public sealed class SettingsForm : Form
     private void player2ModifierButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1ModifierLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2ModifierLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2ModifierKey = key;
             RefreshKeyButtons();
         }
@@ -1855,9 +1855,9 @@ public sealed class SettingsForm : Form
     private void player2AltModifierButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1ModifierLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2ModifierLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2AltModifierKey = key;
             RefreshKeyButtons();
         }
@@ -1866,9 +1866,9 @@ public sealed class SettingsForm : Form
     private void player2ActionButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1ActionLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2ActionLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2ActionKey = key;
             RefreshKeyButtons();
         }
@@ -1877,9 +1877,9 @@ public sealed class SettingsForm : Form
     private void player2AltActionButton_Click(object sender, EventArgs e)
     {
         ReplayStep key;
-        if (AskForKey(player1TabPage.Text + " :: " + player1ActionLabel.Text, out key))
+        if (AskForKey(player2TabPage.Text + " :: " + player2ActionLabel.Text, out key))
         {
-            ClearKeyAssignments(key, 1, false, false);
+            ClearKeyAssignments(key, 2, false, false);
             player2AltActionKey = key;
             RefreshKeyButtons();
         }

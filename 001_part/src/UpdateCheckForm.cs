@@ -250,7 +250,7 @@ public sealed class UpdateCheckForm : Form
 
     private void btnDownload_Click(object sender, EventArgs e)
     {
-        Process.Start(Resources.GetString(StringLookup.beg(-621661121)));
+        MainForm.OpenDocument(Resources.GetString(StringLookup.beg(-621661121)));
         Close();
     }
 }

@@ -130,14 +130,14 @@ public sealed partial class GameScreen : DrawableGameComponent
 
         switch (Host.StartMode)
         {
-            case StartMode2.Level:
+            case MainGame.StartMode2.LoadLevel:
                 Intro = new LevelEntry(Host.LevelFile);
                 PendingState = GameState.MainMenu;
                 State = GameState.FadeIn;
                 NextState = GameState.PlayLevel;
                 Host.IsMouseVisible = false;
                 return;
-            case StartMode2.Record:
+            case MainGame.StartMode2.Record:
                 Replay = new LevelImporter(DateTime.Now);
                 Replay.LoadLevels(Host.RecordFile, true, Config.Options.GetName(), Config.Options.GetCode());
                 Countdown = Replay.GetLevel(0);
@@ -153,7 +153,7 @@ public sealed partial class GameScreen : DrawableGameComponent
                 }
                 Host.IsMouseVisible = false;
                 return;
-            case StartMode2.Playback:
+            case MainGame.StartMode2.Playback:
                 ReplayAlt = new LevelImporter(DateTime.Now);
                 ReplayAlt.LoadLevels(Host.PlaybackFile, true, Config.Options.GetName(), Config.Options.GetCode());
                 Ranking = ReplayAlt.GetLevel(0);
@@ -171,7 +171,7 @@ public sealed partial class GameScreen : DrawableGameComponent
                 }
                 Host.IsMouseVisible = false;
                 return;
-            case StartMode2.Normal:
+            case MainGame.StartMode2.Normal:
                 PendingState = GameState.MainMenu;
                 State = GameState.FadeIn;
                 switch (Config.MinLevel)
@@ -261,7 +261,9 @@ public sealed partial class GameScreen : DrawableGameComponent
             case GameState.PlayAlt:
             case GameState.PlayLevel:
             case GameState.PlayRecord:
-            case GameState.PlayNoRecord: UpdatePlay(); break;
+            case GameState.PlayNoRecord:
+            case GameState.Playback:
+            case GameState.PlaybackAlt: UpdatePlay(); break;
             case GameState.Sequence1:
             case GameState.Sequence2:
             case GameState.Sequence3:
@@ -349,7 +351,9 @@ public sealed partial class GameScreen : DrawableGameComponent
             case GameState.PlayAlt:
             case GameState.PlayLevel:
             case GameState.PlayRecord:
-            case GameState.PlayNoRecord: DrawPlay(); break;
+            case GameState.PlayNoRecord:
+            case GameState.Playback:
+            case GameState.PlaybackAlt: DrawPlay(); break;
             case GameState.EntryA:
             case GameState.EntryA2: DrawEntryA(); break;
             case GameState.Prompt2: DrawPrompt2(); break;

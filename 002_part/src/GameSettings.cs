@@ -94,6 +94,10 @@ public sealed class GameSettings
         System.Security.AccessControl.FileSecurity security;
         System.Security.Principal.SecurityIdentifier users;
 
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+        {
+            return;
+        }
         security = File.GetAccessControl(path);
 
         users = new System.Security.Principal.SecurityIdentifier(
@@ -118,6 +122,10 @@ public sealed class GameSettings
         System.Security.AccessControl.DirectorySecurity security;
         System.Security.Principal.SecurityIdentifier users;
         
+        if (Environment.OSVersion.Platform != PlatformID.Win32NT)
+        {
+            return;
+        }
         directory = new DirectoryInfo(path);
 
         security = directory.GetAccessControl();

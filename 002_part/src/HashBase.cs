@@ -1,6 +1,6 @@
 using System;
 
-public abstract class HashBase : Digest
+public abstract partial class HashBase : Digest
 {
     private byte[] buffer;
     private int bufferOffset;

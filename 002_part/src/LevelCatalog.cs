@@ -104,7 +104,7 @@ public sealed class LevelCatalog
 				this.AddFile(file);
 			}
 		}
-		folder = new System.IO.DirectoryInfo("Content\\Maps");
+		folder = new System.IO.DirectoryInfo(System.IO.Path.Combine(System.AppDomain.CurrentDomain.BaseDirectory, "Content", "Maps"));
 		if (folder.Exists)
 		{
 			System.IO.FileInfo[] files = folder.GetFiles("*.map");

@@ -187,7 +187,7 @@ public sealed partial class LevelImporter
     {
         for (int i = 0; i < Levels.Count; i++)
         {
-            if (Levels[i].bol() != LevelEntry.EntryState.Finished)
+            if (Levels[i].GetState() != LevelEntry.EntryState.Solved)
             {
                 return i;
             }
@@ -253,8 +253,8 @@ public sealed partial class LevelImporter
                     while (LvlNext())
                     {
                         LevelEntry entry = new LevelEntry(this);
-                        entry.ta(Levels.Count + 1);
-                        entry.bok();
+                        entry.SetNumber(Levels.Count + 1);
+                        entry.Load();
                         Levels.Add(entry);
                         loaded = true;
                     }

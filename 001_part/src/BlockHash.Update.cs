@@ -1,0 +1,57 @@
+using System;
+
+public abstract partial class BlockHash
+{
+    public void Update(byte input)
+    {
+        xBuf[xBufOff++] = input;
+        if (xBufOff == xBuf.Length)
+        {
+            Feed(xBuf, 0);
+            xBufOff = 0;
+        }
+        byteCount++;
+    }
+
+    public void BlockUpdate(byte[] input, int offset, int length)
+    {
+        while (xBufOff != 0 && length > 0)
+        {
+            Update(input[offset]);
+            offset++;
+            length--;
+        }
+        while (length > xBuf.Length)
+        {
+            Feed(input, offset);
+            offset += xBuf.Length;
+            length -= xBuf.Length;
+            byteCount += xBuf.Length;
+        }
+        while (length > 0)
+        {
+            Update(input[offset]);
+            offset++;
+            length--;
+        }
+    }
+
+    public void Finish()
+    {
+        long bitLength = byteCount << 3;
+        Update((byte)128);
+        while (xBufOff != 0)
+        {
+            Update((byte)0);
+        }
+        Feed(bitLength);
+        Transform();
+    }
+
+    public override void Reset()
+    {
+        byteCount = 0;
+        xBufOff = 0;
+        Array.Clear(xBuf, 0, xBuf.Length);
+    }
+}

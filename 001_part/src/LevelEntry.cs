@@ -1,0 +1,42 @@
+using System.Runtime.InteropServices;
+
+public sealed class LevelEntry
+{
+    public enum EntryState
+    {
+        Open,
+        Solved
+    }
+
+    private LevelFile owner;
+    private int number;
+    private string name;
+
+    public LevelEntry(LevelFile owner)
+    {
+        this.owner = owner;
+    }
+
+    public void SetNumber(int number)
+    {
+        this.number = number;
+    }
+
+    public void Load()
+    {
+        this.name = LevelRecords.Decode(LevelEntry.LvlName());
+    }
+
+    public EntryState GetState()
+    {
+        HighscoreTable2 table = this.owner.GetSingleLevels() ?? this.owner.GetTeamLevels();
+        if (table != null && table.GetEntry(this.number - 1).GetName(0).Length > 0)
+        {
+            return EntryState.Solved;
+        }
+        return EntryState.Open;
+    }
+
+    [DllImport("LevelImport.dll", EntryPoint="lvlName")]
+    private static extern string LvlName();
+}

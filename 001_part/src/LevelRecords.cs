@@ -1,0 +1,7 @@
+public static class LevelRecords
+{
+    public static string Decode(string text)
+    {
+        return text;
+    }
+}

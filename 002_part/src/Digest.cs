@@ -1,0 +1,4 @@
+public abstract class Digest
+{
+    public abstract void Reset();
+}

@@ -1,0 +1,9 @@
+public enum LoadResult
+{
+    Unknown,
+    Success,
+    UnsupportedVersion,
+    InvalidHeader,
+    ReadError,
+    FileNotFound
+}

@@ -1,0 +1,281 @@
+extern alias game;
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using System.Text;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+using GameScreen = game::GameScreen;
+using GameSettings = game::GameSettings;
+using GameState = game::GameState;
+using Hasher = game::Hasher;
+using KeyMessageResolver = game::KeyMessageResolver;
+using MainGame = game::MainGame;
+using ReplayInput = game::ReplayPlayer.ReplayInput;
+using ResourceAccessor = game::ResourceAccessor;
+using StringTable = game::StringTable;
+
+public class GameTests : IDisposable
+{
+    private static readonly string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Duck Game");
+    private static readonly string SettingsPath = Path.Combine(DataFolder, "settings.xml");
+    private static readonly string HandicapPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Duck Game/handicap.dat");
+
+    private readonly bool folderExisted = Directory.Exists(DataFolder);
+    private readonly bool handicapFolderExisted = Directory.Exists(Path.GetDirectoryName(HandicapPath));
+    private readonly Dictionary<string, byte[]> savedFiles = new Dictionary<string, byte[]>();
+    private readonly List<MainGame> games = new List<MainGame>();
+
+    public GameTests()
+    {
+        if (folderExisted)
+        {
+            foreach (string file in Directory.GetFiles(DataFolder))
+            {
+                savedFiles[file] = File.ReadAllBytes(file);
+                File.Delete(file);
+            }
+        }
+    }
+
+    public void Dispose()
+    {
+        foreach (MainGame game in games)
+            game.Dispose();
+        if (File.Exists(HandicapPath))
+            File.Delete(HandicapPath);
+        if (!handicapFolderExisted && Directory.Exists(Path.GetDirectoryName(HandicapPath)))
+            Directory.Delete(Path.GetDirectoryName(HandicapPath));
+        if (!folderExisted)
+        {
+            if (Directory.Exists(DataFolder))
+                Directory.Delete(DataFolder, true);
+            return;
+        }
+        foreach (string file in Directory.GetFiles(DataFolder))
+            File.Delete(file);
+        foreach (KeyValuePair<string, byte[]> file in savedFiles)
+            File.WriteAllBytes(file.Key, file.Value);
+    }
+
+    private MainGame Start(params string[] args)
+    {
+        MainGame game = new MainGame(args);
+        games.Add(game);
+        game.RunOneFrame();
+        return game;
+    }
+
+    private static GameScreen Screen(MainGame game)
+    {
+        return (GameScreen)game.Components[0];
+    }
+
+    private static GameState State(MainGame game)
+    {
+        return (GameState)typeof(GameScreen).GetField("State", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Screen(game));
+    }
+
+    private static void WaitFor(MainGame game, GameState state)
+    {
+        for (int i = 0; i < 100 && State(game) != state; i++)
+            game.RunOneFrame();
+        Assert.Equal(state, State(game));
+    }
+
+    private static void Key(MainGame game, Keys key)
+    {
+        Keyboard.Press(key);
+        game.RunOneFrame();
+        Keyboard.Release(key);
+        game.RunOneFrame();
+    }
+
+    [Fact]
+    public void StartsToMainMenuAndItsExitItemEndsTheGame()
+    {
+        MainGame game = Start();
+        WaitFor(game, GameState.MainMenu);
+        Assert.True(Screen(game).ii());
+
+        for (int i = 0; i < 4; i++)
+            Key(game, Keys.Down);
+        Key(game, Keys.Enter);
+
+        Assert.False(Screen(game).ii());
+    }
+
+    [Fact]
+    public void SettingsScreenChangeIsSavedAndUsedOnTheNextStart()
+    {
+        MainGame game = Start();
+        WaitFor(game, GameState.MainMenu);
+        Key(game, Keys.Up);
+        Key(game, Keys.Up);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Settings1);
+        Key(game, Keys.Down);
+        Key(game, Keys.Down);
+        Key(game, Keys.Down);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Settings9);
+        Key(game, Keys.Right);
+
+        GameSettings saved = new GameSettings();
+        saved.LoadSettings();
+        Assert.Equal(1, saved.MinLevel);
+
+        WaitFor(Start(), GameState.LevelSelect);
+    }
+
+    [Fact]
+    public void KeyCaptureScreenStoresThePressedKey()
+    {
+        MainGame game = Start();
+        WaitFor(game, GameState.MainMenu);
+        Key(game, Keys.Up);
+        Key(game, Keys.Up);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Settings1);
+        Key(game, Keys.Down);
+        Key(game, Keys.Down);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Settings4);
+        Key(game, Keys.Up);
+        Key(game, Keys.Up);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Settings12);
+        Key(game, Keys.Down);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Settings11);
+        Key(game, Keys.F11);
+        WaitFor(game, GameState.Settings12);
+
+        GameSettings saved = new GameSettings();
+        saved.LoadSettings();
+        Assert.Equal((int)Keys.F11, saved.BonusStep);
+    }
+
+    [Fact]
+    public void SpeedSettingSetsTheFrameTimeThroughTheCallback()
+    {
+        GameSettings settings = new GameSettings();
+        settings.MaxLevel = 2;
+        settings.SaveSettings();
+
+        MainGame game = Start();
+
+        TimeSpan frameTime = (TimeSpan)typeof(MainGame).GetField("frameTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
+        Assert.Equal(TimeSpan.FromMilliseconds(16), frameTime);
+    }
+
+    [Fact]
+    public void RecordModeIsRefusedWithoutRegistrationAndTheErrorScreenExitsOnAKey()
+    {
+        string file = Path.GetTempFileName();
+        try
+        {
+            MainGame game = Start("-debugmod", file);
+            Assert.Equal(MainGame.StartMode2.None, game.StartMode);
+            WaitFor(game, GameState.Error);
+            Assert.True(Screen(game).ii());
+
+            Key(game, Keys.Space);
+
+            Assert.False(Screen(game).ii());
+        }
+        finally
+        {
+            File.Delete(file);
+        }
+    }
+
+    [Fact]
+    public void SettingsXmlRoundTripsEveryValue()
+    {
+        GameSettings settings = new GameSettings();
+        int number = 1;
+        foreach (FieldInfo field in typeof(GameSettings).GetFields())
+        {
+            if (field.FieldType == typeof(int))
+                field.SetValue(settings, 1000 + number++);
+            else if (field.FieldType == typeof(bool))
+                field.SetValue(settings, !(bool)field.GetValue(settings));
+            else if (field.FieldType == typeof(string))
+                field.SetValue(settings, "text" + number++);
+        }
+        settings.HandicapGroups[0] = "Crafted";
+        settings.SetHandicap("Crafted", 4);
+        Assert.True(settings.SaveSettings());
+
+        GameSettings loaded = new GameSettings();
+        Assert.True(loaded.LoadSettings());
+
+        foreach (FieldInfo field in typeof(GameSettings).GetFields())
+        {
+            if (field.FieldType != typeof(string[]) && field.FieldType != typeof(game::ConfigStore))
+                Assert.True(Equals(field.GetValue(settings), field.GetValue(loaded)), field.Name);
+        }
+        Assert.Equal("Crafted", loaded.HandicapGroups[0]);
+        Assert.Equal(4, loaded.GetHandicap("Crafted"));
+    }
+
+    [Fact]
+    public void MissingOrCorruptSettingsFileLeavesTheDefaults()
+    {
+        GameSettings missing = new GameSettings();
+        Assert.False(missing.LoadSettings());
+        Assert.Equal(800, missing.ScreenWidth);
+        Assert.Equal(38, missing.Set1Up);
+
+        File.WriteAllText(SettingsPath, "<settings><display><width>");
+        GameSettings corrupt = new GameSettings();
+        Assert.False(corrupt.LoadSettings());
+        Assert.Equal(800, corrupt.ScreenWidth);
+        Assert.Equal(24, corrupt.TipDelay);
+    }
+
+    [Fact]
+    public void HandicapFileIsImportedWhenThereAreNoSettings()
+    {
+        Directory.CreateDirectory(Path.GetDirectoryName(HandicapPath));
+        using (BinaryWriter writer = new BinaryWriter(File.Create(HandicapPath)))
+        {
+            writer.Write(1);
+            writer.Write("Crafted");
+            writer.Write(5);
+        }
+
+        Assert.True(new GameSettings().LoadSettings());
+
+        GameSettings saved = new GameSettings();
+        Assert.True(saved.LoadSettings());
+        Assert.Equal(5, saved.GetHandicap("Crafted"));
+    }
+
+    [Fact]
+    public void StringTableAndResourcesAgreeWhereTheCodeJoinsThem()
+    {
+        Assert.Equal(StringTable.blt(-1538281458), StringTable.blt(-1538280634));
+        Assert.Equal(StringTable.blt(-1538283132), StringTable.blt(-1538280613));
+        foreach (ReplayInput input in Enum.GetValues(typeof(ReplayInput)))
+        {
+            if (input != ReplayInput.None)
+                Assert.False(string.IsNullOrEmpty(KeyMessageResolver.GetKeyLabel(input, ResourceAccessor.GetResourceManager())), input.ToString());
+        }
+    }
+
+    [Fact]
+    public void HasherComputesRipemd128()
+    {
+        Hasher hasher = new Hasher();
+        byte[] input = Encoding.ASCII.GetBytes("abc");
+        hasher.BlockUpdate(input, 0, input.Length);
+        byte[] digest = new byte[16];
+        hasher.ProcessBlock(digest, 0);
+
+        Assert.Equal("c14a12199c66e4ba84636b0f69144c77", BitConverter.ToString(digest).Replace("-", "").ToLowerInvariant());
+    }
+}

@@ -1,0 +1,345 @@
+extern alias game;
+
+using System;
+using System.Collections.Generic;
+using System.IO;
+using System.Reflection;
+using Microsoft.Xna.Framework.Input;
+using Xunit;
+using BoardRules = game::BoardRules;
+using Bootstrap = game::Bootstrap;
+using GameScreen = game::GameScreen;
+using GameSettings = game::GameSettings;
+using GameState = game::GameState;
+using InputFlags = game::Controls.InputFlags;
+using LevelCatalog = game::LevelCatalog;
+using LevelEntry = game::LevelEntry;
+using LevelImporter = game::LevelImporter;
+using MainGame = game::MainGame;
+using MapScroller = game::MapScroller;
+
+public class PlayTests : IDisposable
+{
+    private static readonly string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Duck Game");
+
+    private readonly bool folderExisted = Directory.Exists(DataFolder);
+    private readonly Dictionary<string, byte[]> savedFiles = new Dictionary<string, byte[]>();
+    private readonly List<MainGame> games = new List<MainGame>();
+    private readonly string temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+
+    public PlayTests()
+    {
+        Directory.CreateDirectory(temp);
+        Directory.CreateDirectory(DataFolder);
+        if (folderExisted)
+        {
+            foreach (string file in Directory.GetFiles(DataFolder, "*", SearchOption.AllDirectories))
+            {
+                savedFiles[file] = File.ReadAllBytes(file);
+                File.Delete(file);
+            }
+        }
+        Bootstrap.SetUp();
+    }
+
+    public void Dispose()
+    {
+        foreach (MainGame game in games)
+            game.Dispose();
+        Directory.Delete(temp, true);
+        if (!folderExisted)
+        {
+            if (Directory.Exists(DataFolder))
+                Directory.Delete(DataFolder, true);
+            return;
+        }
+        foreach (string file in Directory.GetFiles(DataFolder, "*", SearchOption.AllDirectories))
+            File.Delete(file);
+        foreach (KeyValuePair<string, byte[]> file in savedFiles)
+        {
+            Directory.CreateDirectory(Path.GetDirectoryName(file.Key));
+            File.WriteAllBytes(file.Key, file.Value);
+        }
+    }
+
+    private static short Code(char c)
+    {
+        switch (c)
+        {
+            case '#': return 2;
+            case 'P': return 0;
+            case 'Q': return 3468;
+            case 'a': return 128;
+            case 'E': return 1550;
+            case 'X': return 7;
+            case '~': return 4;
+            case '*': return 2593;
+            case '>': return 2540;
+            case 'v': return 2504;
+            default: return 1;
+        }
+    }
+
+    private static string WriteMap(string path, string id, bool wrap, params string[][] levels)
+    {
+        using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
+        {
+            writer.Write("DUCKMAP".ToCharArray());
+            writer.Write((short)3);
+            writer.Write("Aaa " + id);
+            writer.Write(DateTime.Now.ToBinary());
+            writer.Write(DateTime.Now.ToBinary());
+            writer.Write((short)1);
+            writer.Write(true);
+            writer.Write(true);
+            writer.Write(id);
+            writer.Write(levels.Length);
+            foreach (string[] rows in levels)
+            {
+                writer.Write("Test");
+                writer.Write((short)rows[0].Length);
+                writer.Write((short)rows.Length);
+                writer.Write(wrap);
+                writer.Write(false);
+                foreach (string row in rows)
+                    foreach (char c in row)
+                        writer.Write(Code(c));
+            }
+        }
+        return path;
+    }
+
+    private LevelEntry Level(bool wrap, params string[] rows)
+    {
+        return new LevelEntry(WriteMap(Path.Combine(temp, Guid.NewGuid() + ".map"), "Test", wrap, rows));
+    }
+
+    private MainGame Start(params string[] args)
+    {
+        MainGame game = new MainGame(args);
+        games.Add(game);
+        game.RunOneFrame();
+        return game;
+    }
+
+    private static T Field<T>(MainGame game, string name)
+    {
+        return (T)typeof(GameScreen).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.Components[0]);
+    }
+
+    private static void WaitFor(MainGame game, GameState state)
+    {
+        for (int i = 0; i < 200 && Field<GameState>(game, "State") != state; i++)
+            game.RunOneFrame();
+        Assert.Equal(state, Field<GameState>(game, "State"));
+        game.RunOneFrame();
+    }
+
+    private static void Key(MainGame game, Keys key)
+    {
+        Keyboard.Press(key);
+        game.RunOneFrame();
+        Keyboard.Release(key);
+        game.RunOneFrame();
+    }
+
+    private static void Hold(MainGame game, Keys key, GameState until)
+    {
+        Keyboard.Press(key);
+        try
+        {
+            WaitFor(game, until);
+        }
+        finally
+        {
+            Keyboard.Release(key);
+        }
+    }
+
+    [Fact]
+    public void ShippedFreeGroupsAreFoundAndListed()
+    {
+        LevelCatalog catalog = new LevelCatalog(new GameSettings(), false);
+
+        List<string> single = catalog.GetProfileLevels().ConvertAll(group => group.GetId());
+        List<string> team = catalog.GetArchiveLevels().ConvertAll(group => group.GetId());
+        Assert.Equal(new[] { "Crafted", "Vanilla" }, single);
+        Assert.Equal(new[] { "Vanilla", "Vanilla-DE" }, team);
+        LevelImporter crafted = catalog.FindEntry("Crafted");
+        Assert.True(crafted.TryLoad("", ""));
+        Assert.Equal(3, crafted.GetLevelCount());
+    }
+
+    [Fact]
+    public void LockedGroupIsNotListedForAnUnregisteredPlayer()
+    {
+        WriteMap(Path.Combine(DataFolder, "extra.map"), "Extra", false, new[] { "#PE#" });
+
+        LevelCatalog catalog = new LevelCatalog(new GameSettings(), false);
+
+        Assert.False(catalog.HasEntry("Extra"));
+        Assert.Equal("Extra", catalog.GetEntryName(new FileInfo(Path.Combine(DataFolder, "extra.map"))));
+    }
+
+    [Fact]
+    public void LevelIsLoadedFromAMapFile()
+    {
+        string file = WriteMap(Path.Combine(temp, "one.map"), "One", true, new[] { "#P.", "aE#" }, new[] { "P" });
+        LevelImporter group = new LevelImporter(DateTime.Now);
+
+        Assert.True(group.LoadLevels(file, true, "", ""));
+
+        Assert.Equal(2, group.GetLevelCount());
+        LevelEntry level = group.GetLevel(0);
+        Assert.Equal(new short[,] { { 2, 128 }, { 0, 1550 }, { 1, 2 } }, level.Cells);
+        Assert.True(level.WrapX);
+        Assert.Equal(2, group.GetLevel(1).GetNumber());
+        Assert.Equal(level.Cells, new LevelEntry(file).Cells);
+    }
+
+    [Fact]
+    public void BadOrMissingLevelFileIsRefused()
+    {
+        string bad = Path.Combine(temp, "bad.map");
+        File.WriteAllText(bad, "NOTAMAP and more");
+
+        Assert.False(new LevelImporter(DateTime.Now).LoadLevels(bad, true, "", ""));
+        Assert.False(new LevelImporter(DateTime.Now).LoadLevels(Path.Combine(temp, "none.map"), true, "", ""));
+        Assert.Null(new LevelEntry(bad).Cells);
+        WaitFor(Start("-mapmod", bad), GameState.Error);
+    }
+
+    [Fact]
+    public void PieceMovesAndHitsAnUnshieldedPlayer()
+    {
+        BoardRules rules = new BoardRules(Level(false, "#>.P#"), false);
+        InputFlags[] none = new InputFlags[2];
+
+        rules.Step(none);
+        Assert.Equal(new short[] { 2, 2550, 2540, 0, 2 }, Row(rules, 0));
+
+        rules.Step(none);
+        Assert.Equal(1181, rules.Cells.azz[3, 0]);
+        Assert.Equal(3465, rules.Owners.bsw(3, 0));
+        Assert.False(rules.Alive[0]);
+        for (int i = 0; i < 30; i++)
+            rules.Tick();
+        Assert.True(rules.Lost);
+    }
+
+    [Fact]
+    public void ShieldedPlayerStopsThePieceAndShotsClearCrates()
+    {
+        BoardRules shield = new BoardRules(Level(false, "#>P#"), false);
+        shield.Step(new[] { InputFlags.Touch, InputFlags.None });
+        Assert.Equal(new short[] { 2, 2593, 0, 2 }, Row(shield, 0));
+        Assert.True(shield.Alive[0]);
+
+        BoardRules shot = new BoardRules(Level(false, "#P.X#"), false);
+        shot.Step(new[] { InputFlags.Ignite, InputFlags.None });
+        Assert.Equal(2720, shot.Cells.azz[2, 0]);
+        shot.Step(new InputFlags[2]);
+        Assert.Equal(new short[] { 2, 0, 2941, 1, 2 }, Row(shot, 0));
+    }
+
+    private static short[] Row(BoardRules rules, int y)
+    {
+        short[] row = new short[rules.Cells.azx];
+        for (int x = 0; x < row.Length; x++)
+            row[x] = rules.Cells.azz[x, y];
+        return row;
+    }
+
+    [Fact]
+    public void WrapAroundBoardScrollsAndMovesAcrossTheEdge()
+    {
+        BoardRules rules = new BoardRules(Level(true, "P" + new string('.', 39) + "a", new string('#', 41)), false);
+        MapScroller view = new MapScroller(rules, 0);
+        view.ExtentX = 400;
+        view.ExtentY = 200;
+        view.Initialize(rules, false);
+        view.Update(rules, false);
+
+        Assert.Equal(-1, view.aok);
+        Assert.Equal(41, view.aom);
+        Assert.True(view.ScrollX < 0);
+
+        rules.Step(new[] { InputFlags.Left, InputFlags.None });
+        Assert.Equal(40, rules.PlayerX[0]);
+        Assert.Equal(10, rules.Score);
+
+        BoardRules closed = new BoardRules(Level(false, "P" + new string('.', 39) + "a"), false);
+        MapScroller clamped = new MapScroller(closed, 0);
+        clamped.ExtentX = 400;
+        clamped.ExtentY = 200;
+        clamped.Initialize(closed, false);
+        clamped.Update(closed, false);
+        Assert.Equal(0, clamped.ScrollX);
+        Assert.Equal(0, clamped.aok);
+        closed.Step(new[] { InputFlags.Left, InputFlags.None });
+        Assert.Equal(0, closed.PlayerX[0]);
+    }
+
+    [Fact]
+    public void FinishingALevelSavesTheHighscoreAndUnlocksTheNext()
+    {
+        WriteMap(Path.Combine(DataFolder, "vanilla.map"), "Vanilla", false, new[] { "#Pa.E#" }, new[] { "#P.E#" });
+        MainGame game = Start();
+        WaitFor(game, GameState.MainMenu);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.LevelSelect);
+        for (int i = 0; i < 5; i++)
+            Key(game, Keys.Down);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.LevelStart);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.Play);
+        Hold(game, Keys.Right, GameState.Ending1);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.EntryA);
+        Key(game, Keys.Down);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.LevelScores);
+
+        string scores = File.ReadAllText(Path.Combine(DataFolder, "Highscores", "Vanilla_single.xml"));
+        Assert.Contains("<score highscore=\"0\">10</score>", scores);
+        GameSettings saved = new GameSettings();
+        saved.LoadSettings();
+        Assert.Equal(2, saved.GetHandicap("Vanilla"));
+        Assert.Equal(2, saved.Level);
+    }
+
+    [Fact]
+    public void MapmodPlaysTheGivenFile()
+    {
+        string file = WriteMap(Path.Combine(temp, "one.map"), "One", false, new[] { "#Pa.E#" });
+        MainGame game = Start("-mapmod", file);
+        WaitFor(game, GameState.PlayLevel);
+
+        Hold(game, Keys.Right, GameState.Ending1);
+
+        Assert.Equal(10, Field<BoardRules>(game, "rules").Score);
+        Key(game, Keys.Enter);
+        WaitFor(game, GameState.MainMenu);
+    }
+
+    [Fact]
+    public void RecordedGamePlaysBackTheSameMoves()
+    {
+        string file = WriteMap(Path.Combine(temp, "replay.map"), "Replay", false, new[] { "#####", "#..*#", "#####", "#Pa.E", "#####" });
+        MainGame recording = Start("-newconceptmod", file);
+        WaitFor(recording, GameState.Playback);
+        Hold(recording, Keys.Right, GameState.Ending1);
+        BoardRules recorded = Field<BoardRules>(recording, "rules");
+        Assert.True(File.Exists(file + ".rep"));
+
+        MainGame playback = Start("-commandmod", file);
+        WaitFor(playback, GameState.PlaybackAlt);
+        WaitFor(playback, GameState.Ending1);
+
+        BoardRules played = Field<BoardRules>(playback, "rules");
+        Assert.Equal(recorded.Steps, played.Steps);
+        Assert.Equal(recorded.Score, played.Score);
+        Assert.Equal(recorded.Cells.azz, played.Cells.azz);
+    }
+}
