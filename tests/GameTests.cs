@@ -1,7 +1,6 @@
 extern alias game;
 
 using System;
-using System.Collections.Generic;
 using System.IO;
 using System.Reflection;
 using System.Text;
@@ -17,80 +16,25 @@ using ReplayInput = game::ReplayPlayer.ReplayInput;
 using ResourceAccessor = game::ResourceAccessor;
 using StringTable = game::StringTable;
 
-public class GameTests : IDisposable
+public class GameTests : DataFolderTests
 {
-    private static readonly string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Duck Game");
     private static readonly string SettingsPath = Path.Combine(DataFolder, "settings.xml");
     private static readonly string HandicapPath = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), "Duck Game/handicap.dat");
 
-    private readonly bool folderExisted = Directory.Exists(DataFolder);
     private readonly bool handicapFolderExisted = Directory.Exists(Path.GetDirectoryName(HandicapPath));
-    private readonly Dictionary<string, byte[]> savedFiles = new Dictionary<string, byte[]>();
-    private readonly List<MainGame> games = new List<MainGame>();
 
-    public GameTests()
+    public override void Dispose()
     {
-        if (folderExisted)
-        {
-            foreach (string file in Directory.GetFiles(DataFolder))
-            {
-                savedFiles[file] = File.ReadAllBytes(file);
-                File.Delete(file);
-            }
-        }
-    }
-
-    public void Dispose()
-    {
-        foreach (MainGame game in games)
-            game.Dispose();
+        base.Dispose();
         if (File.Exists(HandicapPath))
             File.Delete(HandicapPath);
         if (!handicapFolderExisted && Directory.Exists(Path.GetDirectoryName(HandicapPath)))
             Directory.Delete(Path.GetDirectoryName(HandicapPath));
-        if (!folderExisted)
-        {
-            if (Directory.Exists(DataFolder))
-                Directory.Delete(DataFolder, true);
-            return;
-        }
-        foreach (string file in Directory.GetFiles(DataFolder))
-            File.Delete(file);
-        foreach (KeyValuePair<string, byte[]> file in savedFiles)
-            File.WriteAllBytes(file.Key, file.Value);
-    }
-
-    private MainGame Start(params string[] args)
-    {
-        MainGame game = new MainGame(args);
-        games.Add(game);
-        game.RunOneFrame();
-        return game;
     }
 
     private static GameScreen Screen(MainGame game)
     {
         return (GameScreen)game.Components[0];
-    }
-
-    private static GameState State(MainGame game)
-    {
-        return (GameState)typeof(GameScreen).GetField("State", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(Screen(game));
-    }
-
-    private static void WaitFor(MainGame game, GameState state)
-    {
-        for (int i = 0; i < 100 && State(game) != state; i++)
-            game.RunOneFrame();
-        Assert.Equal(state, State(game));
-    }
-
-    private static void Key(MainGame game, Keys key)
-    {
-        Keyboard.Press(key);
-        game.RunOneFrame();
-        Keyboard.Release(key);
-        game.RunOneFrame();
     }
 
     [Fact]

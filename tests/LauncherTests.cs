@@ -23,43 +23,11 @@ using SettingsForm = launcher::SettingsForm;
 using UpdateCheckForm = launcher::UpdateCheckForm;
 using ValuePromptDialog = launcher::ValuePromptDialog;
 
-public class LauncherTests : IDisposable
+public class LauncherTests : DataFolderTests
 {
-    private static readonly string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Duck Game");
     private static readonly string MapPath = Path.Combine(DataFolder, "launchertest.map");
     private static readonly ResourceManager Strings = new ResourceManager("LocalizedStrings", typeof(EditorForm).Assembly);
-
-    private readonly bool folderExisted = Directory.Exists(DataFolder);
-    private readonly Dictionary<string, byte[]> savedFiles = new Dictionary<string, byte[]>();
-    private readonly List<string> savedFolders = new List<string>();
-
-    public LauncherTests()
-    {
-        if (folderExisted)
-        {
-            foreach (string file in Directory.GetFiles(DataFolder))
-                savedFiles[file] = File.ReadAllBytes(file);
-            savedFolders.AddRange(Directory.GetDirectories(DataFolder));
-        }
-    }
-
-    public void Dispose()
-    {
-        if (!folderExisted)
-        {
-            if (Directory.Exists(DataFolder))
-                Directory.Delete(DataFolder, true);
-            return;
-        }
-        foreach (string file in Directory.GetFiles(DataFolder))
-            if (!savedFiles.ContainsKey(file))
-                File.Delete(file);
-        foreach (string folder in Directory.GetDirectories(DataFolder))
-            if (!savedFolders.Contains(folder))
-                Directory.Delete(folder, true);
-        foreach (KeyValuePair<string, byte[]> file in savedFiles)
-            File.WriteAllBytes(file.Key, file.Value);
-    }
+    private static readonly string[] Level = { "P.", "aE" };
 
     private static T Field<T>(object target, string name)
     {
@@ -79,12 +47,6 @@ public class LauncherTests : IDisposable
             Application.DoEvents();
             Thread.Sleep(10);
         }
-    }
-
-    private static void DeleteSettings()
-    {
-        Directory.CreateDirectory(DataFolder);
-        File.Delete(GameSettings.GetSettingsPath());
     }
 
     private static EditorForm ShowEditor()
@@ -111,37 +73,9 @@ public class LauncherTests : IDisposable
         return form;
     }
 
-    private static void WriteMap(string path, string title, string id, int levels)
-    {
-        using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
-        {
-            writer.Write("DUCKMAP".ToCharArray());
-            writer.Write((short)3);
-            writer.Write(title);
-            writer.Write(new DateTime(2020, 1, 2).ToBinary());
-            writer.Write(new DateTime(2021, 3, 4).ToBinary());
-            writer.Write((short)1);
-            writer.Write(true);
-            writer.Write(false);
-            writer.Write(id);
-            writer.Write(levels);
-            for (int i = 1; i <= levels; i++)
-            {
-                writer.Write("Level " + i);
-                writer.Write((short)2);
-                writer.Write((short)2);
-                writer.Write(false);
-                writer.Write(false);
-                for (int cell = 0; cell < 4; cell++)
-                    writer.Write((short)cell);
-            }
-        }
-    }
-
     [Fact]
     public void SettingsDialogChangesAreSavedAndReadBack()
     {
-        DeleteSettings();
         EditorForm editor = ShowEditor();
         SettingsForm form = ShowSettings(editor);
         Field<ComboBox>(form, "player1InputComboBox").SelectedIndex = 3;
@@ -190,8 +124,7 @@ public class LauncherTests : IDisposable
     [Fact]
     public void LevelListShowsTheGroupOfAMapFile()
     {
-        Directory.CreateDirectory(DataFolder);
-        WriteMap(MapPath, "Launcher Test", "LauncherTest", 3);
+        WriteMap(MapPath, "Launcher Test", "LauncherTest", false, Level, Level, Level);
         LevelListForm form = new LevelListForm();
         form.Resources = Strings;
         form.Show();
@@ -203,7 +136,7 @@ public class LauncherTests : IDisposable
             if (listed.Text == "Launcher Test")
                 item = listed;
         Assert.NotNull(item);
-        Assert.Equal(Strings.GetString("SingleGroup"), item.SubItems[1].Text);
+        Assert.Equal(Strings.GetString("SingleGroup") + ", " + Strings.GetString("TeamGroup"), item.SubItems[1].Text);
         item.Selected = true;
         Assert.Equal("LauncherTest" + Environment.NewLine + MapPath, Field<Label>(form, "label1").Text);
         form.Close();
@@ -212,8 +145,7 @@ public class LauncherTests : IDisposable
     [Fact]
     public void HandicapIsSetAndSaved()
     {
-        DeleteSettings();
-        WriteMap(MapPath, "Launcher Test", "LauncherTest", 3);
+        WriteMap(MapPath, "Launcher Test", "LauncherTest", false, Level, Level, Level);
         EditorForm editor = ShowEditor();
         GameSettings settings = Field<GameSettings>(editor, "settings");
         LevelFile group = Field<List<LevelFile>>(editor, "levelGroups").Find(g => g.GetGroupId() == "LauncherTest");
@@ -305,7 +237,6 @@ public class LauncherTests : IDisposable
     [InlineData(true)]
     public void MissingOrCorruptSettingsFileGivesTheDefaults(bool corrupt)
     {
-        DeleteSettings();
         if (corrupt)
             File.WriteAllText(GameSettings.GetSettingsPath(), "<settings><game>");
         EditorForm editor = ShowEditor();
@@ -319,7 +250,6 @@ public class LauncherTests : IDisposable
     [Fact]
     public void UnreadableLevelFileIsNotListed()
     {
-        Directory.CreateDirectory(DataFolder);
         string bad = Path.Combine(DataFolder, "launcherbad.map");
         File.WriteAllText(bad, "DUCKMAP but not a level group");
         Assert.False(new LevelFile(DateTime.Now).LoadGroup(bad, false, string.Empty, string.Empty));
@@ -329,7 +259,6 @@ public class LauncherTests : IDisposable
     [Fact]
     public void RegistrationIsRefusedButKeptWhenTheLauncherSaves()
     {
-        DeleteSettings();
         GameSettings stored = new GameSettings();
         stored.Options.no("Someone");
         stored.Options.bnx("ABCD-1234");

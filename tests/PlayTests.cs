@@ -3,12 +3,10 @@ extern alias game;
 using System;
 using System.Collections.Generic;
 using System.IO;
-using System.Reflection;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 using BoardRules = game::BoardRules;
 using Bootstrap = game::Bootstrap;
-using GameScreen = game::GameScreen;
 using GameSettings = game::GameSettings;
 using GameState = game::GameState;
 using InputFlags = game::Controls.InputFlags;
@@ -18,129 +16,25 @@ using LevelImporter = game::LevelImporter;
 using MainGame = game::MainGame;
 using MapScroller = game::MapScroller;
 
-public class PlayTests : IDisposable
+public class PlayTests : DataFolderTests
 {
-    private static readonly string DataFolder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), "Duck Game");
-
-    private readonly bool folderExisted = Directory.Exists(DataFolder);
-    private readonly Dictionary<string, byte[]> savedFiles = new Dictionary<string, byte[]>();
-    private readonly List<MainGame> games = new List<MainGame>();
     private readonly string temp = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
 
     public PlayTests()
     {
         Directory.CreateDirectory(temp);
-        Directory.CreateDirectory(DataFolder);
-        if (folderExisted)
-        {
-            foreach (string file in Directory.GetFiles(DataFolder, "*", SearchOption.AllDirectories))
-            {
-                savedFiles[file] = File.ReadAllBytes(file);
-                File.Delete(file);
-            }
-        }
         Bootstrap.SetUp();
     }
 
-    public void Dispose()
+    public override void Dispose()
     {
-        foreach (MainGame game in games)
-            game.Dispose();
+        base.Dispose();
         Directory.Delete(temp, true);
-        if (!folderExisted)
-        {
-            if (Directory.Exists(DataFolder))
-                Directory.Delete(DataFolder, true);
-            return;
-        }
-        foreach (string file in Directory.GetFiles(DataFolder, "*", SearchOption.AllDirectories))
-            File.Delete(file);
-        foreach (KeyValuePair<string, byte[]> file in savedFiles)
-        {
-            Directory.CreateDirectory(Path.GetDirectoryName(file.Key));
-            File.WriteAllBytes(file.Key, file.Value);
-        }
-    }
-
-    private static short Code(char c)
-    {
-        switch (c)
-        {
-            case '#': return 2;
-            case 'P': return 0;
-            case 'Q': return 3468;
-            case 'a': return 128;
-            case 'E': return 1550;
-            case 'X': return 7;
-            case '~': return 4;
-            case '*': return 2593;
-            case '>': return 2540;
-            case 'v': return 2504;
-            default: return 1;
-        }
-    }
-
-    private static string WriteMap(string path, string id, bool wrap, params string[][] levels)
-    {
-        using (BinaryWriter writer = new BinaryWriter(File.Create(path)))
-        {
-            writer.Write("DUCKMAP".ToCharArray());
-            writer.Write((short)3);
-            writer.Write("Aaa " + id);
-            writer.Write(DateTime.Now.ToBinary());
-            writer.Write(DateTime.Now.ToBinary());
-            writer.Write((short)1);
-            writer.Write(true);
-            writer.Write(true);
-            writer.Write(id);
-            writer.Write(levels.Length);
-            foreach (string[] rows in levels)
-            {
-                writer.Write("Test");
-                writer.Write((short)rows[0].Length);
-                writer.Write((short)rows.Length);
-                writer.Write(wrap);
-                writer.Write(false);
-                foreach (string row in rows)
-                    foreach (char c in row)
-                        writer.Write(Code(c));
-            }
-        }
-        return path;
     }
 
     private LevelEntry Level(bool wrap, params string[] rows)
     {
-        return new LevelEntry(WriteMap(Path.Combine(temp, Guid.NewGuid() + ".map"), "Test", wrap, rows));
-    }
-
-    private MainGame Start(params string[] args)
-    {
-        MainGame game = new MainGame(args);
-        games.Add(game);
-        game.RunOneFrame();
-        return game;
-    }
-
-    private static T Field<T>(MainGame game, string name)
-    {
-        return (T)typeof(GameScreen).GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game.Components[0]);
-    }
-
-    private static void WaitFor(MainGame game, GameState state)
-    {
-        for (int i = 0; i < 200 && Field<GameState>(game, "State") != state; i++)
-            game.RunOneFrame();
-        Assert.Equal(state, Field<GameState>(game, "State"));
-        game.RunOneFrame();
-    }
-
-    private static void Key(MainGame game, Keys key)
-    {
-        Keyboard.Press(key);
-        game.RunOneFrame();
-        Keyboard.Release(key);
-        game.RunOneFrame();
+        return new LevelEntry(WriteMap(Path.Combine(temp, Guid.NewGuid() + ".map"), "Aaa Test", "Test", wrap, rows));
     }
 
     private static void Hold(MainGame game, Keys key, GameState until)
@@ -173,7 +67,7 @@ public class PlayTests : IDisposable
     [Fact]
     public void LockedGroupIsNotListedForAnUnregisteredPlayer()
     {
-        WriteMap(Path.Combine(DataFolder, "extra.map"), "Extra", false, new[] { "#PE#" });
+        WriteMap(Path.Combine(DataFolder, "extra.map"), "Aaa Extra", "Extra", false, new[] { "#PE#" });
 
         LevelCatalog catalog = new LevelCatalog(new GameSettings(), false);
 
@@ -184,7 +78,7 @@ public class PlayTests : IDisposable
     [Fact]
     public void LevelIsLoadedFromAMapFile()
     {
-        string file = WriteMap(Path.Combine(temp, "one.map"), "One", true, new[] { "#P.", "aE#" }, new[] { "P" });
+        string file = WriteMap(Path.Combine(temp, "one.map"), "Aaa One", "One", true, new[] { "#P.", "aE#" }, new[] { "P" });
         LevelImporter group = new LevelImporter(DateTime.Now);
 
         Assert.True(group.LoadLevels(file, true, "", ""));
@@ -283,7 +177,7 @@ public class PlayTests : IDisposable
     [Fact]
     public void FinishingALevelSavesTheHighscoreAndUnlocksTheNext()
     {
-        WriteMap(Path.Combine(DataFolder, "vanilla.map"), "Vanilla", false, new[] { "#Pa.E#" }, new[] { "#P.E#" });
+        WriteMap(Path.Combine(DataFolder, "vanilla.map"), "Aaa Vanilla", "Vanilla", false, new[] { "#Pa.E#" }, new[] { "#P.E#" });
         MainGame game = Start();
         WaitFor(game, GameState.MainMenu);
         Key(game, Keys.Enter);
@@ -312,7 +206,7 @@ public class PlayTests : IDisposable
     [Fact]
     public void MapmodPlaysTheGivenFile()
     {
-        string file = WriteMap(Path.Combine(temp, "one.map"), "One", false, new[] { "#Pa.E#" });
+        string file = WriteMap(Path.Combine(temp, "one.map"), "Aaa One", "One", false, new[] { "#Pa.E#" });
         MainGame game = Start("-mapmod", file);
         WaitFor(game, GameState.PlayLevel);
 
@@ -326,7 +220,7 @@ public class PlayTests : IDisposable
     [Fact]
     public void RecordedGamePlaysBackTheSameMoves()
     {
-        string file = WriteMap(Path.Combine(temp, "replay.map"), "Replay", false, new[] { "#####", "#..*#", "#####", "#Pa.E", "#####" });
+        string file = WriteMap(Path.Combine(temp, "replay.map"), "Aaa Replay", "Replay", false, new[] { "#####", "#..*#", "#####", "#Pa.E", "#####" });
         MainGame recording = Start("-newconceptmod", file);
         WaitFor(recording, GameState.Playback);
         Hold(recording, Keys.Right, GameState.Ending1);

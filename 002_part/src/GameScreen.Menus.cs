@@ -557,20 +557,34 @@ public sealed partial class GameScreen
         {
             ChangeState(GameState.Settings1, 4, false);
         }
-        else if (key == Keys.Back && playerName.Length > 0)
+        else
         {
-            playerName = playerName.Substring(0, playerName.Length - 1);
-        }
-        else if (KeyChar(key) != '\0' && playerName.Length < 16)
-        {
-            playerName += KeyChar(key);
+            playerName = EditText(playerName, key);
         }
     }
 
     private void DrawSettings10()
     {
+        DrawEditText(playerName);
+    }
+
+    private static string EditText(string text, Keys key)
+    {
+        if (key == Keys.Back && text.Length > 0)
+        {
+            return text.Substring(0, text.Length - 1);
+        }
+        if (KeyChar(key) != '\0' && text.Length < 16)
+        {
+            return text + KeyChar(key);
+        }
+        return text;
+    }
+
+    private void DrawEditText(string text)
+    {
         MenuPanel menu = new MenuPanel(Text("NameTitle"), 0);
-        menu.Add(playerName + "_");
+        menu.Add(text + "_");
         menu.Add(Text("NameHint"));
         menu.Draw(BoardView, Audio);
     }

@@ -744,22 +744,10 @@ public sealed partial class GameScreen
             }
             ChangeState(back, 1, true);
         }
-        else if (key == Keys.Back && editText.Length > 0)
+        else
         {
-            editText = editText.Substring(0, editText.Length - 1);
+            editText = EditText(editText, key);
         }
-        else if (KeyChar(key) != '\0' && editText.Length < 16)
-        {
-            editText += KeyChar(key);
-        }
-    }
-
-    private void DrawEdit()
-    {
-        MenuPanel menu = new MenuPanel(Text("NameTitle"), 0);
-        menu.Add(editText + "_");
-        menu.Add(Text("NameHint"));
-        menu.Draw(BoardView, Audio);
     }
 
     protected void UpdateEntryA()
@@ -821,7 +809,7 @@ public sealed partial class GameScreen
 
     protected void DrawEntryAEdit()
     {
-        DrawEdit();
+        DrawEditText(editText);
     }
 
     protected void UpdateEntryBEdit()
@@ -831,7 +819,7 @@ public sealed partial class GameScreen
 
     protected void DrawEntryBEdit()
     {
-        DrawEdit();
+        DrawEditText(editText);
     }
 
     protected void UpdateEntryCEdit()
@@ -841,6 +829,6 @@ public sealed partial class GameScreen
 
     protected void DrawEntryCEdit()
     {
-        DrawEdit();
+        DrawEditText(editText);
     }
 }
