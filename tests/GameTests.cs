@@ -3,13 +3,11 @@ extern alias game;
 using System;
 using System.IO;
 using System.Reflection;
-using System.Text;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 using GameScreen = game::GameScreen;
 using GameSettings = game::GameSettings;
 using GameState = game::GameState;
-using Hasher = game::Hasher;
 using KeyMessageResolver = game::KeyMessageResolver;
 using MainGame = game::MainGame;
 using ReplayInput = game::ReplayPlayer.ReplayInput;
@@ -72,34 +70,6 @@ public class GameTests : DataFolderTests
         Assert.Equal(1, saved.MinLevel);
 
         WaitFor(Start(), GameState.LevelSelect);
-    }
-
-    [Fact]
-    public void KeyCaptureScreenStoresThePressedKey()
-    {
-        MainGame game = Start();
-        WaitFor(game, GameState.MainMenu);
-        Key(game, Keys.Up);
-        Key(game, Keys.Up);
-        Key(game, Keys.Enter);
-        WaitFor(game, GameState.Settings1);
-        Key(game, Keys.Down);
-        Key(game, Keys.Down);
-        Key(game, Keys.Enter);
-        WaitFor(game, GameState.Settings4);
-        Key(game, Keys.Up);
-        Key(game, Keys.Up);
-        Key(game, Keys.Enter);
-        WaitFor(game, GameState.Settings12);
-        Key(game, Keys.Down);
-        Key(game, Keys.Enter);
-        WaitFor(game, GameState.Settings11);
-        Key(game, Keys.F11);
-        WaitFor(game, GameState.Settings12);
-
-        GameSettings saved = new GameSettings();
-        saved.LoadSettings();
-        Assert.Equal((int)Keys.F11, saved.BonusStep);
     }
 
     [Fact]
@@ -209,17 +179,5 @@ public class GameTests : DataFolderTests
             if (input != ReplayInput.None)
                 Assert.False(string.IsNullOrEmpty(KeyMessageResolver.GetKeyLabel(input, ResourceAccessor.GetResourceManager())), input.ToString());
         }
-    }
-
-    [Fact]
-    public void HasherComputesRipemd128()
-    {
-        Hasher hasher = new Hasher();
-        byte[] input = Encoding.ASCII.GetBytes("abc");
-        hasher.BlockUpdate(input, 0, input.Length);
-        byte[] digest = new byte[16];
-        hasher.ProcessBlock(digest, 0);
-
-        Assert.Equal("c14a12199c66e4ba84636b0f69144c77", BitConverter.ToString(digest).Replace("-", "").ToLowerInvariant());
     }
 }

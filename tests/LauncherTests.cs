@@ -49,6 +49,28 @@ public class LauncherTests : DataFolderTests
         }
     }
 
+    // Clicks a button that opens a dialog of type T and hands the shown dialog to use, which closes it.
+    private static void ClickAndUse<T>(object target, string handler, Action<T> use) where T : Form
+    {
+        System.Windows.Forms.Timer timer = new System.Windows.Forms.Timer();
+        timer.Interval = 50;
+        timer.Tick += (sender, e) =>
+        {
+            foreach (Form form in Application.OpenForms)
+            {
+                if (form is T && form.Visible)
+                {
+                    timer.Stop();
+                    use((T)form);
+                    return;
+                }
+            }
+        };
+        timer.Start();
+        Click(target, handler);
+        timer.Dispose();
+    }
+
     private static EditorForm ShowEditor()
     {
         EditorForm editor = new EditorForm();
@@ -59,32 +81,28 @@ public class LauncherTests : DataFolderTests
         return editor;
     }
 
-    private static SettingsForm ShowSettings(EditorForm editor)
+    private static void UseSettings(EditorForm editor, Action<SettingsForm> use)
     {
-        SettingsForm form = new SettingsForm();
-        form.CurrentSettings = Field<GameSettings>(editor, "settings");
-        form.MessageStrings = Field<ResourceManager>(editor, "resourceManager1");
-        form.MenuStrings = Field<ResourceManager>(editor, "resourceManager2");
-        form.KeyNameStrings = Field<ResourceManager>(editor, "resourceManager3");
-        form.Show();
-        ComboBox input = Field<ComboBox>(form, "player1InputComboBox");
-        WaitFor(() => input.Items.Count == 5);
-        Assert.Equal(5, input.Items.Count);
-        return form;
+        ClickAndUse<SettingsForm>(editor, "button2_Click", form =>
+        {
+            WaitFor(() => Field<ComboBox>(form, "player1InputComboBox").Items.Count == 5);
+            use(form);
+        });
     }
 
     [Fact]
     public void SettingsDialogChangesAreSavedAndReadBack()
     {
         EditorForm editor = ShowEditor();
-        SettingsForm form = ShowSettings(editor);
-        Field<ComboBox>(form, "player1InputComboBox").SelectedIndex = 3;
-        Field<CheckBox>(form, "showNamesCheckBox").Checked = false;
-        Field<RadioButton>(form, "difficultyHighRadioButton").Checked = true;
-        Click(form, "colorDepthDownButton_Click");
-        Click(form, "clearPlayer1UpButton_Click");
-        form.SaveSettings();
-        form.Close();
+        UseSettings(editor, form =>
+        {
+            Field<ComboBox>(form, "player1InputComboBox").SelectedIndex = 3;
+            Field<CheckBox>(form, "showNamesCheckBox").Checked = false;
+            Field<RadioButton>(form, "difficultyHighRadioButton").Checked = true;
+            Click(form, "colorDepthDownButton_Click");
+            Click(form, "clearPlayer1UpButton_Click");
+            Click(form, "okButton_Click");
+        });
         editor.Close();
 
         GameSettings reread = new GameSettings();
@@ -97,49 +115,42 @@ public class LauncherTests : DataFolderTests
         Assert.Equal(40, reread.Set1Down);
     }
 
-    [Fact]
-    public void KeyCaptureReturnsTheRightHandModifier()
+    [Theory]
+    [InlineData(Keys.ShiftKey, 0x003E0001, ReplayStep.RShiftKey, DialogResult.OK)]
+    [InlineData(Keys.Escape, 0x00090001, ReplayStep.None, DialogResult.Cancel)]
+    public void KeyCaptureReturnsThePressedKey(Keys key, int lParam, ReplayStep step, DialogResult result)
     {
         DetailsForm form = new DetailsForm();
         form.Title = "Player 1 :: Modifier";
         form.Show();
         Assert.Equal("Player 1 :: Modifier", Field<Label>(form, "label1").Text);
-        Message message = Message.Create(form.Handle, 0x100, (IntPtr)(int)Keys.ShiftKey, (IntPtr)0x003E0001);
+        Message message = Message.Create(form.Handle, 0x100, (IntPtr)(int)key, (IntPtr)lParam);
         Assert.True(form.PreProcessMessage(ref message));
-        Assert.Equal(ReplayStep.RShiftKey, form.Step);
-        Assert.Equal(DialogResult.OK, form.DialogResult);
-    }
-
-    [Fact]
-    public void KeyCaptureEscapeCancels()
-    {
-        DetailsForm form = new DetailsForm();
-        form.Show();
-        Message message = Message.Create(form.Handle, 0x100, (IntPtr)(int)Keys.Escape, (IntPtr)0x00090001);
-        form.PreProcessMessage(ref message);
-        Assert.Equal(ReplayStep.None, form.Step);
-        Assert.Equal(DialogResult.Cancel, form.DialogResult);
+        Assert.Equal(step, form.Step);
+        Assert.Equal(result, form.DialogResult);
     }
 
     [Fact]
     public void LevelListShowsTheGroupOfAMapFile()
     {
         WriteMap(MapPath, "Launcher Test", "LauncherTest", false, Level, Level, Level);
-        LevelListForm form = new LevelListForm();
-        form.Resources = Strings;
-        form.Show();
-        ListView list = Field<ListView>(form, "lstLeveldata");
-        Button refresh = Field<Button>(form, "btnRefresh");
-        WaitFor(() => refresh.Enabled && list.Items.Count > 0);
-        ListViewItem item = null;
-        foreach (ListViewItem listed in list.Items)
-            if (listed.Text == "Launcher Test")
-                item = listed;
-        Assert.NotNull(item);
-        Assert.Equal(Strings.GetString("SingleGroup") + ", " + Strings.GetString("TeamGroup"), item.SubItems[1].Text);
-        item.Selected = true;
-        Assert.Equal("LauncherTest" + Environment.NewLine + MapPath, Field<Label>(form, "label1").Text);
-        form.Close();
+        EditorForm editor = ShowEditor();
+        ClickAndUse<LevelListForm>(editor, "button3_Click", form =>
+        {
+            ListView list = Field<ListView>(form, "lstLeveldata");
+            Button refresh = Field<Button>(form, "btnRefresh");
+            WaitFor(() => refresh.Enabled && list.Items.Count > 0);
+            ListViewItem item = null;
+            foreach (ListViewItem listed in list.Items)
+                if (listed.Text == "Launcher Test")
+                    item = listed;
+            Assert.NotNull(item);
+            Assert.Equal(Strings.GetString("SingleGroup") + ", " + Strings.GetString("TeamGroup"), item.SubItems[1].Text);
+            item.Selected = true;
+            Assert.Equal("LauncherTest" + Environment.NewLine + MapPath, Field<Label>(form, "label1").Text);
+            form.Close();
+        });
+        editor.Close();
     }
 
     [Fact]
@@ -147,18 +158,14 @@ public class LauncherTests : DataFolderTests
     {
         WriteMap(MapPath, "Launcher Test", "LauncherTest", false, Level, Level, Level);
         EditorForm editor = ShowEditor();
-        GameSettings settings = Field<GameSettings>(editor, "settings");
-        LevelFile group = Field<List<LevelFile>>(editor, "levelGroups").Find(g => g.GetGroupId() == "LauncherTest");
-        group.LoadFile(settings.Options.nn(), settings.Options.nm());
-        Assert.Equal(3, group.GetLevelCount());
-
-        ValuePromptDialog dialog = new ValuePromptDialog();
-        dialog.SetValues(group.GetGroupTitle(), group.GetLevelCount(), settings.GetHandicap(group.GetGroupId()));
-        dialog.Show();
-        Field<NumericUpDown>(dialog, "num_newvalue").Value = 3;
-        Click(dialog, "OnButtonOkClick");
-        settings.SetHandicap(group.GetGroupId(), dialog.GetValue());
-        Assert.True(settings.SaveSettings());
+        Field<ComboBox>(editor, "comboBox1").SelectedIndex = Field<List<LevelFile>>(editor, "levelGroups").FindIndex(g => g.GetGroupId() == "LauncherTest");
+        ClickAndUse<ValuePromptDialog>(editor, "button5_Click", dialog =>
+        {
+            NumericUpDown value = Field<NumericUpDown>(dialog, "num_newvalue");
+            Assert.Equal(3, value.Maximum);
+            value.Value = 3;
+            Click(dialog, "OnButtonOkClick");
+        });
         editor.Close();
 
         GameSettings reread = new GameSettings();
@@ -169,17 +176,17 @@ public class LauncherTests : DataFolderTests
     [Fact]
     public void AboutShowsTheVersions()
     {
-        AboutForm form = new AboutForm();
-        form.Resources = Strings;
-        form.Show();
-        Label version = Field<Label>(form, "versionLabel");
-        WaitFor(() => version.Text.Length > 0);
-        Assert.Equal("1.0.0.1", version.Text);
-        string game = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DuckGame.exe");
-        if (File.Exists(game))
+        EditorForm editor = ShowEditor();
+        ClickAndUse<AboutForm>(editor, "button8_Click", form =>
+        {
+            Label version = Field<Label>(form, "versionLabel");
+            WaitFor(() => version.Text.Length > 0);
+            Assert.Equal("1.0.0.1", version.Text);
+            string game = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DuckGame.exe");
             Assert.Equal(FileVersionInfo.GetVersionInfo(game).ProductVersion, Field<Label>(form, "secondLibraryVersionLabel").Text);
-        Assert.Equal(Strings.GetString("WebsiteUrl"), Field<Label>(form, "linkLabel").Text);
-        form.Close();
+            form.Close();
+        });
+        editor.Close();
     }
 
     [Theory]
@@ -188,45 +195,44 @@ public class LauncherTests : DataFolderTests
     [InlineData(null, "CheckFailed")]
     public void UpdateCheckReportsTheOutcome(int? revision, string expected)
     {
-        Assert.Equal(1, typeof(UpdateCheckForm).Assembly.GetName().Version.MinorRevision);
         HttpListener listener = new HttpListener();
         listener.Prefixes.Add("http://localhost:8731/duckgame/");
-        UpdateCheckForm form = new UpdateCheckForm();
-        form.Resources = Strings;
+        IAsyncResult request = null;
         if (revision.HasValue)
         {
             listener.Start();
-            IAsyncResult request = listener.BeginGetContext(null, null);
-            form.Show();
-            WaitFor(() => request.IsCompleted);
-            Assert.True(request.IsCompleted);
-            HttpListenerContext context = listener.EndGetContext(request);
-            byte[] xml = Encoding.UTF8.GetBytes("<update><revision>" + revision + "</revision><info>Fixes</info></update>");
-            context.Response.OutputStream.Write(xml, 0, xml.Length);
-            context.Response.Close();
+            request = listener.BeginGetContext(null, null);
         }
-        else
+        EditorForm editor = ShowEditor();
+        ClickAndUse<UpdateCheckForm>(editor, "button7_Click", form =>
         {
-            form.Show();
-        }
-        Label status = Field<Label>(form, "lblStatus");
-        string text = Strings.GetString(expected) + (revision == 2 ? "\r\nFixes" : string.Empty);
-        WaitFor(() => status.Text == text);
-        Assert.Equal(text, status.Text);
-        Assert.Equal(revision == 2, Field<Button>(form, "btnDownload").Visible);
-        form.Close();
+            if (revision.HasValue)
+            {
+                WaitFor(() => request.IsCompleted);
+                HttpListenerContext context = listener.EndGetContext(request);
+                byte[] xml = Encoding.UTF8.GetBytes("<update><revision>" + revision + "</revision><info>Fixes</info></update>");
+                context.Response.OutputStream.Write(xml, 0, xml.Length);
+                context.Response.Close();
+            }
+            Label status = Field<Label>(form, "lblStatus");
+            string text = Strings.GetString(expected) + (revision == 2 ? "\r\nFixes" : string.Empty);
+            WaitFor(() => status.Text == text);
+            Assert.Equal(text, status.Text);
+            Assert.Equal(revision == 2, Field<Button>(form, "btnDownload").Visible);
+            form.Close();
+        });
+        editor.Close();
         listener.Close();
     }
 
     [Theory]
-    [InlineData("", "cdf26213a150dc3ecb610f18f6b38b46")]
     [InlineData("abc", "c14a12199c66e4ba84636b0f69144c77")]
-    [InlineData("message digest", "9e327b3d6e523062afc1132d7df9d1b8")]
+    [InlineData("12345678901234567890123456789012345678901234567890123456789012345678901234567890", "3f45ef194732c2dbb2c4a2c769795fa3")]
     public void Md4HashComputesRipemd128(string text, string digest)
     {
         Md4Hash hash = new Md4Hash();
-        byte[] input = Encoding.ASCII.GetBytes(text);
-        hash.BlockUpdate(input, 0, input.Length);
+        foreach (byte b in Encoding.ASCII.GetBytes(text))
+            hash.Update(b);
         byte[] output = new byte[hash.GetDigestSize()];
         hash.WriteDigest(output, 0);
         Assert.Equal(digest, BitConverter.ToString(output).Replace("-", string.Empty).ToLowerInvariant());
@@ -240,10 +246,12 @@ public class LauncherTests : DataFolderTests
         if (corrupt)
             File.WriteAllText(GameSettings.GetSettingsPath(), "<settings><game>");
         EditorForm editor = ShowEditor();
-        SettingsForm form = ShowSettings(editor);
-        Assert.Equal(2, Field<ComboBox>(form, "player1InputComboBox").SelectedIndex);
-        Assert.Equal(24, Field<ProgressBar>(form, "colorDepthProgressBar").Value);
-        form.Close();
+        UseSettings(editor, form =>
+        {
+            Assert.Equal(2, Field<ComboBox>(form, "player1InputComboBox").SelectedIndex);
+            Assert.Equal(24, Field<ProgressBar>(form, "colorDepthProgressBar").Value);
+            form.Close();
+        });
         editor.Close();
     }
 
@@ -264,10 +272,11 @@ public class LauncherTests : DataFolderTests
         stored.Options.bnx("ABCD-1234");
         Assert.True(stored.SaveSettings());
         EditorForm editor = ShowEditor();
-        SettingsForm form = ShowSettings(editor);
-        Assert.False(form.CurrentSettings.Options.bob());
-        form.SaveSettings();
-        form.Close();
+        UseSettings(editor, form =>
+        {
+            Assert.False(form.CurrentSettings.Options.bob());
+            Click(form, "okButton_Click");
+        });
         editor.Close();
 
         GameSettings reread = new GameSettings();

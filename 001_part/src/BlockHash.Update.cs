@@ -13,29 +13,6 @@ public abstract partial class BlockHash
         byteCount++;
     }
 
-    public void BlockUpdate(byte[] input, int offset, int length)
-    {
-        while (xBufOff != 0 && length > 0)
-        {
-            Update(input[offset]);
-            offset++;
-            length--;
-        }
-        while (length > xBuf.Length)
-        {
-            Feed(input, offset);
-            offset += xBuf.Length;
-            length -= xBuf.Length;
-            byteCount += xBuf.Length;
-        }
-        while (length > 0)
-        {
-            Update(input[offset]);
-            offset++;
-            length--;
-        }
-    }
-
     public void Finish()
     {
         long bitLength = byteCount << 3;

@@ -229,7 +229,7 @@ public sealed partial class EditorForm
         this.MaximizeBox = false;
         this.Name = "EditorForm";
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
-        this.Load += new System.EventHandler(this.EditorForm_Load);
+        this.Shown += new System.EventHandler(this.EditorForm_Shown);
         this.splitContainer1.Panel1.ResumeLayout(false);
         this.splitContainer1.Panel2.ResumeLayout(false);
         this.splitContainer1.ResumeLayout(false);
@@ -240,7 +240,7 @@ public sealed partial class EditorForm
         this.ResumeLayout(false);
     }
 
-    private void EditorForm_Load(object sender, EventArgs e)
+    private void EditorForm_Shown(object sender, EventArgs e)
     {
         Text = resourceManager1.GetString("AppTitle");
         button1.Text = resourceManager1.GetString("PlayButton");
@@ -259,7 +259,6 @@ public sealed partial class EditorForm
         label8.Text = resourceManager1.GetString("AboutLabel");
         button9.Text = resourceManager1.GetString("ExitButton");
         label9.Text = resourceManager1.GetString("ExitLabel");
-        label4.Text = commandLine;
         settings.LoadSettings();
         FindLevelGroups();
     }

@@ -1,5 +1,3 @@
-using System.Runtime.InteropServices;
-
 public sealed class LevelEntry
 {
     public enum EntryState
@@ -10,7 +8,6 @@ public sealed class LevelEntry
 
     private LevelFile owner;
     private int number;
-    private string name;
 
     public LevelEntry(LevelFile owner)
     {
@@ -24,7 +21,6 @@ public sealed class LevelEntry
 
     public void Load()
     {
-        this.name = LevelRecords.Decode(LevelEntry.LvlName());
     }
 
     public EntryState GetState()
@@ -36,7 +32,4 @@ public sealed class LevelEntry
         }
         return EntryState.Open;
     }
-
-    [DllImport("LevelImport.dll", EntryPoint="lvlName")]
-    private static extern string LvlName();
 }

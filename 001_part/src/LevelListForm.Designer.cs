@@ -141,7 +141,7 @@ public sealed partial class LevelListForm
         this.ShowInTaskbar = false;
         this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
         this.Text = "Level files";
-        this.Load += new System.EventHandler(this.LevelListForm_Load);
+        this.Shown += new System.EventHandler(this.LevelListForm_Shown);
         this.splitContainer1.Panel1.ResumeLayout(false);
         this.splitContainer1.Panel2.ResumeLayout(false);
         this.splitContainer1.ResumeLayout(false);
@@ -180,7 +180,7 @@ public sealed partial class LevelListForm
         return files;
     }
 
-    private void LevelListForm_Load(object sender, EventArgs e)
+    private void LevelListForm_Shown(object sender, EventArgs e)
     {
         columnHeader1.Text = Resources.GetString("TitleColumn");
         columnHeader2.Text = Resources.GetString("TypeColumn");
@@ -274,14 +274,23 @@ public sealed partial class LevelListForm
         MainForm.OpenDocument(GetDataFolder());
     }
 
-    private void btnSaveAs_Click(object sender, EventArgs e)
+    private LevelFile GetSelectedFile()
     {
         if (lstLeveldata.SelectedItems.Count != 1)
         {
             MessageBox.Show(this, Resources.GetString("NoFileSelected"), Text, MessageBoxButtons.OK, MessageBoxIcon.Information);
+            return null;
+        }
+        return (LevelFile)lstLeveldata.SelectedItems[0].Tag;
+    }
+
+    private void btnSaveAs_Click(object sender, EventArgs e)
+    {
+        LevelFile file = GetSelectedFile();
+        if (file == null)
+        {
             return;
         }
-        LevelFile file = (LevelFile)lstLeveldata.SelectedItems[0].Tag;
         SaveFileDialog dialog = new SaveFileDialog();
         dialog.Filter = Resources.GetString("SaveFilter");
         dialog.InitialDirectory = GetDataFolder();
@@ -302,7 +311,8 @@ public sealed partial class LevelListForm
 
     private void btnPlay_Click(object sender, EventArgs e)
     {
-        if (!MainForm.StartGame(string.Empty))
+        LevelFile file = GetSelectedFile();
+        if (file != null && !MainForm.StartGame("-mapmod \"" + file.GetFilePath() + "\""))
         {
             MessageBox.Show(this, Resources.GetString("CannotStartGame"), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }

@@ -121,14 +121,14 @@ public sealed partial class MainForm
 
     private static string GetStarterPath()
     {
-        return Path.Combine(Path.GetDirectoryName(GameSettings.GetSettingsPath()), "starter.txt");
+        return Path.Combine(LevelListForm.GetDataFolder(), "starter.txt");
     }
 
-    public static string GetExeName()
+    private static string GetExeName()
     {
         if (File.Exists(GetStarterPath()))
         {
-            return File.ReadAllText(GetStarterPath()).Trim();
+            return File.ReadAllText(GetStarterPath());
         }
         return "DuckGame.exe";
     }
@@ -140,18 +140,7 @@ public sealed partial class MainForm
         {
             return false;
         }
-        ProcessStartInfo info;
-        if (Type.GetType("Mono.Runtime") != null)
-        {
-            info = new ProcessStartInfo("mono", "\"" + exe + "\" " + arguments);
-        }
-        else
-        {
-            info = new ProcessStartInfo(exe, arguments);
-        }
-        info.UseShellExecute = false;
-        info.WorkingDirectory = Path.GetDirectoryName(exe);
-        Process.Start(info);
+        Process.Start(exe, arguments);
         return true;
     }
 }

@@ -40,12 +40,6 @@ public class Board
         Batch.End();
     }
 
-    public void DrawCell(Texture2D texture, int tile, int col, int row)
-    {
-        int columns = texture.Width / 16;
-        DrawRegion(texture, new Rectangle(tile % columns * 16, tile / columns * 16, 16, 16), col * 16, row * 16, Color.White);
-    }
-
     public void DrawText(string text, int col, int row, bool normal)
     {
         for (int i = 0; i < text.Length; i++)

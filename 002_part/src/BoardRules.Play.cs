@@ -281,8 +281,7 @@ public sealed partial class BoardRules
 
     public void aao(int x, int y, short code)
     {
-        Cells.Wrap(ref x, ref y);
-        Cells.azz[x, y] = code;
+        aap(x, y, code);
         Updates.baq(x, y, true);
     }
 
@@ -310,7 +309,6 @@ public sealed partial class BoardRules
     {
         Cells.Wrap(ref x, ref y);
         Cells.azz[x, y] = code;
-        Updates.baq(x, y, true);
     }
 
     public void bqc(int frames)

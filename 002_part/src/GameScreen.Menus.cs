@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
-using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
@@ -26,7 +25,6 @@ public sealed partial class GameScreen
     private static readonly string[] ExtraKeyLabels = { "KeyMenu", "KeyPause", "KeyQuickSave", "KeyQuickLoad", "KeyReset", "KeyExit", "KeyMenuAlt", "KeyMenuAltAction" };
     private static readonly string[] StartScreens = { "StartMainMenu", "StartSingle", "StartTeam" };
     private static readonly string[] Speeds = { "SpeedLow", "SpeedMedium", "SpeedHigh" };
-    private static readonly string[] Inputs = { "InputNone", "InputKeyboard", "InputButtons", "InputAxis", "InputPov" };
 
     protected int MenuIndex;
     private int nextMenuIndex;
@@ -48,19 +46,6 @@ public sealed partial class GameScreen
 
     private void SetDeviceSettings()
     {
-        if (Host.StartMode == MainGame.StartMode2.Normal)
-        {
-            Graphics.PreferredBackBufferWidth = Config.ScreenWidth;
-            Graphics.PreferredBackBufferHeight = Config.ScreenHeight;
-            Graphics.IsFullScreen = Config.Fullscreen;
-        }
-        else
-        {
-            Graphics.PreferredBackBufferWidth = Config.WindowWidth;
-            Graphics.PreferredBackBufferHeight = Config.WindowHeight;
-            Graphics.IsFullScreen = Config.Borderless;
-        }
-        Graphics.ApplyChanges();
         tickCallback(Config.MaxLevel + 1);
     }
 
@@ -209,16 +194,12 @@ public sealed partial class GameScreen
 
     private static int ReadPadButton()
     {
-        Buttons[] buttons = { Buttons.DPadLeft, Buttons.DPadRight, Buttons.DPadUp, Buttons.DPadDown, Buttons.A, Buttons.B, Buttons.X, Buttons.Y };
-        for (int pad = 0; pad < 4; pad++)
+        PlayerInput input = new PlayerInput();
+        for (int code = 255; code < 287; code++)
         {
-            GamePadState state = GamePad.GetState((PlayerIndex)pad);
-            for (int i = 0; i < buttons.Length; i++)
+            if (input.Execute((ReplayPlayer.ReplayInput)code))
             {
-                if (state.IsConnected && state.IsButtonDown(buttons[i]))
-                {
-                    return 255 + pad * 8 + i;
-                }
+                return code;
             }
         }
         return 0;
@@ -492,9 +473,9 @@ public sealed partial class GameScreen
     private void UpdateSettings9()
     {
         Keys key = ReadKey();
-        MoveCursor(key, 9);
+        MoveCursor(key, 6);
         int step = StepOf(key);
-        if (LeaveList(key, 9, GameState.Settings1, 3) || step == 0 || MenuIndex == 8)
+        if (LeaveList(key, 6, GameState.Settings1, 3) || step == 0 || MenuIndex == 5)
         {
             return;
         }
@@ -508,18 +489,9 @@ public sealed partial class GameScreen
                 tickCallback(Config.MaxLevel + 1);
                 break;
             case 2:
-                Config.ReplayCount = Cycle(Config.ReplayCount, step, 5);
-                break;
-            case 3:
-                Config.ScoreMultiplier = Cycle(Config.ScoreMultiplier, step, 5);
-                break;
-            case 4:
-                Config.ShowScore = !Config.ShowScore;
-                break;
-            case 5:
                 Config.ShowTimer = !Config.ShowTimer;
                 break;
-            case 6:
+            case 3:
                 Config.ShowHud = !Config.ShowHud;
                 break;
             default:
@@ -534,9 +506,6 @@ public sealed partial class GameScreen
         MenuPanel menu = new MenuPanel(Text("GameTitle"), MenuIndex);
         menu.Add(Text("StartScreen"), Text(StartScreens[Cycle(Config.MinLevel, 0, 3)]));
         menu.Add(Text("Speed"), Text(Speeds[Cycle(Config.MaxLevel, 0, 3)]));
-        menu.Add(Text("Player1Input"), Text(Inputs[Cycle(Config.ReplayCount, 0, 5)]));
-        menu.Add(Text("Player2Input"), Text(Inputs[Cycle(Config.ScoreMultiplier, 0, 5)]));
-        menu.Add(Text("SharedInput"), OnOff(Config.ShowScore));
         menu.Add(Text("ShowNames"), OnOff(Config.ShowTimer));
         menu.Add(Text("ShowHud"), OnOff(Config.ShowHud));
         menu.Add(Text("ShowTarget"), OnOff(Config.ShowTarget));

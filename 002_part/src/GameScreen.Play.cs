@@ -1,7 +1,6 @@
 using System;
 using System.Collections.Generic;
 using Microsoft.Xna.Framework;
-using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
 
 public sealed partial class GameScreen
@@ -46,11 +45,6 @@ public sealed partial class GameScreen
 
     protected void OpenHighScore(bool reload)
     {
-        if (reload)
-        {
-            Loader.Reload();
-            PrepareLevels();
-        }
         scoresLevel = 0;
         place = -1;
     }
@@ -278,17 +272,17 @@ public sealed partial class GameScreen
 
     protected void UpdateLevelOptions()
     {
-        bool teamGroup = IsTeam();
         Keys key = ReadKey();
         MoveCursor(key, 4);
-        if (LeaveList(key, 4, teamGroup ? GameState.LevelSelect2 : GameState.LevelSelect, 4) || (key != Keys.Left && key != Keys.Right && key != Keys.Enter))
+        int step = StepOf(key);
+        if (LeaveList(key, 4, IsTeam() ? GameState.LevelSelect2 : GameState.LevelSelect, 4) || step == 0)
         {
             return;
         }
         switch (MenuIndex)
         {
             case 0:
-                Config.MaxLevel = Cycle(Config.MaxLevel, key == Keys.Left ? -1 : 1, 3);
+                Config.MaxLevel = Cycle(Config.MaxLevel, step, 3);
                 tickCallback(Config.MaxLevel + 1);
                 break;
             case 1:
@@ -364,15 +358,8 @@ public sealed partial class GameScreen
             return;
         }
         rules = new BoardRules(level, team);
-        if (rules.Players == 0)
-        {
-            rules = null;
-            ChangeState(GameState.Error);
-            return;
-        }
         input = new PlayerInput();
         latched = new Controls.InputFlags[2];
-        Ticker = rules.Quota;
         Particles.Clear();
         int height = (BoardView.Height - HudHeight) / rules.Players;
         scrollers = new MapScroller[rules.Players];
@@ -494,7 +481,7 @@ public sealed partial class GameScreen
             return;
         }
         LevelImporter group = SelectedGroup(team);
-        int number = Prompt.GetNumber();
+        int number = group.IndexOfLevel(Prompt);
         if (number == Config.GetHandicap(group.GetId()) && number < group.GetLevelCount())
         {
             Config.SetHandicap(group.GetId(), number + 1);
@@ -686,12 +673,7 @@ public sealed partial class GameScreen
 
     protected void DrawEnding()
     {
-        GameState shown = Shown();
-        string name = shown == GameState.Ending1 ? "Ending1" : shown == GameState.Ending2 ? "Ending2" : shown == GameState.Ending3 ? "Ending3" : shown == GameState.Ending4 ? "Ending4" : "Ending5";
-        if (rules != null)
-        {
-            ShowMessage(string.Format(Text(name), rules.Score, Seconds() / 60, Seconds() % 60));
-        }
+        ShowMessage(string.Format(Text(Shown().ToString()), rules.Score, Seconds() / 60, Seconds() % 60));
     }
 
     protected void UpdateSequence()
@@ -766,10 +748,7 @@ public sealed partial class GameScreen
 
     protected void DrawEntryA()
     {
-        if (rules != null)
-        {
-            DrawEntry(string.Format(Text("EntryTitle"), rules.Score), 0);
-        }
+        DrawEntry(string.Format(Text("EntryTitle"), rules.Score), 0);
     }
 
     protected void UpdateEntryB()
@@ -824,7 +803,7 @@ public sealed partial class GameScreen
 
     protected void UpdateEntryCEdit()
     {
-        UpdateEdit(2, State == GameState.EntryCEdit2 ? GameState.EntryC2 : GameState.EntryC);
+        UpdateEdit(2, GameState.EntryC2);
     }
 
     protected void DrawEntryCEdit()

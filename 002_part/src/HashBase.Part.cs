@@ -13,29 +13,6 @@ public abstract partial class HashBase
         byteCount++;
     }
 
-    public void BlockUpdate(byte[] input, int offset, int length)
-    {
-        while (bufferOffset != 0 && length > 0)
-        {
-            Update(input[offset]);
-            offset++;
-            length--;
-        }
-        while (length > buffer.Length)
-        {
-            UpdateBytes(input, offset);
-            offset += buffer.Length;
-            length -= buffer.Length;
-            byteCount += buffer.Length;
-        }
-        while (length > 0)
-        {
-            Update(input[offset]);
-            offset++;
-            length--;
-        }
-    }
-
     public void Finish()
     {
         long bitLength = byteCount << 3;

@@ -48,7 +48,6 @@ public class LevelEntry
 
     public LevelEntry(string path)
     {
-        Number = 1;
         if (LoadLevelGroup(path, true, string.Empty, string.Empty) == 0 && LvlNext())
         {
             Load();
@@ -58,16 +57,6 @@ public class LevelEntry
     public void SetNumber(int number)
     {
         Number = number;
-    }
-
-    public int GetNumber()
-    {
-        return Number;
-    }
-
-    public LevelImporter GetOwner()
-    {
-        return Owner;
     }
 
     public void Load()

@@ -25,7 +25,6 @@ public partial class TextPanel
     private void AddLine(string line)
     {
         Segment segment = default(Segment);
-        segment.Left = -1;
         segment.Top = Y + 1 + Entries.Count;
         segment.Text = line;
         Entries.Add(segment);

@@ -1,26 +1,26 @@
-// Stand-in for XNA's Microsoft.Xna.Framework.Audio.AudioEngine. There is no sound device: the engine keeps the name
-// of its settings file and the volume of each category, plays nothing, and does not need the file to exist.
-using System.Collections.Generic;
-
+// Stand-in for XNA's Microsoft.Xna.Framework.Audio.AudioEngine and AudioCategory. There is no sound device: the
+// settings file need not exist and nothing is heard, so a category's volume changes nothing.
 namespace Microsoft.Xna.Framework.Audio
 {
     public class AudioEngine
     {
-        internal readonly Dictionary<string, float> CategoryVolumes = new Dictionary<string, float>();
-
         public AudioEngine(string settingsFile)
         {
-            this.SettingsFile = settingsFile;
         }
-
-        internal string SettingsFile { get; private set; }
 
         public AudioCategory GetCategory(string name)
         {
-            return new AudioCategory(this, name);
+            return new AudioCategory();
         }
 
         public void Update()
+        {
+        }
+    }
+
+    public struct AudioCategory
+    {
+        public void SetVolume(float volume)
         {
         }
     }

@@ -17,13 +17,13 @@ namespace Microsoft.Xna.Framework
             this.A = ToByte(a);
         }
 
-        public byte R { get; set; }
+        public byte R { get; private set; }
 
-        public byte G { get; set; }
+        public byte G { get; private set; }
 
-        public byte B { get; set; }
+        public byte B { get; private set; }
 
-        public byte A { get; set; }
+        public byte A { get; private set; }
 
         public static Color White { get { return new Color(255, 255, 255); } }
 
@@ -31,23 +31,9 @@ namespace Microsoft.Xna.Framework
 
         public static Color Red { get { return new Color(255, 0, 0); } }
 
-        public static Color Green { get { return new Color(0, 128, 0); } }
-
-        public static Color Blue { get { return new Color(0, 0, 255); } }
-
         public static Color Yellow { get { return new Color(255, 255, 0); } }
 
         public static Color Orange { get { return new Color(255, 165, 0); } }
-
-        public static Color Gray { get { return new Color(128, 128, 128); } }
-
-        public static Color DarkGray { get { return new Color(169, 169, 169); } }
-
-        public static Color LightGray { get { return new Color(211, 211, 211); } }
-
-        public static Color TransparentBlack { get { return new Color(0, 0, 0, 0); } }
-
-        public static Color Transparent { get { return new Color(0, 0, 0, 0); } }
 
         private static byte ToByte(int value)
         {

@@ -1,21 +1,29 @@
-// Stand-in for XNA's Microsoft.Xna.Framework.DrawableGameComponent: a game component that Game.Draw draws while Visible.
+// Stand-in for XNA's Microsoft.Xna.Framework.DrawableGameComponent: a part of the game that Game.Update updates and
+// Game.Draw draws.
 using Microsoft.Xna.Framework.Graphics;
 
 namespace Microsoft.Xna.Framework
 {
-    public class DrawableGameComponent : GameComponent
+    public class DrawableGameComponent : IGameComponent
     {
-        public DrawableGameComponent(Game game)
-            : base(game)
-        {
-            this.Visible = true;
-        }
+        private readonly Game game;
 
-        public bool Visible { get; set; }
+        public DrawableGameComponent(Game game)
+        {
+            this.game = game;
+        }
 
         public GraphicsDevice GraphicsDevice
         {
-            get { return this.Game.GraphicsDevice; }
+            get { return this.game.GraphicsDevice; }
+        }
+
+        public virtual void Initialize()
+        {
+        }
+
+        public virtual void Update(GameTime gameTime)
+        {
         }
 
         public virtual void Draw(GameTime gameTime)

@@ -1,10 +1,8 @@
 // Stand-in for XNA's Microsoft.Xna.Framework.Game: Run opens a Windows Forms window of the preferred back-buffer
-// size and calls Update and Draw in a loop, showing the back buffer after each Draw, until Exit or the window closes.
+// size and calls Update and Draw in a loop, showing the back buffer after each Draw, until Exit or the window closes;
+// the game sets IsFixedTimeStep false and keeps its own frame rate, so the loop does not wait.
 // RunOneFrame runs one Update and Draw without a window (for tests).
 using System;
-using System.Collections.Generic;
-using System.Diagnostics;
-using System.Threading;
 using System.Windows.Forms;
 using Microsoft.Xna.Framework.Graphics;
 
@@ -12,12 +10,8 @@ namespace Microsoft.Xna.Framework
 {
     public class Game : IDisposable
     {
-        private static readonly TimeSpan FixedStep = TimeSpan.FromTicks(TimeSpan.TicksPerSecond / 60);
-
         internal GraphicsDeviceManager graphicsManager;
-        private readonly List<IGameComponent> notInitialized = new List<IGameComponent>();
-        private readonly Stopwatch clock = new Stopwatch();
-        private TimeSpan lastTick;
+        internal GameForm form;
         private bool started;
         private bool exiting;
         private bool isMouseVisible;
@@ -25,16 +19,12 @@ namespace Microsoft.Xna.Framework
         public Game()
         {
             this.Services = new GameServiceContainer();
-            this.Components = new GameComponentCollection(this);
-            this.Window = new GameWindow();
-            this.IsFixedTimeStep = true;
+            this.Components = new GameComponentCollection();
         }
 
         public GameServiceContainer Services { get; private set; }
 
         public GameComponentCollection Components { get; private set; }
-
-        public GameWindow Window { get; private set; }
 
         public bool IsFixedTimeStep { get; set; }
 
@@ -44,7 +34,10 @@ namespace Microsoft.Xna.Framework
             set
             {
                 this.isMouseVisible = value;
-                this.Window.ShowCursor(value);
+                if (this.form != null)
+                {
+                    this.form.ShowCursor(value);
+                }
             }
         }
 
@@ -55,12 +48,12 @@ namespace Microsoft.Xna.Framework
 
         public void Run()
         {
-            this.Window.Open(this.graphicsManager.PreferredBackBufferWidth, this.graphicsManager.PreferredBackBufferHeight, this.graphicsManager.IsFullScreen);
-            this.Window.Form.FormClosed += delegate { this.exiting = true; };
+            this.form = new GameForm();
+            this.form.SetSize(this.graphicsManager.PreferredBackBufferWidth, this.graphicsManager.PreferredBackBufferHeight, this.graphicsManager.IsFullScreen);
+            this.form.FormClosed += delegate { this.exiting = true; };
             this.Start();
-            this.Window.Form.Device = this.GraphicsDevice;
-            this.Window.ShowCursor(this.isMouseVisible);
-            this.Window.Form.Show();
+            this.form.ShowCursor(this.isMouseVisible);
+            this.form.Show();
             while (!this.exiting)
             {
                 Application.DoEvents();
@@ -68,19 +61,10 @@ namespace Microsoft.Xna.Framework
                 {
                     break;
                 }
-                if (this.IsFixedTimeStep)
-                {
-                    TimeSpan wait = this.lastTick + FixedStep - this.clock.Elapsed;
-                    if (wait > TimeSpan.Zero)
-                    {
-                        Thread.Sleep(wait);
-                    }
-                }
                 this.Tick();
-                this.Window.Present();
+                this.GraphicsDevice.Present(this.form);
             }
             this.UnloadContent();
-            this.Window.Close();
         }
 
         public void RunOneFrame()
@@ -99,17 +83,14 @@ namespace Microsoft.Xna.Framework
 
         public void Dispose()
         {
-            this.Window.Close();
+            if (this.form != null)
+            {
+                this.form.Dispose();
+            }
         }
 
         protected virtual void Initialize()
         {
-            while (this.notInitialized.Count > 0)
-            {
-                IGameComponent component = this.notInitialized[0];
-                this.notInitialized.RemoveAt(0);
-                component.Initialize();
-            }
             this.LoadContent();
         }
 
@@ -123,37 +104,17 @@ namespace Microsoft.Xna.Framework
 
         protected virtual void Update(GameTime gameTime)
         {
-            foreach (IGameComponent component in new List<IGameComponent>(this.Components))
+            foreach (DrawableGameComponent component in this.Components)
             {
-                GameComponent updateable = component as GameComponent;
-                if (updateable != null && updateable.Enabled)
-                {
-                    updateable.Update(gameTime);
-                }
+                component.Update(gameTime);
             }
         }
 
         protected virtual void Draw(GameTime gameTime)
         {
-            foreach (IGameComponent component in new List<IGameComponent>(this.Components))
+            foreach (DrawableGameComponent component in this.Components)
             {
-                DrawableGameComponent drawable = component as DrawableGameComponent;
-                if (drawable != null && drawable.Visible)
-                {
-                    drawable.Draw(gameTime);
-                }
-            }
-        }
-
-        internal void ComponentAdded(IGameComponent component)
-        {
-            if (this.started)
-            {
-                component.Initialize();
-            }
-            else
-            {
-                this.notInitialized.Add(component);
+                component.Draw(gameTime);
             }
         }
 
@@ -161,15 +122,12 @@ namespace Microsoft.Xna.Framework
         {
             this.graphicsManager.CreateDevice();
             this.started = true;
-            this.clock.Start();
             this.Initialize();
         }
 
         private void Tick()
         {
-            TimeSpan now = this.clock.Elapsed;
-            GameTime gameTime = new GameTime(now, now - this.lastTick);
-            this.lastTick = now;
+            GameTime gameTime = new GameTime();
             this.Update(gameTime);
             this.Draw(gameTime);
         }

@@ -1,22 +1,24 @@
-// Stand-in for XNA's Microsoft.Xna.Framework.GameComponentCollection: Game.Components; a component added once the
-// game has started is initialized at once, the others by Game.Initialize.
+// Stand-in for XNA's Microsoft.Xna.Framework.GameComponentCollection (Game.Components) and IGameComponent, what it
+// holds. The game adds its components while it runs, so each is initialized as it is added.
 using System.Collections.ObjectModel;
 
 namespace Microsoft.Xna.Framework
 {
+    public interface IGameComponent
+    {
+        void Initialize();
+    }
+
     public sealed class GameComponentCollection : Collection<IGameComponent>
     {
-        private readonly Game game;
-
-        internal GameComponentCollection(Game game)
+        internal GameComponentCollection()
         {
-            this.game = game;
         }
 
         protected override void InsertItem(int index, IGameComponent item)
         {
             base.InsertItem(index, item);
-            this.game.ComponentAdded(item);
+            item.Initialize();
         }
     }
 }

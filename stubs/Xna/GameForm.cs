@@ -1,9 +1,7 @@
-// Part of the XNA stand-in: the Windows Forms window behind GameWindow. Its key and mouse messages set the state
-// that Keyboard.GetState and Mouse.GetState return; it shows the back buffer when repainted.
+// Part of the XNA stand-in: the Windows Forms window of Game.Run. Its key messages set the state that
+// Keyboard.GetState returns.
 using System.Windows.Forms;
-using Microsoft.Xna.Framework.Graphics;
 using Microsoft.Xna.Framework.Input;
-using ButtonState = Microsoft.Xna.Framework.Input.ButtonState;
 using Keys = Microsoft.Xna.Framework.Input.Keys;
 
 namespace Microsoft.Xna.Framework
@@ -15,7 +13,7 @@ namespace Microsoft.Xna.Framework
         private const int WM_SYSKEYDOWN = 0x104;
         private const int WM_SYSKEYUP = 0x105;
 
-        internal GraphicsDevice Device;
+        private bool cursorHidden;
 
         protected override void WndProc(ref Message m)
         {
@@ -55,48 +53,39 @@ namespace Microsoft.Xna.Framework
             return true;
         }
 
-        protected override void OnMouseMove(MouseEventArgs e)
-        {
-            base.OnMouseMove(e);
-            this.SetMouse(e, e.Button, ButtonState.Pressed);
-        }
-
-        protected override void OnMouseDown(MouseEventArgs e)
-        {
-            base.OnMouseDown(e);
-            this.SetMouse(e, e.Button, ButtonState.Pressed);
-        }
-
-        protected override void OnMouseUp(MouseEventArgs e)
-        {
-            base.OnMouseUp(e);
-            this.SetMouse(e, e.Button, ButtonState.Released);
-        }
-
-        // The back buffer is stretched over the client area; the mouse position is given in back-buffer pixels.
-        private void SetMouse(MouseEventArgs e, MouseButtons button, ButtonState state)
-        {
-            Mouse.X = e.X * this.Device.Viewport.Width / this.ClientSize.Width;
-            Mouse.Y = e.Y * this.Device.Viewport.Height / this.ClientSize.Height;
-            if (button == MouseButtons.Left)
-            {
-                Mouse.LeftButton = state;
-            }
-            else if (button == MouseButtons.Right)
-            {
-                Mouse.RightButton = state;
-            }
-        }
-
         protected override void OnPaintBackground(PaintEventArgs e)
         {
         }
 
-        protected override void OnPaint(PaintEventArgs e)
+        internal void SetSize(int width, int height, bool fullScreen)
         {
-            if (this.Device != null)
+            if (fullScreen)
             {
-                this.Device.Present(e.Graphics, this.ClientRectangle);
+                this.FormBorderStyle = FormBorderStyle.None;
+                this.StartPosition = FormStartPosition.Manual;
+                this.Bounds = Screen.PrimaryScreen.Bounds;
+            }
+            else
+            {
+                this.FormBorderStyle = FormBorderStyle.FixedSingle;
+                this.ClientSize = new System.Drawing.Size(width, height);
+            }
+        }
+
+        internal void ShowCursor(bool visible)
+        {
+            if (this.cursorHidden == !visible)
+            {
+                return;
+            }
+            this.cursorHidden = !visible;
+            if (visible)
+            {
+                Cursor.Show();
+            }
+            else
+            {
+                Cursor.Hide();
             }
         }
     }

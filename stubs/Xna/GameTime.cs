@@ -1,22 +1,8 @@
-// Stand-in for XNA's Microsoft.Xna.Framework.GameTime: time since the game started and since the last frame.
-using System;
-
+// Stand-in for XNA's Microsoft.Xna.Framework.GameTime, which Game passes to Update and Draw; the game reads none of
+// its times.
 namespace Microsoft.Xna.Framework
 {
     public class GameTime
     {
-        public GameTime()
-        {
-        }
-
-        public GameTime(TimeSpan totalGameTime, TimeSpan elapsedGameTime)
-        {
-            this.TotalGameTime = totalGameTime;
-            this.ElapsedGameTime = elapsedGameTime;
-        }
-
-        public TimeSpan TotalGameTime { get; private set; }
-
-        public TimeSpan ElapsedGameTime { get; private set; }
     }
 }

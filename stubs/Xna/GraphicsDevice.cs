@@ -4,6 +4,7 @@ using System.Drawing;
 using System.Drawing.Drawing2D;
 using System.Drawing.Imaging;
 using System.Runtime.InteropServices;
+using System.Windows.Forms;
 
 namespace Microsoft.Xna.Framework.Graphics
 {
@@ -13,7 +14,10 @@ namespace Microsoft.Xna.Framework.Graphics
 
         internal GraphicsDevice(int width, int height)
         {
-            this.Resize(width, height);
+            this.Width = width;
+            this.Height = height;
+            this.Pixels = new int[width * height];
+            this.bitmap = new Bitmap(width, height, PixelFormat.Format32bppRgb);
         }
 
         internal int Width { get; private set; }
@@ -22,20 +26,9 @@ namespace Microsoft.Xna.Framework.Graphics
 
         internal int[] Pixels { get; private set; }
 
-        public Viewport Viewport
-        {
-            get { return new Viewport(0, 0, this.Width, this.Height); }
-        }
-
         public PresentationParameters PresentationParameters
         {
-            get
-            {
-                PresentationParameters parameters = new PresentationParameters();
-                parameters.BackBufferWidth = this.Width;
-                parameters.BackBufferHeight = this.Height;
-                return parameters;
-            }
+            get { return new PresentationParameters(this.Width, this.Height); }
         }
 
         public void Clear(Color color)
@@ -47,20 +40,8 @@ namespace Microsoft.Xna.Framework.Graphics
             }
         }
 
-        internal void Resize(int width, int height)
-        {
-            this.Width = width;
-            this.Height = height;
-            this.Pixels = new int[width * height];
-            if (this.bitmap != null)
-            {
-                this.bitmap.Dispose();
-            }
-            this.bitmap = new Bitmap(width, height, PixelFormat.Format32bppRgb);
-        }
-
-        // Shows the back buffer stretched over the given area.
-        internal void Present(System.Drawing.Graphics graphics, System.Drawing.Rectangle area)
+        // Shows the back buffer stretched over the window's client area.
+        internal void Present(Form form)
         {
             BitmapData data = this.bitmap.LockBits(new System.Drawing.Rectangle(0, 0, this.Width, this.Height), ImageLockMode.WriteOnly, PixelFormat.Format32bppRgb);
             for (int y = 0; y < this.Height; y++)
@@ -68,9 +49,12 @@ namespace Microsoft.Xna.Framework.Graphics
                 Marshal.Copy(this.Pixels, y * this.Width, data.Scan0 + y * data.Stride, this.Width);
             }
             this.bitmap.UnlockBits(data);
-            graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
-            graphics.PixelOffsetMode = PixelOffsetMode.Half;
-            graphics.DrawImage(this.bitmap, area);
+            using (System.Drawing.Graphics graphics = form.CreateGraphics())
+            {
+                graphics.InterpolationMode = InterpolationMode.NearestNeighbor;
+                graphics.PixelOffsetMode = PixelOffsetMode.Half;
+                graphics.DrawImage(this.bitmap, form.ClientRectangle);
+            }
         }
     }
 }

@@ -7,9 +7,9 @@ namespace Microsoft.Xna.Framework.Input
     {
         private readonly Keys[] pressed;
 
-        public KeyboardState(params Keys[] keys)
+        internal KeyboardState(Keys[] pressed)
         {
-            this.pressed = (Keys[])keys.Clone();
+            this.pressed = pressed;
         }
 
         public bool IsKeyDown(Keys key)
@@ -17,14 +17,9 @@ namespace Microsoft.Xna.Framework.Input
             return this.pressed != null && Array.IndexOf(this.pressed, key) >= 0;
         }
 
-        public bool IsKeyUp(Keys key)
-        {
-            return !this.IsKeyDown(key);
-        }
-
         public Keys[] GetPressedKeys()
         {
-            return this.pressed == null ? new Keys[0] : (Keys[])this.pressed.Clone();
+            return this.pressed;
         }
     }
 }

@@ -139,8 +139,6 @@ namespace Microsoft.Xna.Framework.Input
         OemPeriod = 190,
         OemQuestion = 191,
         OemTilde = 192,
-        ChatPadGreen = 202,
-        ChatPadOrange = 203,
         OemOpenBrackets = 219,
         OemPipe = 220,
         OemCloseBrackets = 221,

@@ -3,8 +3,14 @@ namespace Microsoft.Xna.Framework.Graphics
 {
     public class PresentationParameters
     {
-        public int BackBufferWidth { get; set; }
+        internal PresentationParameters(int width, int height)
+        {
+            this.BackBufferWidth = width;
+            this.BackBufferHeight = height;
+        }
 
-        public int BackBufferHeight { get; set; }
+        public int BackBufferWidth { get; private set; }
+
+        public int BackBufferHeight { get; private set; }
     }
 }

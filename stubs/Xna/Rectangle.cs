@@ -15,30 +15,5 @@ namespace Microsoft.Xna.Framework
             this.Width = width;
             this.Height = height;
         }
-
-        public int Left
-        {
-            get { return this.X; }
-        }
-
-        public int Right
-        {
-            get { return this.X + this.Width; }
-        }
-
-        public int Top
-        {
-            get { return this.Y; }
-        }
-
-        public int Bottom
-        {
-            get { return this.Y + this.Height; }
-        }
-
-        public bool Contains(int x, int y)
-        {
-            return x >= this.X && x < this.Right && y >= this.Y && y < this.Bottom;
-        }
     }
 }

@@ -1,10 +1,9 @@
-// Stand-in for XNA's Microsoft.Xna.Framework.Content.ResourceContentManager: reads each asset from the object of
-// that name in a ResourceManager (a byte[] holding the image file, or a Bitmap).
+// Stand-in for XNA's Microsoft.Xna.Framework.Content.ResourceContentManager: loads each Texture2D asset from the
+// byte[] of that name in a ResourceManager (an image file that System.Drawing reads, such as PNG).
 using System;
-using System.Drawing;
-using System.Drawing.Imaging;
 using System.IO;
 using System.Resources;
+using Microsoft.Xna.Framework.Graphics;
 
 namespace Microsoft.Xna.Framework.Content
 {
@@ -13,23 +12,13 @@ namespace Microsoft.Xna.Framework.Content
         private readonly ResourceManager resourceManager;
 
         public ResourceContentManager(IServiceProvider serviceProvider, ResourceManager resourceManager)
-            : base(serviceProvider)
         {
             this.resourceManager = resourceManager;
         }
 
-        protected override Stream OpenStream(string assetName)
+        public override T Load<T>(string assetName)
         {
-            object resource = this.resourceManager.GetObject(assetName);
-            Bitmap bitmap = resource as Bitmap;
-            if (bitmap == null)
-            {
-                return new MemoryStream((byte[])resource);
-            }
-            MemoryStream stream = new MemoryStream();
-            bitmap.Save(stream, ImageFormat.Png);
-            stream.Position = 0;
-            return stream;
+            return (T)(object)new Texture2D(new MemoryStream((byte[])this.resourceManager.GetObject(assetName)));
         }
     }
 }

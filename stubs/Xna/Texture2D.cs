@@ -34,7 +34,7 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public int Width { get; private set; }
 
-        public int Height { get; private set; }
+        internal int Height { get; private set; }
 
         internal int[] Pixels { get; private set; }
     }
