@@ -36,8 +36,13 @@ public class Board
     public void DrawRegion(Texture2D texture, Rectangle source, int x, int y, Color color)
     {
         Batch.Begin();
-        Batch.Draw(texture, new Vector2(x, y), source, new Color((int)(color.R * Brightness), (int)(color.G * Brightness), (int)(color.B * Brightness), color.A));
+        Batch.Draw(texture, new Vector2(x, y), source, Dim(color));
         Batch.End();
+    }
+
+    public Color Dim(Color color)
+    {
+        return new Color((int)(color.R * Brightness), (int)(color.G * Brightness), (int)(color.B * Brightness), color.A);
     }
 
     public void DrawText(string text, int col, int row, bool normal)

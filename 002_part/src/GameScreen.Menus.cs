@@ -485,17 +485,10 @@ public sealed partial class GameScreen
                 Config.MinLevel = Cycle(Config.MinLevel, step, 3);
                 break;
             case 1:
-                Config.MaxLevel = Cycle(Config.MaxLevel, step, 3);
-                tickCallback(Config.MaxLevel + 1);
-                break;
-            case 2:
                 Config.ShowTimer = !Config.ShowTimer;
                 break;
-            case 3:
-                Config.ShowHud = !Config.ShowHud;
-                break;
             default:
-                Config.ShowTarget = !Config.ShowTarget;
+                ChangeOption(MenuIndex - 2, step);
                 break;
         }
         SaveSettings();
@@ -505,12 +498,34 @@ public sealed partial class GameScreen
     {
         MenuPanel menu = new MenuPanel(Text("GameTitle"), MenuIndex);
         menu.Add(Text("StartScreen"), Text(StartScreens[Cycle(Config.MinLevel, 0, 3)]));
-        menu.Add(Text("Speed"), Text(Speeds[Cycle(Config.MaxLevel, 0, 3)]));
         menu.Add(Text("ShowNames"), OnOff(Config.ShowTimer));
+        AddOptions(menu);
+        menu.Draw(BoardView, Audio);
+    }
+
+    private void ChangeOption(int option, int step)
+    {
+        switch (option)
+        {
+            case 0:
+                Config.MaxLevel = Cycle(Config.MaxLevel, step, 3);
+                tickCallback(Config.MaxLevel + 1);
+                break;
+            case 1:
+                Config.ShowHud = !Config.ShowHud;
+                break;
+            default:
+                Config.ShowTarget = !Config.ShowTarget;
+                break;
+        }
+    }
+
+    private void AddOptions(MenuPanel menu)
+    {
+        menu.Add(Text("Speed"), Text(Speeds[Cycle(Config.MaxLevel, 0, 3)]));
         menu.Add(Text("ShowHud"), OnOff(Config.ShowHud));
         menu.Add(Text("ShowTarget"), OnOff(Config.ShowTarget));
         menu.Add(Text("Back"));
-        menu.Draw(BoardView, Audio);
     }
 
     private void UpdateSettings10()

@@ -279,29 +279,14 @@ public sealed partial class GameScreen
         {
             return;
         }
-        switch (MenuIndex)
-        {
-            case 0:
-                Config.MaxLevel = Cycle(Config.MaxLevel, step, 3);
-                tickCallback(Config.MaxLevel + 1);
-                break;
-            case 1:
-                Config.ShowHud = !Config.ShowHud;
-                break;
-            default:
-                Config.ShowTarget = !Config.ShowTarget;
-                break;
-        }
+        ChangeOption(MenuIndex, step);
         SaveSettings();
     }
 
     protected void DrawLevelOptions()
     {
         MenuPanel menu = new MenuPanel(Text("Options"), MenuIndex);
-        menu.Add(Text("Speed"), Text(Speeds[Cycle(Config.MaxLevel, 0, 3)]));
-        menu.Add(Text("ShowHud"), OnOff(Config.ShowHud));
-        menu.Add(Text("ShowTarget"), OnOff(Config.ShowTarget));
-        menu.Add(Text("Back"));
+        AddOptions(menu);
         menu.Draw(BoardView, Audio);
     }
 
@@ -554,18 +539,13 @@ public sealed partial class GameScreen
                     continue;
                 }
                 short code = cells.azz[cx, cy];
-                Batch.Draw(Shadow, new Rectangle(x, y, 32, 32), new Rectangle(0, 0, 16, 16), Dim(CellColor(code)));
+                Batch.Draw(Shadow, new Rectangle(x, y, 32, 32), new Rectangle(0, 0, 16, 16), BoardView.Dim(CellColor(code)));
                 if (Config.ShowTarget && rules.IsActive && (Bootstrap.y.uh(code) == 30 || Bootstrap.y.uh(code) == 31))
                 {
-                    Batch.Draw(Background, new Rectangle(x, y, 32, 32), Dim(Color.Red));
+                    Batch.Draw(Background, new Rectangle(x, y, 32, 32), BoardView.Dim(Color.Red));
                 }
             }
         }
-    }
-
-    private Color Dim(Color color)
-    {
-        return new Color((int)(color.R * BoardView.Brightness), (int)(color.G * BoardView.Brightness), (int)(color.B * BoardView.Brightness));
     }
 
     private Color CellColor(short code)
