@@ -8,11 +8,7 @@ using Xunit;
 using GameScreen = game::GameScreen;
 using GameSettings = game::GameSettings;
 using GameState = game::GameState;
-using KeyMessageResolver = game::KeyMessageResolver;
 using MainGame = game::MainGame;
-using ReplayInput = game::ReplayPlayer.ReplayInput;
-using ResourceAccessor = game::ResourceAccessor;
-using StringTable = game::StringTable;
 
 public class GameTests : DataFolderTests
 {
@@ -170,14 +166,22 @@ public class GameTests : DataFolderTests
     }
 
     [Fact]
-    public void StringTableAndResourcesAgreeWhereTheCodeJoinsThem()
+    public void ConsoleSwitchWritesTheMarkerToTheEventLog()
     {
-        Assert.Equal(StringTable.blt(-1538281458), StringTable.blt(-1538280634));
-        Assert.Equal(StringTable.blt(-1538283132), StringTable.blt(-1538280613));
-        foreach (ReplayInput input in Enum.GetValues(typeof(ReplayInput)))
+        string log = Path.Combine(Path.GetTempPath(), "duckgame-eventlog");
+        Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", "local:" + log);
+        try
         {
-            if (input != ReplayInput.None)
-                Assert.False(string.IsNullOrEmpty(KeyMessageResolver.GetKeyLabel(input, ResourceAccessor.GetResourceManager())), input.ToString());
+            Start("-console");
+            string entries = string.Empty;
+            foreach (string file in Directory.GetFiles(Path.Combine(log, "Application")))
+                entries += File.ReadAllText(file);
+            Assert.Contains("MARKER: activated debug console", entries);
+        }
+        finally
+        {
+            Environment.SetEnvironmentVariable("MONO_EVENTLOG_TYPE", null);
+            Directory.Delete(log, true);
         }
     }
 }

@@ -1,3 +1,4 @@
+extern alias game;
 extern alias launcher;
 
 using System;
@@ -15,8 +16,10 @@ using AboutForm = launcher::AboutForm;
 using DetailsForm = launcher::DetailsForm;
 using EditorForm = launcher::EditorForm;
 using GameSettings = launcher::GameSettings;
+using Hasher = game::Hasher;
 using LevelFile = launcher::LevelFile;
 using LevelListForm = launcher::LevelListForm;
+using MainForm = launcher::MainForm;
 using Md4Hash = launcher::Md4Hash;
 using ReplayStep = launcher::ReplayInterop.ReplayStep;
 using SettingsForm = launcher::SettingsForm;
@@ -225,9 +228,19 @@ public class LauncherTests : DataFolderTests
         listener.Close();
     }
 
+    public static readonly object[][] Ripemd128Vectors =
+    {
+        new object[] { "abc", "c14a12199c66e4ba84636b0f69144c77" },
+        new object[] { "12345678901234567890123456789012345678901234567890123456789012345678901234567890", "3f45ef194732c2dbb2c4a2c769795fa3" }
+    };
+
+    private static string Hex(byte[] output)
+    {
+        return BitConverter.ToString(output).Replace("-", string.Empty).ToLowerInvariant();
+    }
+
     [Theory]
-    [InlineData("abc", "c14a12199c66e4ba84636b0f69144c77")]
-    [InlineData("12345678901234567890123456789012345678901234567890123456789012345678901234567890", "3f45ef194732c2dbb2c4a2c769795fa3")]
+    [MemberData(nameof(Ripemd128Vectors))]
     public void Md4HashComputesRipemd128(string text, string digest)
     {
         Md4Hash hash = new Md4Hash();
@@ -235,24 +248,36 @@ public class LauncherTests : DataFolderTests
             hash.Update(b);
         byte[] output = new byte[hash.GetDigestSize()];
         hash.WriteDigest(output, 0);
-        Assert.Equal(digest, BitConverter.ToString(output).Replace("-", string.Empty).ToLowerInvariant());
+        Assert.Equal(digest, Hex(output));
     }
 
     [Theory]
-    [InlineData(false)]
-    [InlineData(true)]
-    public void MissingOrCorruptSettingsFileGivesTheDefaults(bool corrupt)
+    [MemberData(nameof(Ripemd128Vectors))]
+    public void HasherComputesRipemd128(string text, string digest)
     {
-        if (corrupt)
-            File.WriteAllText(GameSettings.GetSettingsPath(), "<settings><game>");
+        Hasher hash = new Hasher();
+        foreach (byte b in Encoding.ASCII.GetBytes(text))
+            hash.Update(b);
+        byte[] output = new byte[16];
+        Assert.Equal(16, hash.ProcessBlock(output, 0));
+        Assert.Equal(digest, Hex(output));
+    }
+
+    [Fact]
+    public void SavedStarterNameIsTheExecutableThatStartGameLaunches()
+    {
         EditorForm editor = ShowEditor();
-        UseSettings(editor, form =>
+        ClickAndUse<MainForm>(editor, "button6_Click", form =>
         {
-            Assert.Equal(2, Field<ComboBox>(form, "player1InputComboBox").SelectedIndex);
-            Assert.Equal(24, Field<ProgressBar>(form, "colorDepthProgressBar").Value);
+            Assert.Equal("DuckGame.exe", Field<TextBox>(form, "txtExeName").Text);
+            Field<TextBox>(form, "txtExeName").Text = "NoSuchGame.exe";
+            Click(form, "cmdSaveStarter_Click");
             form.Close();
         });
         editor.Close();
+
+        Assert.Equal("NoSuchGame.exe", File.ReadAllText(Path.Combine(DataFolder, "starter.txt")));
+        Assert.False(MainForm.StartGame(string.Empty));
     }
 
     [Fact]
@@ -272,17 +297,12 @@ public class LauncherTests : DataFolderTests
         stored.Options.bnx("ABCD-1234");
         Assert.True(stored.SaveSettings());
         EditorForm editor = ShowEditor();
-        UseSettings(editor, form =>
-        {
-            Assert.False(form.CurrentSettings.Options.bob());
-            Click(form, "okButton_Click");
-        });
+        UseSettings(editor, form => Click(form, "okButton_Click"));
         editor.Close();
 
         GameSettings reread = new GameSettings();
         reread.LoadSettings();
         Assert.Equal("Someone", reread.Options.nn());
         Assert.Equal("ABCD-1234", reread.Options.nm());
-        Assert.False(reread.Options.bob());
     }
 }

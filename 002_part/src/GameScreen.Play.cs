@@ -521,6 +521,7 @@ public sealed partial class GameScreen
         int lastX = cells.azt ? view.api : view.aom;
         int firstY = cells.azu ? view.apj : view.aol;
         int lastY = cells.azu ? view.apk : view.aon;
+        Batch.Begin();
         for (int ty = firstY; ty <= lastY; ty++)
         {
             int y = view.OriginY + (ty * 16 - view.ScrollY) * 2;
@@ -546,6 +547,7 @@ public sealed partial class GameScreen
                 }
             }
         }
+        Batch.End();
     }
 
     private Color CellColor(short code)

@@ -1,10 +1,11 @@
 // Stand-in for XNA's Microsoft.Xna.Framework.Graphics.SpriteBatch: draws texture regions into the back buffer of a
-// GraphicsDevice. Each texel is multiplied by the tint colour (White leaves it unchanged), then blended by its alpha.
+// GraphicsDevice. Each texel is multiplied by the tint colour (White leaves it unchanged), then blended by its alpha. Draw outside Begin/End, or Begin twice, throws as XNA does.
 namespace Microsoft.Xna.Framework.Graphics
 {
     public class SpriteBatch
     {
         private readonly GraphicsDevice device;
+        private bool begun;
 
         public SpriteBatch(GraphicsDevice graphicsDevice)
         {
@@ -13,10 +14,16 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public void Begin()
         {
+            if (this.begun)
+            {
+                throw new System.InvalidOperationException("End must be called before Begin can be called again.");
+            }
+            this.begun = true;
         }
 
         public void End()
         {
+            this.begun = false;
         }
 
         public void Draw(Texture2D texture, Vector2 position, Rectangle? sourceRectangle, Color color)
@@ -32,6 +39,10 @@ namespace Microsoft.Xna.Framework.Graphics
 
         public void Draw(Texture2D texture, Rectangle destinationRectangle, Rectangle? sourceRectangle, Color color)
         {
+            if (!this.begun)
+            {
+                throw new System.InvalidOperationException("Begin must be called before Draw.");
+            }
             Rectangle source = sourceRectangle ?? new Rectangle(0, 0, texture.Width, texture.Height);
             Rectangle destination = destinationRectangle;
             int[] target = this.device.Pixels;
