@@ -3,6 +3,7 @@ extern alias game;
 using System;
 using System.IO;
 using System.Reflection;
+using Microsoft.Xna.Framework;
 using Microsoft.Xna.Framework.Input;
 using Xunit;
 using GameScreen = game::GameScreen;
@@ -73,12 +74,18 @@ public class GameTests : DataFolderTests
     {
         GameSettings settings = new GameSettings();
         settings.MaxLevel = 2;
+        settings.ScreenWidth = 1234;
+        settings.ScreenHeight = 567;
+        settings.Fullscreen = true;
         settings.SaveSettings();
 
         MainGame game = Start();
 
         TimeSpan frameTime = (TimeSpan)typeof(MainGame).GetField("frameTime", BindingFlags.NonPublic | BindingFlags.Instance).GetValue(game);
         Assert.Equal(TimeSpan.FromMilliseconds(16), frameTime);
+        GraphicsDeviceManager graphics = (GraphicsDeviceManager)game.Services.GetService(typeof(GraphicsDeviceManager));
+        Assert.Equal(800, graphics.PreferredBackBufferWidth);
+        Assert.False(graphics.IsFullScreen);
     }
 
     [Fact]

@@ -102,6 +102,8 @@ public class LauncherTests : DataFolderTests
             Field<ComboBox>(form, "player1InputComboBox").SelectedIndex = 3;
             Field<CheckBox>(form, "showNamesCheckBox").Checked = false;
             Field<RadioButton>(form, "difficultyHighRadioButton").Checked = true;
+            Field<RadioButton>(form, "player2CustomInputRadioButton").Checked = true;
+            Assert.True(Field<ComboBox>(form, "player2InputComboBox").Enabled);
             Click(form, "colorDepthDownButton_Click");
             Click(form, "clearPlayer1UpButton_Click");
             Click(form, "okButton_Click");
@@ -112,6 +114,7 @@ public class LauncherTests : DataFolderTests
         Assert.True(reread.LoadSettings());
         Assert.Equal(3, reread.ReplayCount);
         Assert.False(reread.ShowTimer);
+        Assert.False(reread.ShowScore);
         Assert.Equal(2, reread.MinLevel);
         Assert.Equal(23, reread.TipDelay);
         Assert.Equal(0, reread.Set1Up);

@@ -9,6 +9,7 @@ using BoardRules = game::BoardRules;
 using Bootstrap = game::Bootstrap;
 using GameSettings = game::GameSettings;
 using GameState = game::GameState;
+using Highscores = game::Highscores;
 using InputFlags = game::Controls.InputFlags;
 using LevelCatalog = game::LevelCatalog;
 using LevelEntry = game::LevelEntry;
@@ -172,6 +173,10 @@ public class PlayTests : DataFolderTests
 
         string scores = File.ReadAllText(Path.Combine(DataFolder, "Highscores", "Vanilla_single.xml"));
         Assert.Contains("<score highscore=\"0\">10</score>", scores);
+        File.WriteAllText(Path.Combine(DataFolder, "Highscores", "Vanilla_single.xml"), scores.Replace(">10</score>", ">40000</score>"));
+        Highscores reread = new Highscores("Vanilla");
+        Assert.True(reread.LoadEntries(true, 1));
+        Assert.Equal(40000, reread.GetEntry(0).GetScore(0));
         GameSettings saved = new GameSettings();
         saved.LoadSettings();
         Assert.Equal(2, saved.GetHandicap("Vanilla"));

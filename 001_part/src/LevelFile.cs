@@ -52,7 +52,7 @@ public sealed partial class LevelFile
             this.FilePath = path;
             try
             {
-                stream = new FileStream(path, FileMode.Open);
+                stream = new FileStream(path, FileMode.Open, FileAccess.Read);
                 BinaryReader reader = new BinaryReader(stream);
                 string str = string.Empty;
                 for (int i = 1; i <= StringLookup.Get(-621659019).Length; i++)

@@ -549,6 +549,7 @@ public sealed class SettingsForm : Form
         resources.ApplyResources(player2CustomInputRadioButton, StringLookup.Get(-621665320));
         player2CustomInputRadioButton.Name = StringLookup.Get(-621665320);
         player2CustomInputRadioButton.UseVisualStyleBackColor = true;
+        player2CustomInputRadioButton.CheckedChanged += new EventHandler(player2CustomInputRadioButton_CheckedChanged);
 
         resources.ApplyResources(player2SharedInputRadioButton, StringLookup.Get(-621665333));
         player2SharedInputRadioButton.Checked = true;
@@ -1416,6 +1417,11 @@ public sealed class SettingsForm : Form
         }
     }
 
+    private void player2CustomInputRadioButton_CheckedChanged(object sender, EventArgs e)
+    {
+        player2InputComboBox.Enabled = player2CustomInputRadioButton.Checked;
+    }
+
     #region Player key button events
 
     #region Clear keys
@@ -1993,6 +1999,7 @@ public sealed class SettingsForm : Form
         form.Title = title;
         bool hasOkDialogResult = form.ShowDialog(this) == DialogResult.OK;
         key = form.Step;
+        form.Dispose();
         return hasOkDialogResult;
     }
 

@@ -179,11 +179,11 @@ public sealed class UpdateCheckForm : Form
             try
             {
                 WebRequest request = WebRequest.Create(StringLookup.beg(-621660119));
-                WebResponse response = request.GetResponse();
-                StreamReader reader = new StreamReader(response.GetResponseStream());
                 XmlDocument document = new XmlDocument();
                 document.XmlResolver = null;
-                document.Load(reader);
+                using (WebResponse response = request.GetResponse())
+                using (StreamReader reader = new StreamReader(response.GetResponseStream()))
+                    document.Load(reader);
                 if (document.ChildNodes.Count > 0)
                 {
                     XmlNode root = document.ChildNodes[0];

@@ -141,11 +141,11 @@ public sealed class HighscoreTable
 				}
 				else if (string.Compare(node.Name, "score", true) == 0)
 				{
-					scores[position] = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+					scores[position] = Convert.ToInt32(node.InnerText, CultureInfo.InvariantCulture);
 				}
 				else if (string.Compare(node.Name, "time", true) == 0)
 				{
-					times[position] = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+					times[position] = Convert.ToInt32(node.InnerText, CultureInfo.InvariantCulture);
 				}
 			}
 		}

@@ -89,7 +89,7 @@ public sealed partial class LevelImporter
             SourcePath = path;
             try
             {
-                stream = new System.IO.FileStream(path, System.IO.FileMode.Open);
+                stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 BinaryReader reader = new BinaryReader(stream);
                 string header = string.Empty;
                 for (int i = 1; i <= StringTable.blt(-1538278593).Length; i++)

@@ -53,7 +53,6 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
 		this.settings.LoadSettings();
 		this.graphics = new GraphicsDeviceManager(this);
 		this.Services.AddService(typeof(GraphicsDeviceManager), this.graphics);
-		this.ValidateResolution();
 
 		if (args.GetUpperBound(0) == 1)
 		{
@@ -106,6 +105,7 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
 				this.StartMode = MainGame.StartMode2.Normal;
 			}
 		}
+		this.ValidateResolution();
 		if (this.StartMode == MainGame.StartMode2.Normal)
 		{
 			this.graphics.PreferredBackBufferWidth = this.settings.ScreenWidth;
