@@ -40,37 +40,37 @@ public abstract partial class ReplayInterop
     {
     }
 
-    public ac.InputFlags ReadInput(out bool noSwitch, out int dynamite)
+    public Controls.InputFlags ReadInput(out bool noSwitch, out int dynamite)
     {
-        ac.InputFlags flags = 0;
+        Controls.InputFlags flags = 0;
         NextReplayStep();
         noSwitch = ReplayNoSwitch() == 1;
         dynamite = ReplayDynamite();
 
         if (ReplayUp() == 1)
-            flags |= ac.InputFlags.Up;
+            flags |= Controls.InputFlags.Up;
         if (ReplayDown() == 1)
-            flags |= ac.InputFlags.Down;
+            flags |= Controls.InputFlags.Down;
         if (ReplayLeft() == 1)
-            flags |= ac.InputFlags.Left;
+            flags |= Controls.InputFlags.Left;
         if (ReplayRight() == 1)
-            flags |= ac.InputFlags.Right;
+            flags |= Controls.InputFlags.Right;
         if (ReplayTouch() == 1)
-            flags |= ac.InputFlags.Touch;
+            flags |= Controls.InputFlags.Touch;
         if (ReplayIgnit() == 1)
-            flags |= ac.InputFlags.Ignite;
+            flags |= Controls.InputFlags.Ignite;
 
         return flags;
     }
 
-    public void RecordInput(ac.InputFlags flags, bool noSwitch, int dynamite)
+    public void RecordInput(Controls.InputFlags flags, bool noSwitch, int dynamite)
     {
-        bool up = (flags & ac.InputFlags.Up) == ac.InputFlags.Up;
-        bool down = (flags & ac.InputFlags.Down) == ac.InputFlags.Down;
-        bool left = (flags & ac.InputFlags.Left) == ac.InputFlags.Left;
-        bool right = (flags & ac.InputFlags.Right) == ac.InputFlags.Right;
-        bool touch = (flags & ac.InputFlags.Touch) == ac.InputFlags.Touch;
-        bool ignite = (flags & ac.InputFlags.Ignite) == ac.InputFlags.Ignite;
+        bool up = (flags & Controls.InputFlags.Up) == Controls.InputFlags.Up;
+        bool down = (flags & Controls.InputFlags.Down) == Controls.InputFlags.Down;
+        bool left = (flags & Controls.InputFlags.Left) == Controls.InputFlags.Left;
+        bool right = (flags & Controls.InputFlags.Right) == Controls.InputFlags.Right;
+        bool touch = (flags & Controls.InputFlags.Touch) == Controls.InputFlags.Touch;
+        bool ignite = (flags & Controls.InputFlags.Ignite) == Controls.InputFlags.Ignite;
         RecordMove(up, down, left, right, touch, ignite, noSwitch, dynamite);
     }
 }

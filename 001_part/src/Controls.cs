@@ -1,6 +1,6 @@
 using System;
 
-public static class ac
+public static class Controls
 {
     [Flags]
     public enum InputFlags
