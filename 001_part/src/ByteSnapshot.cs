@@ -8,7 +8,7 @@ public sealed class ByteSnapshot : ByteSequence
     {
         if (data == null)
         {
-            throw new ArgumentNullException(StringLookup.beg(-621661061));
+            throw new ArgumentNullException(StringLookup.Get(-621661061));
         }
         this.data = (byte[])data.Clone();
     }
@@ -17,15 +17,15 @@ public sealed class ByteSnapshot : ByteSequence
     {
         if (data == null)
         {
-            throw new ArgumentNullException(StringLookup.beg(-621661061));
+            throw new ArgumentNullException(StringLookup.Get(-621661061));
         }
         if (offset < 0 || offset > data.Length)
         {
-            throw new ArgumentOutOfRangeException(StringLookup.beg(-621661087));
+            throw new ArgumentOutOfRangeException(StringLookup.Get(-621661087));
         }
         if (length < 0 || offset + length > data.Length)
         {
-            throw new ArgumentOutOfRangeException(StringLookup.beg(-621661102));
+            throw new ArgumentOutOfRangeException(StringLookup.Get(-621661102));
         }
         this.data = new byte[length];
         Array.Copy(data, offset, this.data, 0, length);

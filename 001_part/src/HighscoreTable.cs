@@ -90,23 +90,23 @@ public sealed class HighscoreTable
 	{
 		for (int i = 0; i < 15; i++)
 		{
-			XmlNode ndNam = doc.CreateNode(XmlNodeType.Element, StringLookup.beg(-621668568), "");
+			XmlNode ndNam = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621668568), "");
 			ndNam.InnerText = PlayerNames[i];
-			XmlAttribute att = doc.CreateAttribute(StringLookup.beg(-621659471));
+			XmlAttribute att = doc.CreateAttribute(StringLookup.Get(-621659471));
 			att.Value = i.ToString(CultureInfo.InvariantCulture);
 			ndNam.Attributes.Append(att);
 			p.AppendChild(ndNam);
 
-			XmlNode ndSor = doc.CreateNode(XmlNodeType.Element, StringLookup.beg(-621668426), "");
+			XmlNode ndSor = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621668426), "");
 			ndSor.InnerText = Scores[i].ToString(CultureInfo.InvariantCulture);
-			att = doc.CreateAttribute(StringLookup.beg(-621659471));
+			att = doc.CreateAttribute(StringLookup.Get(-621659471));
 			att.Value = i.ToString(CultureInfo.InvariantCulture);
 			ndSor.Attributes.Append(att);
 			p.AppendChild(ndSor);
 
-			XmlNode ndTim = doc.CreateNode(XmlNodeType.Element, StringLookup.beg(-621668446), "");
+			XmlNode ndTim = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621668446), "");
 			ndTim.InnerText = Times[i].ToString(CultureInfo.InvariantCulture);
-			att = doc.CreateAttribute(StringLookup.beg(-621659471));
+			att = doc.CreateAttribute(StringLookup.Get(-621659471));
 			att.Value = i.ToString(CultureInfo.InvariantCulture);
 			ndTim.Attributes.Append(att);
 			p.AppendChild(ndTim);
@@ -121,16 +121,16 @@ public sealed class HighscoreTable
 		{
 			no = -1;
 			foreach (XmlAttribute att in n.Attributes)
-				if (string.Compare(att.Name, StringLookup.beg(-621659471), true) == 0)
+				if (string.Compare(att.Name, StringLookup.Get(-621659471), true) == 0)
 					no = System.Convert.ToInt16(att.Value, CultureInfo.InvariantCulture);
 			// [Null-Daten werden nicht behandelt]
 			if (no < 0)
 				continue;
-			if (string.Compare(n.Name, StringLookup.beg(-621668568), true) == 0)
+			if (string.Compare(n.Name, StringLookup.Get(-621668568), true) == 0)
 				PlayerNames[no] = n.InnerText;
-			else if (string.Compare(n.Name, StringLookup.beg(-621668426), true) == 0)
+			else if (string.Compare(n.Name, StringLookup.Get(-621668426), true) == 0)
 				Scores[no] = System.Convert.ToInt32(n.InnerText, CultureInfo.InvariantCulture);
-			else if (string.Compare(n.Name, StringLookup.beg(-621668446), true) == 0)
+			else if (string.Compare(n.Name, StringLookup.Get(-621668446), true) == 0)
 				Times[no] = System.Convert.ToInt32(n.InnerText, CultureInfo.InvariantCulture);
 		}
 	}

@@ -16,9 +16,9 @@ public sealed class HighscoreTable2 {
 	public HighscoreTable2(string name){
 		LevelName = name;
 		Entries = new List<HighscoreTable>();
-		LevelPath =   Path.Combine(StringLookup.beg(-621660715), Path.Combine(StringLookup.beg(-621660736), LevelName+StringLookup.beg(-621659594)));
-		PrimaryFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.beg(-621659614));
-		SecondaryFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.beg(-621659601));
+		LevelPath =   Path.Combine(StringLookup.Get(-621660715), Path.Combine(StringLookup.Get(-621660736), LevelName+StringLookup.Get(-621659594)));
+		PrimaryFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.Get(-621659614));
+		SecondaryFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.Get(-621659601));
 	}
 	#region imports
 	[DllImport("LevelImport.dll", EntryPoint = "LoadHighscore")] 
@@ -28,7 +28,7 @@ public sealed class HighscoreTable2 {
 	#endregion
 	#region export local stuff
 	public static string GetSaveDirectory(){
-		string path = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),StringLookup.beg(-621659624)),StringLookup.beg(-621660736) );	
+		string path = Path.Combine(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData),StringLookup.Get(-621659624)),StringLookup.Get(-621660736) );	
 		if( !Directory.Exists(path) ) {
 			Directory.CreateDirectory(path);
 		}
@@ -64,18 +64,18 @@ public sealed class HighscoreTable2 {
 	// load/save
 	public bool SaveEntries(bool file10Format) {
 		XmlDocument doc = new XmlDocument();
-		XmlNode hsNode = doc.CreateNode(XmlNodeType.Element, StringLookup.beg(-621659636), string.Empty);
-		XmlNode fileNode = doc.CreateNode(XmlNodeType.Element, StringLookup.beg(-621659549), string.Empty);
+		XmlNode hsNode = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621659636), string.Empty);
+		XmlNode fileNode = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621659549), string.Empty);
 		fileNode.InnerText = LevelName;
 		hsNode.AppendChild(fileNode);
-		XmlNode numPSNode = doc.CreateNode(XmlNodeType.Element, StringLookup.beg(-621659539), string.Empty);
+		XmlNode numPSNode = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621659539), string.Empty);
 		numPSNode.InnerText = Entries.Count.ToString( CultureInfo.InvariantCulture );
 		hsNode.AppendChild( numPSNode );
-		XmlNode psCollectionNode = doc.CreateNode( XmlNodeType.Element, StringLookup.beg(-621659559), string.Empty );
+		XmlNode psCollectionNode = doc.CreateNode( XmlNodeType.Element, StringLookup.Get(-621659559), string.Empty );
 		int index=0;
 		foreach( HighscoreTable playerStat in Entries ) {
-			XmlNode psNode = doc.CreateNode( XmlNodeType.Element, StringLookup.beg(-621659579), string.Empty );
-			XmlAttribute indexAtt = doc.CreateAttribute( StringLookup.beg(-621659471) );
+			XmlNode psNode = doc.CreateNode( XmlNodeType.Element, StringLookup.Get(-621659579), string.Empty );
+			XmlAttribute indexAtt = doc.CreateAttribute( StringLookup.Get(-621659471) );
 			indexAtt.Value = index.ToString( CultureInfo.InvariantCulture );
 			psNode.Attributes.Append( indexAtt );
 			playerStat.WriteXml( doc, psNode );
@@ -110,22 +110,22 @@ public sealed class HighscoreTable2 {
 			}
 			foreach( XmlNode outerNode in doc.ChildNodes ) {
 				// find the root node
-				if( string.Compare( outerNode.Name, StringLookup.beg(-621659636), true ) == 0 ) {
+				if( string.Compare( outerNode.Name, StringLookup.Get(-621659636), true ) == 0 ) {
 					// parse all childs of this node
 					int numPS = 0;
 					XmlNode psCollectionNode = null;
 					foreach( XmlNode innerNode in outerNode ) {
 						// make sure this is for the right file
-						if( string.Compare( innerNode.Name, StringLookup.beg(-621659549), true ) == 0 )
+						if( string.Compare( innerNode.Name, StringLookup.Get(-621659549), true ) == 0 )
 						{
 							if(LevelName!=innerNode.InnerText){
 								return false;
 							}
 						// determine amount of players
-						} else if( string.Compare( innerNode.Name, StringLookup.beg(-621659539), true ) == 0 ) {
+						} else if( string.Compare( innerNode.Name, StringLookup.Get(-621659539), true ) == 0 ) {
 							numPS = Convert.ToInt16( innerNode.InnerText, CultureInfo.InvariantCulture );
 						// remember the playerstats collection node
-						} else if( string.Compare( innerNode.Name, StringLookup.beg(-621659559), true ) == 0 ) {
+						} else if( string.Compare( innerNode.Name, StringLookup.Get(-621659559), true ) == 0 ) {
 							psCollectionNode = innerNode;
 						}
 					}
@@ -138,7 +138,7 @@ public sealed class HighscoreTable2 {
 						}
 						foreach( XmlNode psNode in psCollectionNode ) {
 							foreach( XmlAttribute attr in psNode.Attributes ) {
-								if( string.Compare( attr.Name, StringLookup.beg(-621659471), true ) == 0 ) {
+								if( string.Compare( attr.Name, StringLookup.Get(-621659471), true ) == 0 ) {
 									int index = Convert.ToInt16( attr.Value, CultureInfo.InvariantCulture );
 									Entries[index].ReadXml(doc, psNode);
 								}

@@ -60,7 +60,7 @@ public sealed class Md4Hash : BlockHash
 
     public override string AlgorithmName
     {
-        get { return StringLookup.beg(-621661173); }
+        get { return StringLookup.Get(-621661173); }
     }
 
     public override int GetDigestSize()

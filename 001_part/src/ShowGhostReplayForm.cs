@@ -65,9 +65,9 @@ public sealed partial class EditorForm : Form
     public EditorForm()
     {
         InitializeComponent();
-        resourceManager1 = new ResourceManager(StringLookup.beg(-621660498), Assembly.GetExecutingAssembly());
-        resourceManager2 = new ResourceManager(StringLookup.beg(-621660529), Assembly.GetExecutingAssembly());
-        resourceManager3 = new ResourceManager(StringLookup.beg(-621660458), Assembly.GetExecutingAssembly());
+        resourceManager1 = new ResourceManager(StringLookup.Get(-621660498), Assembly.GetExecutingAssembly());
+        resourceManager2 = new ResourceManager(StringLookup.Get(-621660529), Assembly.GetExecutingAssembly());
+        resourceManager3 = new ResourceManager(StringLookup.Get(-621660458), Assembly.GetExecutingAssembly());
         settings = new GameSettings();
     }
 

@@ -414,9 +414,4 @@ internal static class StringLookup
             default: throw new ArgumentOutOfRangeException("id");
         }
     }
-
-    internal static string beg(int id)
-    {
-        return Get(id);
-    }
 }

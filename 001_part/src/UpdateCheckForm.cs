@@ -64,28 +64,28 @@ public sealed class UpdateCheckForm : Form
         //
         //label1
         //
-        resources.ApplyResources(label1, StringLookup.beg(-621661642));
-        label1.Name = StringLookup.beg(-621661642);
+        resources.ApplyResources(label1, StringLookup.Get(-621661642));
+        label1.Name = StringLookup.Get(-621661642);
         //
         //label2
         //
-        resources.ApplyResources(label2, StringLookup.beg(-621659232));
-        label2.Name = StringLookup.beg(-621659232);
+        resources.ApplyResources(label2, StringLookup.Get(-621659232));
+        label2.Name = StringLookup.Get(-621659232);
         //
         //label3
         //
-        resources.ApplyResources(label3, StringLookup.beg(-621659219));
-        label3.Name = StringLookup.beg(-621659219);
+        resources.ApplyResources(label3, StringLookup.Get(-621659219));
+        label3.Name = StringLookup.Get(-621659219);
         //
         //lblLibraryVersion
         //
-        resources.ApplyResources(lblLibraryVersion, StringLookup.beg(-621659234));
-        lblLibraryVersion.Name = StringLookup.beg(-621659234);
+        resources.ApplyResources(lblLibraryVersion, StringLookup.Get(-621659234));
+        lblLibraryVersion.Name = StringLookup.Get(-621659234);
         //
         //lblProgramVersion
         //
-        resources.ApplyResources(lblProgramVersion, StringLookup.beg(-621659251));
-        lblProgramVersion.Name = StringLookup.beg(-621659251);
+        resources.ApplyResources(lblProgramVersion, StringLookup.Get(-621659251));
+        lblProgramVersion.Name = StringLookup.Get(-621659251);
         //
         //worker
         //
@@ -97,40 +97,40 @@ public sealed class UpdateCheckForm : Form
         //
         panel1.BorderStyle = System.Windows.Forms.BorderStyle.Fixed3D;
         panel1.Controls.Add(lblStatus);
-        resources.ApplyResources(panel1, StringLookup.beg(-621660654));
-        panel1.Name = StringLookup.beg(-621660654);
+        resources.ApplyResources(panel1, StringLookup.Get(-621660654));
+        panel1.Name = StringLookup.Get(-621660654);
         //
         //lblStatus
         //
-        resources.ApplyResources(lblStatus, StringLookup.beg(-621659168));
-        lblStatus.Name = StringLookup.beg(-621659168);
+        resources.ApplyResources(lblStatus, StringLookup.Get(-621659168));
+        lblStatus.Name = StringLookup.Get(-621659168);
         //
         //btnDownload
         //
-        resources.ApplyResources(btnDownload, StringLookup.beg(-621659181));
+        resources.ApplyResources(btnDownload, StringLookup.Get(-621659181));
         btnDownload.ImageList = imagelist;
-        btnDownload.Name = StringLookup.beg(-621659181);
+        btnDownload.Name = StringLookup.Get(-621659181);
         btnDownload.UseVisualStyleBackColor = true;
         btnDownload.Click += new EventHandler(btnDownload_Click);
         //
         //imagelist
         //
-        imagelist.ImageStream = ((ImageListStreamer)(resources.GetObject(StringLookup.beg(-621661651))));
+        imagelist.ImageStream = ((ImageListStreamer)(resources.GetObject(StringLookup.Get(-621661651))));
         imagelist.TransparentColor = System.Drawing.Color.Fuchsia;
-        imagelist.Images.SetKeyName(0, StringLookup.beg(-621661682));
-        imagelist.Images.SetKeyName(1, StringLookup.beg(-621662049));
+        imagelist.Images.SetKeyName(0, StringLookup.Get(-621661682));
+        imagelist.Images.SetKeyName(1, StringLookup.Get(-621662049));
         //
         //btnClose
         //
         btnClose.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-        resources.ApplyResources(btnClose, StringLookup.beg(-621662034));
+        resources.ApplyResources(btnClose, StringLookup.Get(-621662034));
         btnClose.ImageList = imagelist;
-        btnClose.Name = StringLookup.beg(-621662034);
+        btnClose.Name = StringLookup.Get(-621662034);
         btnClose.UseVisualStyleBackColor = true;
         //
         //UpdateCheckForm
         //
-        resources.ApplyResources(this, StringLookup.beg(-621661449));
+        resources.ApplyResources(this, StringLookup.Get(-621661449));
         AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
         CancelButton = btnClose;
         this.Controls.Add(btnClose);
@@ -144,7 +144,7 @@ public sealed class UpdateCheckForm : Form
         FormBorderStyle = System.Windows.Forms.FormBorderStyle.FixedDialog;
         MaximizeBox = false;
         MinimizeBox = false;
-        Name = StringLookup.beg(-621659194);
+        Name = StringLookup.Get(-621659194);
         ShowIcon = false;
         ShowInTaskbar = false;
         Shown += new EventHandler(UpdateCheckForm_Shown);
@@ -158,7 +158,7 @@ public sealed class UpdateCheckForm : Form
     private void UpdateCheckForm_Shown(object sender, EventArgs e)
     {
         lblProgramVersion.Text = Application.ProductVersion;
-        string libraryPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringLookup.beg(-621659459));
+        string libraryPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringLookup.Get(-621659459));
         if (File.Exists(libraryPath))
         {
             FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(libraryPath);
@@ -166,7 +166,7 @@ public sealed class UpdateCheckForm : Form
         }
         else
         {
-            lblLibraryVersion.Text = Resources.GetString(StringLookup.beg(-621660102));
+            lblLibraryVersion.Text = Resources.GetString(StringLookup.Get(-621660102));
         }
         WaitCursor.SetWaitCursor(true);
         worker.RunWorkerAsync();
@@ -178,7 +178,7 @@ public sealed class UpdateCheckForm : Form
         {
             try
             {
-                WebRequest request = WebRequest.Create(StringLookup.beg(-621660119));
+                WebRequest request = WebRequest.Create(StringLookup.Get(-621660119));
                 XmlDocument document = new XmlDocument();
                 document.XmlResolver = null;
                 using (WebResponse response = request.GetResponse())
@@ -190,11 +190,11 @@ public sealed class UpdateCheckForm : Form
                     int latestRevision = 0;
                     foreach (XmlNode node in root.ChildNodes)
                     {
-                        if (string.Compare(node.Name, StringLookup.beg(-621660072), true) == 0)
+                        if (string.Compare(node.Name, StringLookup.Get(-621660072), true) == 0)
                         {
                             int.TryParse(node.InnerText, out latestRevision);
                         }
-                        else if (string.Compare(node.Name, StringLookup.beg(-621660086), true) == 0)
+                        else if (string.Compare(node.Name, StringLookup.Get(-621660086), true) == 0)
                         {
                             latestInfo = node.InnerText;
                         }
@@ -226,13 +226,13 @@ public sealed class UpdateCheckForm : Form
         switch (checkResult)
         {
             case 0:
-                lblStatus.Text = Resources.GetString(StringLookup.beg(-621659973));
+                lblStatus.Text = Resources.GetString(StringLookup.Get(-621659973));
                 break;
             case 1:
-                lblStatus.Text = Resources.GetString(StringLookup.beg(-621659986));
+                lblStatus.Text = Resources.GetString(StringLookup.Get(-621659986));
                 break;
             case 2:
-                lblStatus.Text = Resources.GetString(StringLookup.beg(-621660003)) + StringLookup.beg(-621659918) + latestInfo;
+                lblStatus.Text = Resources.GetString(StringLookup.Get(-621660003)) + StringLookup.Get(-621659918) + latestInfo;
                 btnDownload.Visible = true;
                 btnDownload.Focus();
                 break;
@@ -250,7 +250,7 @@ public sealed class UpdateCheckForm : Form
 
     private void btnDownload_Click(object sender, EventArgs e)
     {
-        MainForm.OpenDocument(Resources.GetString(StringLookup.beg(-621661121)));
+        MainForm.OpenDocument(Resources.GetString(StringLookup.Get(-621661121)));
         Close();
     }
 }

@@ -194,11 +194,11 @@ public sealed class GameSettings
     {
         if (value)
         {
-            WriteTextNode(document, parent, name, StringTable.blt(-1538278012));
+            WriteTextNode(document, parent, name, StringTable.Get(-1538278012));
         }
         else
         {
-            WriteTextNode(document, parent, name, StringTable.blt(-1538282227));
+            WriteTextNode(document, parent, name, StringTable.Get(-1538282227));
         }
     }
 
@@ -209,11 +209,11 @@ public sealed class GameSettings
         navigator = document.CreateNavigator();
 
         XPathExpression valueExpression = navigator.Compile(
-                StringTable.blt(-1538281353)
+                StringTable.Get(-1538281353)
                 + player.ToString(CultureInfo.InvariantCulture)
-                + StringTable.blt(-1538281389)
+                + StringTable.Get(-1538281389)
                 + set.ToString(CultureInfo.InvariantCulture)
-                + StringTable.blt(-1538281437)
+                + StringTable.Get(-1538281437)
                 + name
             );
         XPathNodeIterator valueNodes;
@@ -226,11 +226,11 @@ public sealed class GameSettings
         else
         {
             XPathExpression setExpression = navigator.Compile(
-                    StringTable.blt(-1538281353)
+                    StringTable.Get(-1538281353)
                     + player.ToString(CultureInfo.InvariantCulture)
-                    + StringTable.blt(-1538281389)
+                    + StringTable.Get(-1538281389)
                     + set.ToString(CultureInfo.InvariantCulture)
-                    + StringTable.blt(-1538281415)
+                    + StringTable.Get(-1538281415)
                 );
             XPathNodeIterator setNodes;
             setNodes = navigator.Select(setExpression);
@@ -242,14 +242,14 @@ public sealed class GameSettings
             else
             {
                 XmlNode setNode;
-                setNode = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281458), string.Empty);
+                setNode = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281458), string.Empty);
 
                 XmlAttribute attribute;
-                attribute = document.CreateAttribute(StringTable.blt(-1538281469));
+                attribute = document.CreateAttribute(StringTable.Get(-1538281469));
                 attribute.Value = player.ToString(CultureInfo.InvariantCulture);
                 setNode.Attributes.Append(attribute);
 
-                attribute = document.CreateAttribute(StringTable.blt(-1538281447));
+                attribute = document.CreateAttribute(StringTable.Get(-1538281447));
                 attribute.Value = set.ToString(CultureInfo.InvariantCulture);
                 setNode.Attributes.Append(attribute);
 
@@ -268,7 +268,7 @@ public sealed class GameSettings
         XPathNavigator navigator;
         navigator = document.CreateNavigator();
 
-        XPathExpression expression = navigator.Compile(StringTable.blt(-1538281233) + name + StringTable.blt(-1538281415));
+        XPathExpression expression = navigator.Compile(StringTable.Get(-1538281233) + name + StringTable.Get(-1538281415));
         XPathNodeIterator nodes;
         nodes = navigator.Select(expression);
 
@@ -279,11 +279,11 @@ public sealed class GameSettings
         else
         {
             XmlNode node;
-            node = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281269), string.Empty);
+            node = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281269), string.Empty);
             node.InnerText = value.ToString(CultureInfo.InvariantCulture);
 
             XmlAttribute attribute;
-            attribute = document.CreateAttribute(StringTable.blt(-1538281279));
+            attribute = document.CreateAttribute(StringTable.Get(-1538281279));
             attribute.Value = name;
             node.Attributes.Append(attribute);
             parent.AppendChild(node);
@@ -298,15 +298,15 @@ public sealed class GameSettings
 
         handicaps.Clear();
         
-        if (Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName == StringTable.blt(-1538281258))
+        if (Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName == StringTable.Get(-1538281258))
         {
-            LanguageName = StringTable.blt(-1538285412);
-            LanguageTag = StringTable.blt(-1538285412);
+            LanguageName = StringTable.Get(-1538285412);
+            LanguageTag = StringTable.Get(-1538285412);
         }
         else
         {
-            LanguageName = StringTable.blt(-1538285389);
-            LanguageTag = StringTable.blt(-1538285389);
+            LanguageName = StringTable.Get(-1538285389);
+            LanguageTag = StringTable.Get(-1538285389);
         }
 
         if (File.Exists(GetSettingsPath()))
@@ -326,31 +326,31 @@ public sealed class GameSettings
                     while (nodes.MoveNext())
                     {
                         root = (XmlNode) nodes.Current;
-                        if (string.Compare(root.Name, StringTable.blt(-1538281297), true) == 0)
+                        if (string.Compare(root.Name, StringTable.Get(-1538281297), true) == 0)
                         {
                             foreach (XmlNode section in root)
                             {
-                                if (string.Compare(section.Name, StringTable.blt(-1538282882), true) == 0)
+                                if (string.Compare(section.Name, StringTable.Get(-1538282882), true) == 0)
                                 {
                                     this.ReadDisplayNode(section);
                                 }
-                                else if (string.Compare(section.Name, StringTable.blt(-1538282902), true) == 0)
+                                else if (string.Compare(section.Name, StringTable.Get(-1538282902), true) == 0)
                                 {
                                     this.ReadTipsNode(section);
                                 }
-                                else if (string.Compare(section.Name, StringTable.blt(-1538281282), true) == 0)
+                                else if (string.Compare(section.Name, StringTable.Get(-1538281282), true) == 0)
                                 {
                                     this.ReadControlsNode(section);
                                 }
-                                else if (string.Compare(section.Name, StringTable.blt(-1538283132), true) == 0)
+                                else if (string.Compare(section.Name, StringTable.Get(-1538283132), true) == 0)
                                 {
                                     this.ReadGameNode(section);
                                 }
-                                else if (string.Compare(section.Name, StringTable.blt(-1538281294), true) == 0)
+                                else if (string.Compare(section.Name, StringTable.Get(-1538281294), true) == 0)
                                 {
                                     this.ReadRegistrationNode(section, out registrationName, out registrationKey);
                                 }
-                                else if (string.Compare(section.Name, StringTable.blt(-1538281336), true) == 0)
+                                else if (string.Compare(section.Name, StringTable.Get(-1538281336), true) == 0)
                                 {
                                     this.ReadHandicapsNode(section);
                                 }
@@ -398,9 +398,9 @@ public sealed class GameSettings
         {
         }
 
-        if (!this.LoadHandicapFile(StringTable.blt(-1538281320)))
+        if (!this.LoadHandicapFile(StringTable.Get(-1538281320)))
         {
-            return this.LoadHandicapFile(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), StringTable.blt(-1538281108)));
+            return this.LoadHandicapFile(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.LocalApplicationData), StringTable.Get(-1538281108)));
         }
         else
         {
@@ -440,30 +440,30 @@ public sealed class GameSettings
     {
         foreach (XmlNode node in section.ChildNodes)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538281135), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538281135), true) == 0)
             {
                 this.ScreenWidth = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538281157), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538281157), true) == 0)
             {
                 this.ScreenHeight = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538281214), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538281214), true) == 0)
             {
-                this.Fullscreen = node.InnerText == StringTable.blt(-1538278012);
+                this.Fullscreen = node.InnerText == StringTable.Get(-1538278012);
             }
 
-            if (string.Compare(node.Name, StringTable.blt(-1538280977), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538280977), true) == 0)
             {
                 this.WindowWidth = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280967), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280967), true) == 0)
             {
                 this.WindowHeight = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538281024), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538281024), true) == 0)
             {
-                this.Borderless = node.InnerText == StringTable.blt(-1538278012);
+                this.Borderless = node.InnerText == StringTable.Get(-1538278012);
             }
         }
     }
@@ -472,11 +472,11 @@ public sealed class GameSettings
     {
         foreach (XmlNode node in section.ChildNodes)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538281043), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538281043), true) == 0)
             {
-                this.ShowTips = node.InnerText == StringTable.blt(-1538278012);
+                this.ShowTips = node.InnerText == StringTable.Get(-1538278012);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538281028), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538281028), true) == 0)
             {
                 this.TipDelay = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
@@ -487,7 +487,7 @@ public sealed class GameSettings
     {
         foreach (XmlNode node in section)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538281458), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538281458), true) == 0)
             {
                 int player, set;
 
@@ -495,11 +495,11 @@ public sealed class GameSettings
                 set = 0;
                 foreach (XmlAttribute attribute in node.Attributes)
                 {
-                    if (string.Compare(attribute.Name, StringTable.blt(-1538281469), true) == 0)
+                    if (string.Compare(attribute.Name, StringTable.Get(-1538281469), true) == 0)
                     {
                         player = Convert.ToInt16(attribute.Value, CultureInfo.InvariantCulture);
                     }
-                    else if (string.Compare(attribute.Name, StringTable.blt(-1538281447), true) == 0)
+                    else if (string.Compare(attribute.Name, StringTable.Get(-1538281447), true) == 0)
                     {
                         set = Convert.ToInt16(attribute.Value, CultureInfo.InvariantCulture);
                     }
@@ -528,14 +528,14 @@ public sealed class GameSettings
                     }
                 }
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538283132), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538283132), true) == 0)
             {
                 int player;
 
                 player = 0;
                 foreach (XmlAttribute attribute in node.Attributes)
                 {
-                    if (string.Compare(attribute.Name, StringTable.blt(-1538281469), true) == 0)
+                    if (string.Compare(attribute.Name, StringTable.Get(-1538281469), true) == 0)
                     {
                         player = Convert.ToInt16(attribute.Value, CultureInfo.InvariantCulture);
                     }
@@ -552,27 +552,27 @@ public sealed class GameSettings
     {
         foreach (XmlNode node in section.ChildNodes)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538278832), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538278832), true) == 0)
             {
                 up = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538284001), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538284001), true) == 0)
             {
                 down = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538283743), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538283743), true) == 0)
             {
                 left = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538279151), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538279151), true) == 0)
             {
                 right = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538281039), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538281039), true) == 0)
             {
                 fire = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538281083), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538281083), true) == 0)
             {
                 bomb = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
@@ -583,35 +583,35 @@ public sealed class GameSettings
     {
         foreach (XmlNode node in section.ChildNodes)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538281063), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538281063), true) == 0)
             {
                 count = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538279081), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538279081), true) == 0)
             {
                 step = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280852), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280852), true) == 0)
             {
                 min = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280836), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280836), true) == 0)
             {
                 max = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538285218), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538285218), true) == 0)
             {
                 first = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280884), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280884), true) == 0)
             {
                 last = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280868), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280868), true) == 0)
             {
                 index = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280877), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280877), true) == 0)
             {
                 speed = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
@@ -622,61 +622,61 @@ public sealed class GameSettings
     {
         foreach (XmlNode node in section.ChildNodes)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538280923), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538280923), true) == 0)
             {
                 this.ReplayCount = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280903), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280903), true) == 0)
             {
-                this.ShowScore = node.InnerText == StringTable.blt(-1538278012);
+                this.ShowScore = node.InnerText == StringTable.Get(-1538278012);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280949), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280949), true) == 0)
             {
                 this.ScoreMultiplier = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280933), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280933), true) == 0)
             {
                 this.Level = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280727), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280727), true) == 0)
             {
                 this.Stage = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280711), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280711), true) == 0)
             {
                 this.LanguageName = node.InnerText;
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280761), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280761), true) == 0)
             {
                 this.LanguageTag = node.InnerText;
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538282766), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538282766), true) == 0)
             {
-                this.ShowTimer = node.InnerText == StringTable.blt(-1538278012);
+                this.ShowTimer = node.InnerText == StringTable.Get(-1538278012);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280745), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280745), true) == 0)
             {
-                this.ShowHud = node.InnerText == StringTable.blt(-1538278012);
+                this.ShowHud = node.InnerText == StringTable.Get(-1538278012);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280795), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280795), true) == 0)
             {
                 this.MinLevel = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280781), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280781), true) == 0)
             {
                 this.MaxLevel = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280801), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280801), true) == 0)
             {
                 this.PlayerName = node.InnerText;
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280814), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280814), true) == 0)
             {
                 this.AddHandicapGroup(node.InnerText);
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280606), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280606), true) == 0)
             {
-                this.ShowTarget = node.InnerText == StringTable.blt(-1538278012);
+                this.ShowTarget = node.InnerText == StringTable.Get(-1538278012);
             }
         }
     }
@@ -707,11 +707,11 @@ public sealed class GameSettings
 
         foreach (XmlNode node in section.ChildNodes)
         {
-            if (string.Compare(node.Name, StringTable.blt(-1538280801), true) == 0)
+            if (string.Compare(node.Name, StringTable.Get(-1538280801), true) == 0)
             {
                 name = node.InnerText;
             }
-            else if (string.Compare(node.Name, StringTable.blt(-1538280589), true) == 0)
+            else if (string.Compare(node.Name, StringTable.Get(-1538280589), true) == 0)
             {
                 key = node.InnerText;
             }
@@ -728,7 +728,7 @@ public sealed class GameSettings
             while (nodes.MoveNext())
             {
                 XmlNode node = (XmlNode) nodes.Current;
-                if (string.Compare(node.Name, StringTable.blt(-1538281269)) == 0)
+                if (string.Compare(node.Name, StringTable.Get(-1538281269)) == 0)
                 {
                     HandicapEntry entry;
 
@@ -736,7 +736,7 @@ public sealed class GameSettings
 
                     foreach (XmlAttribute attribute in node.Attributes)
                     {
-                        if (string.Compare(attribute.Name, StringTable.blt(-1538281279), true) == 0)
+                        if (string.Compare(attribute.Name, StringTable.Get(-1538281279), true) == 0)
                         {
                             entry.GroupName = attribute.Value;
                         }
@@ -769,48 +769,48 @@ public sealed class GameSettings
         int index;
 
         document = new XmlDocument();
-        root = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281297), string.Empty);
+        root = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281297), string.Empty);
 
-        display = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538282882), string.Empty);
-        AppendIntElement(document, display, StringTable.blt(-1538281135), this.ScreenWidth);
-        AppendIntElement(document, display, StringTable.blt(-1538281157), this.ScreenHeight);
-        AppendBoolElement(document, display, StringTable.blt(-1538281214), this.Fullscreen);
-        AppendIntElement(document, display, StringTable.blt(-1538280977), this.WindowWidth);
-        AppendIntElement(document, display, StringTable.blt(-1538280967), this.WindowHeight);
-        AppendBoolElement(document, display, StringTable.blt(-1538281024), this.Borderless);
+        display = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538282882), string.Empty);
+        AppendIntElement(document, display, StringTable.Get(-1538281135), this.ScreenWidth);
+        AppendIntElement(document, display, StringTable.Get(-1538281157), this.ScreenHeight);
+        AppendBoolElement(document, display, StringTable.Get(-1538281214), this.Fullscreen);
+        AppendIntElement(document, display, StringTable.Get(-1538280977), this.WindowWidth);
+        AppendIntElement(document, display, StringTable.Get(-1538280967), this.WindowHeight);
+        AppendBoolElement(document, display, StringTable.Get(-1538281024), this.Borderless);
         root.AppendChild(display);
 
-        tips = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538282902), string.Empty);
-        AppendBoolElement(document, tips, StringTable.blt(-1538281043), this.ShowTips);
-        AppendIntElement(document, tips, StringTable.blt(-1538281028), this.TipDelay);
+        tips = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538282902), string.Empty);
+        AppendBoolElement(document, tips, StringTable.Get(-1538281043), this.ShowTips);
+        AppendIntElement(document, tips, StringTable.Get(-1538281028), this.TipDelay);
         root.AppendChild(tips);
 
-        game = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538283132), string.Empty);
-        AppendIntElement(document, game, StringTable.blt(-1538280923), this.ReplayCount);
-        AppendBoolElement(document, game, StringTable.blt(-1538280903), this.ShowScore);
-        AppendIntElement(document, game, StringTable.blt(-1538280949), this.ScoreMultiplier);
-        AppendTextElement(document, game, StringTable.blt(-1538280711), this.LanguageName);
-        AppendTextElement(document, game, StringTable.blt(-1538280761), this.LanguageTag);
-        AppendBoolElement(document, game, StringTable.blt(-1538282766), this.ShowTimer);
-        AppendBoolElement(document, game, StringTable.blt(-1538280745), this.ShowHud);
-        AppendIntElement(document, game, StringTable.blt(-1538280933), this.Level);
-        AppendIntElement(document, game, StringTable.blt(-1538280727), this.Stage);
-        AppendIntElement(document, game, StringTable.blt(-1538280795), this.MinLevel);
-        AppendIntElement(document, game, StringTable.blt(-1538280781), this.MaxLevel);
-        AppendTextElement(document, game, StringTable.blt(-1538280801), this.PlayerName);
-        AppendBoolElement(document, game, StringTable.blt(-1538280606), this.ShowTarget);
+        game = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538283132), string.Empty);
+        AppendIntElement(document, game, StringTable.Get(-1538280923), this.ReplayCount);
+        AppendBoolElement(document, game, StringTable.Get(-1538280903), this.ShowScore);
+        AppendIntElement(document, game, StringTable.Get(-1538280949), this.ScoreMultiplier);
+        AppendTextElement(document, game, StringTable.Get(-1538280711), this.LanguageName);
+        AppendTextElement(document, game, StringTable.Get(-1538280761), this.LanguageTag);
+        AppendBoolElement(document, game, StringTable.Get(-1538282766), this.ShowTimer);
+        AppendBoolElement(document, game, StringTable.Get(-1538280745), this.ShowHud);
+        AppendIntElement(document, game, StringTable.Get(-1538280933), this.Level);
+        AppendIntElement(document, game, StringTable.Get(-1538280727), this.Stage);
+        AppendIntElement(document, game, StringTable.Get(-1538280795), this.MinLevel);
+        AppendIntElement(document, game, StringTable.Get(-1538280781), this.MaxLevel);
+        AppendTextElement(document, game, StringTable.Get(-1538280801), this.PlayerName);
+        AppendBoolElement(document, game, StringTable.Get(-1538280606), this.ShowTarget);
         for (index = 0; index < 8; index++)
         {
             if (this.HandicapGroups[index] != null)
             {
-                AppendTextElement(document, game, StringTable.blt(-1538280814), this.HandicapGroups[index]);
+                AppendTextElement(document, game, StringTable.Get(-1538280814), this.HandicapGroups[index]);
             }
         }
         root.AppendChild(game);
 
         XmlNode controls;
 
-        controls = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281282), string.Empty);
+        controls = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281282), string.Empty);
         AppendKeySetElement(document, controls, 1, 1, this.Set1Up, this.Set1Down, this.Set1Left, this.Set1Right, this.Set1Fire, this.Set1Bomb);
         AppendKeySetElement(document, controls, 1, 2, this.Set2Up, this.Set2Down, this.Set2Left, this.Set2Right, this.Set2Fire, this.Set2Bomb);
         AppendKeySetElement(document, controls, 2, 1, this.WKey, this.SKey, this.AKey, this.DKey, this.LeftControl, this.LeftAlt);
@@ -819,13 +819,13 @@ public sealed class GameSettings
         root.AppendChild(controls);
 
         XmlNode registration;
-        registration = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281294), string.Empty);
-        AppendTextElement(document, registration, StringTable.blt(-1538280801), this.Options.nn());
-        AppendTextElement(document, registration, StringTable.blt(-1538280589), this.Options.nm());
+        registration = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281294), string.Empty);
+        AppendTextElement(document, registration, StringTable.Get(-1538280801), this.Options.nn());
+        AppendTextElement(document, registration, StringTable.Get(-1538280589), this.Options.nm());
         root.AppendChild(registration);
 
         XmlNode handicapsNode;
-        handicapsNode = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281336), string.Empty);
+        handicapsNode = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281336), string.Empty);
         foreach (HandicapEntry entry in this.handicaps)
         {
             AppendHandicapElement(document, handicapsNode, entry.GroupName, entry.Value);
@@ -871,11 +871,11 @@ public sealed class GameSettings
 
         if (value)
         {
-            node.InnerText = StringTable.blt(-1538278012);
+            node.InnerText = StringTable.Get(-1538278012);
         }
         else
         {
-            node.InnerText = StringTable.blt(-1538282227);
+            node.InnerText = StringTable.Get(-1538282227);
         }
 
         parent.AppendChild(node);
@@ -886,22 +886,22 @@ public sealed class GameSettings
         XmlNode node;
         XmlAttribute attribute;
 
-        node = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538280634), string.Empty);
+        node = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538280634), string.Empty);
 
-        attribute = document.CreateAttribute(StringTable.blt(-1538281469));
+        attribute = document.CreateAttribute(StringTable.Get(-1538281469));
         attribute.Value = player.ToString(CultureInfo.InvariantCulture);
         node.Attributes.Append(attribute);
 
-        attribute = document.CreateAttribute(StringTable.blt(-1538281447));
+        attribute = document.CreateAttribute(StringTable.Get(-1538281447));
         attribute.Value = set.ToString(CultureInfo.InvariantCulture);
         node.Attributes.Append(attribute);
 
-        AppendIntElement(document, node, StringTable.blt(-1538278832), up);
-        AppendIntElement(document, node, StringTable.blt(-1538284001), down);
-        AppendIntElement(document, node, StringTable.blt(-1538283743), left);
-        AppendIntElement(document, node, StringTable.blt(-1538279151), right);
-        AppendIntElement(document, node, StringTable.blt(-1538281039), fire);
-        AppendIntElement(document, node, StringTable.blt(-1538281083), bomb);
+        AppendIntElement(document, node, StringTable.Get(-1538278832), up);
+        AppendIntElement(document, node, StringTable.Get(-1538284001), down);
+        AppendIntElement(document, node, StringTable.Get(-1538283743), left);
+        AppendIntElement(document, node, StringTable.Get(-1538279151), right);
+        AppendIntElement(document, node, StringTable.Get(-1538281039), fire);
+        AppendIntElement(document, node, StringTable.Get(-1538281083), bomb);
 
         parent.AppendChild(node);
     }
@@ -911,20 +911,20 @@ public sealed class GameSettings
         XmlNode node;
         XmlAttribute attribute;
 
-        node = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538280613), string.Empty);
+        node = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538280613), string.Empty);
 
-        attribute = document.CreateAttribute(StringTable.blt(-1538281469));
+        attribute = document.CreateAttribute(StringTable.Get(-1538281469));
         attribute.Value = player.ToString(CultureInfo.InvariantCulture);
         node.Attributes.Append(attribute);
 
-        AppendIntElement(document, node, StringTable.blt(-1538281063), count);
-        AppendIntElement(document, node, StringTable.blt(-1538279081), step);
-        AppendIntElement(document, node, StringTable.blt(-1538280852), min);
-        AppendIntElement(document, node, StringTable.blt(-1538280836), max);
-        AppendIntElement(document, node, StringTable.blt(-1538285218), first);
-        AppendIntElement(document, node, StringTable.blt(-1538280884), last);
-        AppendIntElement(document, node, StringTable.blt(-1538280868), index);
-        AppendIntElement(document, node, StringTable.blt(-1538280877), speed);
+        AppendIntElement(document, node, StringTable.Get(-1538281063), count);
+        AppendIntElement(document, node, StringTable.Get(-1538279081), step);
+        AppendIntElement(document, node, StringTable.Get(-1538280852), min);
+        AppendIntElement(document, node, StringTable.Get(-1538280836), max);
+        AppendIntElement(document, node, StringTable.Get(-1538285218), first);
+        AppendIntElement(document, node, StringTable.Get(-1538280884), last);
+        AppendIntElement(document, node, StringTable.Get(-1538280868), index);
+        AppendIntElement(document, node, StringTable.Get(-1538280877), speed);
 
         parent.AppendChild(node);
     }
@@ -934,9 +934,9 @@ public sealed class GameSettings
         XmlNode node;
         XmlAttribute attribute;
 
-        node = document.CreateNode(XmlNodeType.Element, StringTable.blt(-1538281269), string.Empty);
+        node = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281269), string.Empty);
 
-        attribute = document.CreateAttribute(StringTable.blt(-1538281279));
+        attribute = document.CreateAttribute(StringTable.Get(-1538281279));
         attribute.Value = name;
         node.Attributes.Append(attribute);
 
@@ -947,13 +947,13 @@ public sealed class GameSettings
 
     private static void BackupSettingsFile()
     {
-        if (File.Exists(GetSettingsPath() + StringTable.blt(-1538280658)))
+        if (File.Exists(GetSettingsPath() + StringTable.Get(-1538280658)))
         {
-            File.Delete(GetSettingsPath() + StringTable.blt(-1538280658));
+            File.Delete(GetSettingsPath() + StringTable.Get(-1538280658));
         }
         if (File.Exists(GetSettingsPath()))
         {
-            File.Move(GetSettingsPath(), GetSettingsPath() + StringTable.blt(-1538280658));
+            File.Move(GetSettingsPath(), GetSettingsPath() + StringTable.Get(-1538280658));
         }
     }
 
@@ -961,14 +961,14 @@ public sealed class GameSettings
     {
         string folder;
 
-        folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), StringTable.blt(-1538285182));
+        folder = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.CommonApplicationData), StringTable.Get(-1538285182));
         if (!Directory.Exists(folder))
         {
             Directory.CreateDirectory(folder);
             GrantUsersDirectoryAccess(folder);
         }
 
-        return (Path.Combine(folder, StringTable.blt(-1538280666)));
+        return (Path.Combine(folder, StringTable.Get(-1538280666)));
     }
 
     private HandicapEntry FindHandicap(string group)

@@ -124,7 +124,7 @@ public sealed class LevelCatalog
 		LevelImporter entry = new LevelImporter(System.DateTime.Now);
 		if (entry.LoadLevels(file.FullName, false, this.Settings.Options.nm(), this.Settings.Options.nn()))
 		{
-            if (entry.GetId() == "Crafted" || entry.GetId() == "Vanilla" || entry.GetId() == StringTable.blt(-1538285207) || this.Settings.Options.bob())
+            if (entry.GetId() == "Crafted" || entry.GetId() == "Vanilla" || entry.GetId() == StringTable.Get(-1538285207) || this.Settings.Options.bob())
 			{
 				List<LevelImporter> levels = this.ProfileLevels;
 				for (int i = 0; i < levels.Count; i++)

@@ -92,12 +92,12 @@ public sealed partial class LevelImporter
                 stream = new System.IO.FileStream(path, System.IO.FileMode.Open, System.IO.FileAccess.Read);
                 BinaryReader reader = new BinaryReader(stream);
                 string header = string.Empty;
-                for (int i = 1; i <= StringTable.blt(-1538278593).Length; i++)
+                for (int i = 1; i <= StringTable.Get(-1538278593).Length; i++)
                 {
                     char ch = reader.ReadChar();
                     header += ch;
                 }
-                if (header == StringTable.blt(-1538278593))
+                if (header == StringTable.Get(-1538278593))
                 {
                     short version = reader.ReadInt16();
                     if (version == 3)
@@ -165,7 +165,7 @@ public sealed partial class LevelImporter
     }
     public string GetIdWithSuffix()
     {
-        return IdValue + StringTable.blt(-1538278642);
+        return IdValue + StringTable.Get(-1538278642);
     }
     public string GetFilePath()
     {
@@ -225,7 +225,7 @@ public sealed partial class LevelImporter
                 }
                 catch
                 {
-                    LoadedGroupName = StringTable.blt(-1538281885);
+                    LoadedGroupName = StringTable.Get(-1538281885);
                 }
                 try
                 {

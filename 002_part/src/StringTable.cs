@@ -2,11 +2,6 @@ using System;
 
 internal static class StringTable
 {
-    public static string blt(int id)
-    {
-        return Get(id);
-    }
-
     public static string Get(int id)
     {
         switch (id)
