@@ -108,12 +108,12 @@ public class PlayTests : DataFolderTests
         InputFlags[] none = new InputFlags[2];
 
         rules.Step(none);
-        Assert.Equal(2550, rules.Cells.azz[1, 0]);
-        Assert.Equal(2540, rules.Cells.azz[2, 0]);
+        Assert.Equal(2550, rules.Cells.Codes[1, 0]);
+        Assert.Equal(2540, rules.Cells.Codes[2, 0]);
 
         rules.Step(none);
-        Assert.Equal(1181, rules.Cells.azz[3, 0]);
-        Assert.Equal(3465, rules.Owners.bsw(3, 0));
+        Assert.Equal(1181, rules.Cells.Codes[3, 0]);
+        Assert.Equal(3465, rules.Owners.GetOwner(3, 0));
         Assert.False(rules.Alive[0]);
         for (int i = 0; i < 30; i++)
             rules.Tick();
@@ -130,8 +130,8 @@ public class PlayTests : DataFolderTests
         view.Initialize(rules, false);
         view.Update(rules, false);
 
-        Assert.Equal(-1, view.aok);
-        Assert.Equal(41, view.aom);
+        Assert.Equal(-1, view.FirstCellX);
+        Assert.Equal(41, view.LastCellX);
         Assert.True(view.ScrollX < 0);
 
         rules.Step(new[] { InputFlags.Left, InputFlags.None });
@@ -145,7 +145,7 @@ public class PlayTests : DataFolderTests
         clamped.Initialize(closed, false);
         clamped.Update(closed, false);
         Assert.Equal(0, clamped.ScrollX);
-        Assert.Equal(0, clamped.aok);
+        Assert.Equal(0, clamped.FirstCellX);
         closed.Step(new[] { InputFlags.Left, InputFlags.None });
         Assert.Equal(0, closed.PlayerX[0]);
     }
@@ -214,6 +214,6 @@ public class PlayTests : DataFolderTests
         BoardRules played = Field<BoardRules>(playback, "rules");
         Assert.Equal(recorded.Steps, played.Steps);
         Assert.Equal(recorded.Score, played.Score);
-        Assert.Equal(recorded.Cells.azz, played.Cells.azz);
+        Assert.Equal(recorded.Cells.Codes, played.Cells.Codes);
     }
 }

@@ -41,9 +41,9 @@ public sealed partial class BoardRules
         FacingX = new int[] { 1, 1 };
         FacingY = new int[2];
         itemLimits = new int[ItemCodes.Length];
-        for (int y = 0; y < Cells.azy; y++)
+        for (int y = 0; y < Cells.Height; y++)
         {
-            for (int x = 0; x < Cells.azx; x++)
+            for (int x = 0; x < Cells.Width; x++)
             {
                 short code = level.Cells[x, y];
                 int player = code == 0 ? 0 : code == 3468 ? 1 : -1;
@@ -52,13 +52,13 @@ public sealed partial class BoardRules
                     code = 1;
                     player = -1;
                 }
-                Cells.azz[x, y] = code;
+                Cells.Codes[x, y] = code;
                 if (player >= 0)
                 {
                     PlayerX[player] = x;
                     PlayerY[player] = y;
                     Alive[player] = true;
-                    Owners.bai(x, y, (short)player);
+                    Owners.SetOwner(x, y, (short)player);
                     Players = System.Math.Max(Players, player + 1);
                 }
                 int item = System.Array.IndexOf(ItemCodes, code);
@@ -118,15 +118,15 @@ public sealed partial class BoardRules
                 MovePlayer(p, input[p]);
             }
         }
-        for (int y = 0; y < Cells.azy; y++)
+        for (int y = 0; y < Cells.Height; y++)
         {
-            for (int x = 0; x < Cells.azx; x++)
+            for (int x = 0; x < Cells.Width; x++)
             {
                 if (Updates.Done(x, y))
                 {
                     continue;
                 }
-                short kind = Bootstrap.ab.un(Cells.azz[x, y]);
+                short kind = Bootstrap.CellKind.Get(Cells.Codes[x, y]);
                 if (kind >= 24 && kind <= 28)
                 {
                     ApplyPieceRules(x, y);
@@ -182,8 +182,8 @@ public sealed partial class BoardRules
         }
         int tx = x + dx;
         int ty = y + dy;
-        short target = Cells.bsu(tx, ty);
-        switch (Bootstrap.y.uh(target))
+        short target = Cells.GetCode(tx, ty);
+        switch (Bootstrap.Collision.Get(target))
         {
             case 78:
             case 3:
@@ -198,34 +198,34 @@ public sealed partial class BoardRules
                     return;
                 }
                 Exited[p] = true;
-                Cells.azz[x, y] = 1;
-                Owners.bai(x, y, NoOwner);
-                aao(10, tx, ty);
+                Cells.Codes[x, y] = 1;
+                Owners.SetOwner(x, y, NoOwner);
+                AddEffect(10, tx, ty);
                 return;
             default:
                 return;
         }
-        short code = Cells.azz[x, y];
-        Cells.azz[x, y] = 1;
-        Owners.bai(x, y, NoOwner);
+        short code = Cells.Codes[x, y];
+        Cells.Codes[x, y] = 1;
+        Owners.SetOwner(x, y, NoOwner);
         Cells.Wrap(ref tx, ref ty);
-        Cells.azz[tx, ty] = code;
-        Owners.bai(tx, ty, (short)p);
-        Updates.baq(tx, ty, true);
+        Cells.Codes[tx, ty] = code;
+        Owners.SetOwner(tx, ty, (short)p);
+        Updates.SetUpdated(tx, ty, true);
         PlayerX[p] = tx;
         PlayerY[p] = ty;
     }
 
     private void Fire(int p, int x, int y)
     {
-        if (Bootstrap.y.uh(Cells.bsu(x, y)) != 78)
+        if (Bootstrap.Collision.Get(Cells.GetCode(x, y)) != 78)
         {
             return;
         }
         short code = FacingY[p] < 0 ? (short)2636 : FacingY[p] > 0 ? (short)2652 : FacingX[p] < 0 ? (short)2704 : (short)2720;
-        aao(x, y, code);
-        Owners.bai(x, y, (short)p);
-        aao(36, x, y);
+        SetCodeUpdated(x, y, code);
+        Owners.SetOwner(x, y, (short)p);
+        AddEffect(36, x, y);
     }
 
     private void Collect(int p, int item, int x, int y)
@@ -253,16 +253,16 @@ public sealed partial class BoardRules
         {
             Score += (item + 1) * 10;
         }
-        aao(ItemCodes[item], x, y);
+        AddEffect(ItemCodes[item], x, y);
         IsActive = ItemsLeft() == 0;
     }
 
-    public bool aao(int player)
+    public bool IsShielded(int player)
     {
         return player >= 0 && player < Players && Shielded[player];
     }
 
-    public void aao(int player, bool alive)
+    public void SetAlive(int player, bool alive)
     {
         if (player >= 0 && player < Players)
         {
@@ -270,7 +270,7 @@ public sealed partial class BoardRules
         }
     }
 
-    public void aao(int id, int x, int y)
+    public void AddEffect(int id, int x, int y)
     {
         Effect effect;
         effect.Id = id;
@@ -279,39 +279,39 @@ public sealed partial class BoardRules
         Effects.Add(effect);
     }
 
-    public void aao(int x, int y, short code)
+    public void SetCodeUpdated(int x, int y, short code)
     {
-        aap(x, y, code);
-        Updates.baq(x, y, true);
+        SetCode(x, y, code);
+        Updates.SetUpdated(x, y, true);
     }
 
-    public void aao(int tx, int ty, int x, int y, bool forward)
+    public void Hit(int tx, int ty, int x, int y, bool forward)
     {
         Cells.Wrap(ref tx, ref ty);
-        switch (Bootstrap.y.uh(Cells.azz[tx, ty]))
+        switch (Bootstrap.Collision.Get(Cells.Codes[tx, ty]))
         {
             case 3:
             case 7:
-                Cells.azz[tx, ty] = 1;
+                Cells.Codes[tx, ty] = 1;
                 break;
             case 5:
-                Cells.azz[tx, ty] = 1;
+                Cells.Codes[tx, ty] = 1;
                 Score += 25;
                 break;
             default:
                 return;
         }
-        Updates.baq(tx, ty, true);
-        aao(3, tx, ty);
+        Updates.SetUpdated(tx, ty, true);
+        AddEffect(3, tx, ty);
     }
 
-    public void aap(int x, int y, short code)
+    public void SetCode(int x, int y, short code)
     {
         Cells.Wrap(ref x, ref y);
-        Cells.azz[x, y] = code;
+        Cells.Codes[x, y] = code;
     }
 
-    public void bqc(int frames)
+    public void LoseAfter(int frames)
     {
         HitDelay = frames;
     }
@@ -325,41 +325,41 @@ public sealed partial class BoardRules
 
     public sealed class Grid
     {
-        public short[,] azz;
-        public int azx;
-        public int azy;
-        public bool azt;
-        public bool azu;
+        public short[,] Codes;
+        public int Width;
+        public int Height;
+        public bool WrapX;
+        public bool WrapY;
 
         public Grid(int width, int height, bool wrapX, bool wrapY)
         {
-            azz = new short[width, height];
-            azx = width;
-            azy = height;
-            azt = wrapX;
-            azu = wrapY;
+            Codes = new short[width, height];
+            Width = width;
+            Height = height;
+            WrapX = wrapX;
+            WrapY = wrapY;
         }
 
         public void Wrap(ref int x, ref int y)
         {
-            if (azt)
+            if (WrapX)
             {
-                x = (x % azx + azx) % azx;
+                x = (x % Width + Width) % Width;
             }
-            if (azu)
+            if (WrapY)
             {
-                y = (y % azy + azy) % azy;
+                y = (y % Height + Height) % Height;
             }
         }
 
-        public short bsu(int x, int y)
+        public short GetCode(int x, int y)
         {
             Wrap(ref x, ref y);
-            if (x < 0 || y < 0 || x >= azx || y >= azy)
+            if (x < 0 || y < 0 || x >= Width || y >= Height)
             {
                 return 2;
             }
-            return azz[x, y];
+            return Codes[x, y];
         }
     }
 
@@ -371,23 +371,23 @@ public sealed partial class BoardRules
         public OwnerGrid(Grid grid)
         {
             cells = grid;
-            owners = new short[grid.azx, grid.azy];
-            for (int y = 0; y < grid.azy; y++)
+            owners = new short[grid.Width, grid.Height];
+            for (int y = 0; y < grid.Height; y++)
             {
-                for (int x = 0; x < grid.azx; x++)
+                for (int x = 0; x < grid.Width; x++)
                 {
                     owners[x, y] = NoOwner;
                 }
             }
         }
 
-        public short bsw(int x, int y)
+        public short GetOwner(int x, int y)
         {
             cells.Wrap(ref x, ref y);
             return owners[x, y];
         }
 
-        public void bai(int x, int y, short owner)
+        public void SetOwner(int x, int y, short owner)
         {
             cells.Wrap(ref x, ref y);
             owners[x, y] = owner;
@@ -402,7 +402,7 @@ public sealed partial class BoardRules
         public UpdateGrid(Grid grid)
         {
             cells = grid;
-            done = new bool[grid.azx, grid.azy];
+            done = new bool[grid.Width, grid.Height];
         }
 
         public void Clear()
@@ -415,7 +415,7 @@ public sealed partial class BoardRules
             return done[x, y];
         }
 
-        public void baq(int x, int y, bool value)
+        public void SetUpdated(int x, int y, bool value)
         {
             cells.Wrap(ref x, ref y);
             done[x, y] = value;

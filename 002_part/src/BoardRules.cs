@@ -10,22 +10,22 @@ public sealed partial class BoardRules
     /// <param name="y"></param>
     protected void ApplyPieceRules(int x, int y)
     {
-        int temp_xpos1;
-        int temp_xpos2;
-        int temp_xpos3;
-        int temp_xpos4;
-        int temp_xpos5;
-        int temp_xpos6;
-        int temp_xpos7;
-        int temp_xpos8;
-        short temp_int1;
+        int owner1;
+        int owner2;
+        int owner3;
+        int owner4;
+        int owner5;
+        int owner6;
+        int owner7;
+        int owner8;
+        short collision;
 
-        switch (Bootstrap.ab.un(Cells.azz[x, y]))
+        switch (Bootstrap.CellKind.Get(Cells.Codes[x, y]))
         {
 
             case 24:
 
-                int direction = Random.__n6151d8da6dedfaf1e296ad01(4);
+                int direction = Random.Next(4);
 
                 switch (direction)
                 {
@@ -34,17 +34,17 @@ public sealed partial class BoardRules
                     case 0: // Move up.
 
                         {
-                            temp_int1 = Bootstrap.y.uh(Cells.bsu(x, y - 1));
+                            collision = Bootstrap.Collision.Get(Cells.GetCode(x, y - 1));
 
-                            switch (temp_int1)
+                            switch (collision)
                             {
                                 case 3:
                                     {
-                                        this.aap(x, y - 1, (short)2610);
+                                        this.SetCode(x, y - 1, (short)2610);
 
-                                        Cells.azz[x, y] = 2559;
+                                        Cells.Codes[x, y] = 2559;
 
-                                        Updates.baq(x, y - 1, true);
+                                        Updates.SetUpdated(x, y - 1, true);
 
                                         break;
                                     }
@@ -52,25 +52,25 @@ public sealed partial class BoardRules
                                 case 19:
                                 case 20:
                                     {
-                                        temp_xpos2 = Owners.bsw(x, y - 1);
+                                        owner2 = Owners.GetOwner(x, y - 1);
 
-                                        if (this.aao(temp_xpos2))
+                                        if (this.IsShielded(owner2))
                                         {
-                                            Cells.azz[x, y] = 2593;
-                                            this.aao(3, x, y);
+                                            Cells.Codes[x, y] = 2593;
+                                            this.AddEffect(3, x, y);
                                         }
                                         else
                                         {
-                                            if ((Cells.bsu(x, y - 1) == 0) || (Cells.bsu(x, y - 1) == 3468))
+                                            if ((Cells.GetCode(x, y - 1) == 0) || (Cells.GetCode(x, y - 1) == 3468))
                                             {
-                                                Cells.azz[x, y] = 2487;
-                                                this.aap(x, y - 1, (short)1182);
+                                                Cells.Codes[x, y] = 2487;
+                                                this.SetCode(x, y - 1, (short)1182);
 
 
-                                                Owners.bai(x, y - 1, (short)3465);
-                                                this.aao(temp_xpos2, false);
-                                                this.bqc(30);
-                                                Updates.baq(x, y - 1, true);
+                                                Owners.SetOwner(x, y - 1, NoOwner);
+                                                this.SetAlive(owner2, false);
+                                                this.LoseAfter(30);
+                                                Updates.SetUpdated(x, y - 1, true);
                                                 StepCount = 0;
                                             }
                                         }
@@ -81,17 +81,17 @@ public sealed partial class BoardRules
 
                                 case 78:
                                     {
-                                        this.aap(x, y - 1, (short)2496);
-                                        Cells.azz[x, y] = 2487;
-                                        Updates.baq(x, y - 1, true);
+                                        this.SetCode(x, y - 1, (short)2496);
+                                        Cells.Codes[x, y] = 2487;
+                                        Updates.SetUpdated(x, y - 1, true);
 
                                         break;
                                     }
 
                                 default:
                                     {
-                                        Cells.azz[x, y] = 2593;
-                                        this.aao(3, x, y);
+                                        Cells.Codes[x, y] = 2593;
+                                        this.AddEffect(3, x, y);
                                         break;
                                     }
 
@@ -104,14 +104,14 @@ public sealed partial class BoardRules
                     case 1: // Move right.
 
                         {
-                            temp_int1 = Bootstrap.y.uh(Cells.bsu(x + 1, y));
+                            collision = Bootstrap.Collision.Get(Cells.GetCode(x + 1, y));
 
-                            switch (temp_int1)
+                            switch (collision)
                             {
                                 case 3:
                                     {
-                                        Cells.azz[x, y] = 2584;
-                                        this.aao(x + 1, y, (short)2609);
+                                        Cells.Codes[x, y] = 2584;
+                                        this.SetCodeUpdated(x + 1, y, (short)2609);
 
 
                                         break;
@@ -120,24 +120,24 @@ public sealed partial class BoardRules
                                 case 19:
                                 case 20:
                                     {
-                                        temp_xpos4 = Owners.bsw(x + 1, y);
+                                        owner4 = Owners.GetOwner(x + 1, y);
 
-                                        if (this.aao(temp_xpos4))
+                                        if (this.IsShielded(owner4))
                                         {
-                                            Cells.azz[x, y] = 2593;
-                                            this.aao(3, x, y);
+                                            Cells.Codes[x, y] = 2593;
+                                            this.AddEffect(3, x, y);
 
                                         }
                                         else
                                         {
-                                            if ((Cells.bsu(x + 1, y) == 0) || (Cells.bsu(x + 1, y) == 3468))
+                                            if ((Cells.GetCode(x + 1, y) == 0) || (Cells.GetCode(x + 1, y) == 3468))
                                             {
-                                                Cells.azz[x, y] = 2550;
-                                                this.aao(x + 1, y, (short)1181);
-                                                Owners.bai(x + 1, y, (short)3465);
+                                                Cells.Codes[x, y] = 2550;
+                                                this.SetCodeUpdated(x + 1, y, (short)1181);
+                                                Owners.SetOwner(x + 1, y, NoOwner);
 
-                                                this.aao(temp_xpos4, false);
-                                                this.bqc(30);
+                                                this.SetAlive(owner4, false);
+                                                this.LoseAfter(30);
 
                                                 StepCount = 0;
 
@@ -150,16 +150,16 @@ public sealed partial class BoardRules
 
                                 case 78:
                                     {
-                                        Cells.azz[x, y] = 2550;
-                                        this.aao(x + 1, y, (short)2540);
+                                        Cells.Codes[x, y] = 2550;
+                                        this.SetCodeUpdated(x + 1, y, (short)2540);
 
                                         break;
                                     }
 
                                 default:
                                     {
-                                        Cells.azz[x, y] = 2593;
-                                        this.aao(3, x, y);
+                                        Cells.Codes[x, y] = 2593;
+                                        this.AddEffect(3, x, y);
                                         break;
                                     }
 
@@ -171,15 +171,15 @@ public sealed partial class BoardRules
 
                     case 2: // Move down.
 
-                        temp_int1 = Bootstrap.y.uh(Cells.bsu(x, y + 1));
+                        collision = Bootstrap.Collision.Get(Cells.GetCode(x, y + 1));
 
-                        switch (temp_int1)
+                        switch (collision)
                         {
                             case 78:
                                 {
-                                    Cells.azz[x, y] = 2514;
-                                    this.aao(x, y + 1, (short)2504);
-                                    Updates.baq(x, y + 1, true);
+                                    Cells.Codes[x, y] = 2514;
+                                    this.SetCodeUpdated(x, y + 1, (short)2504);
+                                    Updates.SetUpdated(x, y + 1, true);
 
                                     break;
                                 }
@@ -187,17 +187,17 @@ public sealed partial class BoardRules
 
                             case 3:
                                 {
-                                    Cells.azz[x, y] = 2568;
-                                    this.aao(x, y + 1, (short)2609);
-                                    Updates.baq(x, y + 1, true);
+                                    Cells.Codes[x, y] = 2568;
+                                    this.SetCodeUpdated(x, y + 1, (short)2609);
+                                    Updates.SetUpdated(x, y + 1, true);
 
                                     break;
                                 }
 
                             case 79:
                                 {
-                                    Cells.azz[x, y] = 2514;
-                                    this.aao(22, x, y);
+                                    Cells.Codes[x, y] = 2514;
+                                    this.AddEffect(22, x, y);
 
                                     break;
                                 }
@@ -205,23 +205,23 @@ public sealed partial class BoardRules
                             case 19:
                             case 20:
                                 {
-                                    temp_xpos3 = Owners.bsw(x, y + 1);
+                                    owner3 = Owners.GetOwner(x, y + 1);
 
-                                    if (this.aao(temp_xpos3))
+                                    if (this.IsShielded(owner3))
                                     {
-                                        Cells.azz[x, y] = 2593;
-                                        this.aao(3, x, y);
+                                        Cells.Codes[x, y] = 2593;
+                                        this.AddEffect(3, x, y);
                                     }
                                     else
                                     {
-                                        if ((Cells.bsu(x, y + 1) == 0) || (Cells.bsu(x, y + 1) == 3468))
+                                        if ((Cells.GetCode(x, y + 1) == 0) || (Cells.GetCode(x, y + 1) == 3468))
                                         {
-                                            Cells.azz[x, y] = 2514;
-                                            this.aao(x, y + 1, (short)1181);
-                                            Owners.bai(x, y + 1, (short)3465);
-                                            this.aao(temp_xpos3, false);
-                                            this.bqc(30);
-                                            Updates.baq(x, y + 1, true);
+                                            Cells.Codes[x, y] = 2514;
+                                            this.SetCodeUpdated(x, y + 1, (short)1181);
+                                            Owners.SetOwner(x, y + 1, NoOwner);
+                                            this.SetAlive(owner3, false);
+                                            this.LoseAfter(30);
+                                            Updates.SetUpdated(x, y + 1, true);
 
                                             StepCount = 0;
                                         }
@@ -233,8 +233,8 @@ public sealed partial class BoardRules
 
                             default:
                                 {
-                                    Cells.azz[x, y] = 2593;
-                                    this.aao(3, x, y);
+                                    Cells.Codes[x, y] = 2593;
+                                    this.AddEffect(3, x, y);
                                     break;
                                 }
 
@@ -245,36 +245,36 @@ public sealed partial class BoardRules
                     case 3: // Move left.
 
                         {
-                            temp_int1 = Bootstrap.y.uh(Cells.bsu(x - 1, y));
+                            collision = Bootstrap.Collision.Get(Cells.GetCode(x - 1, y));
 
-                            switch (temp_int1)
+                            switch (collision)
                             {
                                 case 3:
-                                    Cells.azz[x, y] = 2577;
-                                    this.aap(x - 1, y, (short)2610);
-                                    Updates.baq(x - 1, y, true);
+                                    Cells.Codes[x, y] = 2577;
+                                    this.SetCode(x - 1, y, (short)2610);
+                                    Updates.SetUpdated(x - 1, y, true);
                                     break;
 
                                 case 19:
                                 case 20:
                                     {
-                                        temp_xpos1 = Owners.bsw(x - 1, y);
+                                        owner1 = Owners.GetOwner(x - 1, y);
 
-                                        if (this.aao(temp_xpos1))
+                                        if (this.IsShielded(owner1))
                                         {
-                                            Cells.azz[x, y] = 2593;
-                                            this.aao(3, x, y);
+                                            Cells.Codes[x, y] = 2593;
+                                            this.AddEffect(3, x, y);
                                         }
                                         else
                                         {
-                                            if ((Cells.bsu(x - 1, y) == 0) || (Cells.bsu(x - 1, y) == 3468))
+                                            if ((Cells.GetCode(x - 1, y) == 0) || (Cells.GetCode(x - 1, y) == 3468))
                                             {
-                                                Cells.azz[x, y] = 2523;
-                                                this.aap(x - 1, y, (short)1182);
-                                                Owners.bai(x - 1, y, (short)3465);
-                                                this.aao(temp_xpos1, false);
-                                                this.bqc(30);
-                                                Updates.baq(x - 1, y, true);
+                                                Cells.Codes[x, y] = 2523;
+                                                this.SetCode(x - 1, y, (short)1182);
+                                                Owners.SetOwner(x - 1, y, NoOwner);
+                                                this.SetAlive(owner1, false);
+                                                this.LoseAfter(30);
+                                                Updates.SetUpdated(x - 1, y, true);
 
                                                 StepCount = 0;
                                             }
@@ -285,17 +285,17 @@ public sealed partial class BoardRules
 
                                 case 78:
                                     {
-                                        Cells.azz[x, y] = 2523;
-                                        this.aap(x - 1, y, (short)2532);
-                                        Updates.baq(x - 1, y, true);
+                                        Cells.Codes[x, y] = 2523;
+                                        this.SetCode(x - 1, y, (short)2532);
+                                        Updates.SetUpdated(x - 1, y, true);
 
                                         break;
                                     }
 
                                 default:
                                     {
-                                        Cells.azz[x, y] = 2593;
-                                        this.aao(3, x, y);
+                                        Cells.Codes[x, y] = 2593;
+                                        this.AddEffect(3, x, y);
                                         break;
                                     }
 
@@ -310,35 +310,35 @@ public sealed partial class BoardRules
 
             case 25:
                 {
-                    temp_int1 = Bootstrap.y.uh(Cells.bsu(x, y - 1));
+                    collision = Bootstrap.Collision.Get(Cells.GetCode(x, y - 1));
 
-                    switch (temp_int1)
+                    switch (collision)
                     {
                         case 3:
-                            this.aap(x, y - 1, (short)2610);
-                            Cells.azz[x, y] = 2559;
-                            Updates.baq(x, y - 1, true);
+                            this.SetCode(x, y - 1, (short)2610);
+                            Cells.Codes[x, y] = 2559;
+                            Updates.SetUpdated(x, y - 1, true);
 
                             break;
 
                         case 19:
                         case 20:
                             {
-                                temp_xpos5 = Owners.bsw(x, y - 1);
+                                owner5 = Owners.GetOwner(x, y - 1);
 
-                                if (this.aao(temp_xpos5))
+                                if (this.IsShielded(owner5))
                                 {
-                                    Cells.azz[x, y] = 2593;
-                                    this.aao(3, x, y);
+                                    Cells.Codes[x, y] = 2593;
+                                    this.AddEffect(3, x, y);
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2487;
-                                    this.aap(x, y - 1, (short)1182);
-                                    Owners.bai(x, y - 1, (short)3465);
-                                    this.aao(temp_xpos5, false);
-                                    this.bqc(30);
-                                    Updates.baq(x, y - 1, true);
+                                    Cells.Codes[x, y] = 2487;
+                                    this.SetCode(x, y - 1, (short)1182);
+                                    Owners.SetOwner(x, y - 1, NoOwner);
+                                    this.SetAlive(owner5, false);
+                                    this.LoseAfter(30);
+                                    Updates.SetUpdated(x, y - 1, true);
 
                                     StepCount = 0;
                                 }
@@ -347,16 +347,16 @@ public sealed partial class BoardRules
                             }
 
                         case 78:
-                            this.aap(x, y - 1, (short)2496);
-                            Cells.azz[x, y] = 2487;
-                            Updates.baq(x, y - 1, true);
+                            this.SetCode(x, y - 1, (short)2496);
+                            Cells.Codes[x, y] = 2487;
+                            Updates.SetUpdated(x, y - 1, true);
 
                             break;
 
 
                         default:
-                            Cells.azz[x, y] = 2593;
-                            this.aao(3, x, y);
+                            Cells.Codes[x, y] = 2593;
+                            this.AddEffect(3, x, y);
                             break;
 
                     }
@@ -366,14 +366,14 @@ public sealed partial class BoardRules
 
             case 26:
                 {
-                    temp_int1 = Bootstrap.y.uh(Cells.bsu(x + 1, y));
+                    collision = Bootstrap.Collision.Get(Cells.GetCode(x + 1, y));
 
-                    switch (temp_int1)
+                    switch (collision)
                     {
                         case 3:
                             {
-                                Cells.azz[x, y] = 2584;
-                                this.aao(x + 1, y, (short)2609);
+                                Cells.Codes[x, y] = 2584;
+                                this.SetCodeUpdated(x + 1, y, (short)2609);
 
 
                                 break;
@@ -381,21 +381,21 @@ public sealed partial class BoardRules
 
                         case 19:
                         case 20:
-                            temp_xpos6 = Owners.bsw(x + 1, y);
+                            owner6 = Owners.GetOwner(x + 1, y);
 
-                            if (this.aao(temp_xpos6))
+                            if (this.IsShielded(owner6))
                             {
-                                Cells.azz[x, y] = 2593;
-                                this.aao(3, x, y);
+                                Cells.Codes[x, y] = 2593;
+                                this.AddEffect(3, x, y);
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2550;
-                                this.aao(x + 1, y, (short)1181);
-                                Owners.bai(x + 1, y, (short)3465);
+                                Cells.Codes[x, y] = 2550;
+                                this.SetCodeUpdated(x + 1, y, (short)1181);
+                                Owners.SetOwner(x + 1, y, NoOwner);
 
-                                this.aao(temp_xpos6, false);
-                                this.bqc(30);
+                                this.SetAlive(owner6, false);
+                                this.LoseAfter(30);
 
                                 StepCount = 0;
                             }
@@ -403,15 +403,15 @@ public sealed partial class BoardRules
                             break;
 
                         case 78:
-                            Cells.azz[x, y] = 2550;
-                            this.aao(x + 1, y, (short)2540);
+                            Cells.Codes[x, y] = 2550;
+                            this.SetCodeUpdated(x + 1, y, (short)2540);
 
                             break;
 
 
                         default:
-                            Cells.azz[x, y] = 2593;
-                            this.aao(3, x, y);
+                            Cells.Codes[x, y] = 2593;
+                            this.AddEffect(3, x, y);
                             break;
 
                     }
@@ -422,14 +422,14 @@ public sealed partial class BoardRules
 
             case 27:
 
-                switch (Bootstrap.y.uh(Cells.bsu(x, y + 1)))
+                switch (Bootstrap.Collision.Get(Cells.GetCode(x, y + 1)))
                 {
 
                     case 78:
                         {
-                            Cells.azz[x, y] = 2514;
-                            this.aao(x, y + 1, (short)2504);
-                            Updates.baq(x, y + 1, true);
+                            Cells.Codes[x, y] = 2514;
+                            this.SetCodeUpdated(x, y + 1, (short)2504);
+                            Updates.SetUpdated(x, y + 1, true);
 
                             break;
                         }
@@ -437,39 +437,39 @@ public sealed partial class BoardRules
 
                     case 3:
                         {
-                            Cells.azz[x, y] = 2568;
-                            this.aao(x, y + 1, (short)2609);
-                            Updates.baq(x, y + 1, true);
+                            Cells.Codes[x, y] = 2568;
+                            this.SetCodeUpdated(x, y + 1, (short)2609);
+                            Updates.SetUpdated(x, y + 1, true);
 
                             break;
                         }
 
                     case 79:
                         {
-                            Cells.azz[x, y] = 2514;
-                            this.aao(22, x, y);
+                            Cells.Codes[x, y] = 2514;
+                            this.AddEffect(22, x, y);
 
                             break;
                         }
 
                     case 19:
                     case 20:
-                        temp_xpos7 = Owners.bsw(x, y + 1);
+                        owner7 = Owners.GetOwner(x, y + 1);
 
-                        if (this.aao(temp_xpos7))
+                        if (this.IsShielded(owner7))
                         {
-                            Cells.azz[x, y] = 2593;
-                            this.aao(3, x, y);
+                            Cells.Codes[x, y] = 2593;
+                            this.AddEffect(3, x, y);
 
                         }
                         else
                         {
-                            Cells.azz[x, y] = 2514;
-                            this.aao(x, y + 1, (short)1181);
-                            Owners.bai(x, y + 1, (short)3465);
-                            this.aao(temp_xpos7, false);
-                            this.bqc(30);
-                            Updates.baq(x, y + 1, true);
+                            Cells.Codes[x, y] = 2514;
+                            this.SetCodeUpdated(x, y + 1, (short)1181);
+                            Owners.SetOwner(x, y + 1, NoOwner);
+                            this.SetAlive(owner7, false);
+                            this.LoseAfter(30);
+                            Updates.SetUpdated(x, y + 1, true);
 
                             StepCount = 0;
                         }
@@ -478,8 +478,8 @@ public sealed partial class BoardRules
                         break;
 
                     default:
-                        Cells.azz[x, y] = 2593;
-                        this.aao(3, x, y);
+                        Cells.Codes[x, y] = 2593;
+                        this.AddEffect(3, x, y);
                         break;
 
                 }
@@ -488,34 +488,34 @@ public sealed partial class BoardRules
 
             case 28:
                 {
-                    temp_int1 = Bootstrap.y.uh(Cells.bsu(x - 1, y));
+                    collision = Bootstrap.Collision.Get(Cells.GetCode(x - 1, y));
 
-                    switch (temp_int1)
+                    switch (collision)
                     {
                         case 3:
-                            Cells.azz[x, y] = 2577;
-                            this.aap(x - 1, y, (short)2610);
-                            Updates.baq(x - 1, y, true);
+                            Cells.Codes[x, y] = 2577;
+                            this.SetCode(x - 1, y, (short)2610);
+                            Updates.SetUpdated(x - 1, y, true);
 
                             break;
 
                         case 19:
                         case 20:
-                            temp_xpos8 = Owners.bsw(x - 1, y);
+                            owner8 = Owners.GetOwner(x - 1, y);
 
-                            if (this.aao(temp_xpos8))
+                            if (this.IsShielded(owner8))
                             {
-                                Cells.azz[x, y] = 2593;
-                                this.aao(3, x, y);
+                                Cells.Codes[x, y] = 2593;
+                                this.AddEffect(3, x, y);
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2523;
-                                this.aap(x - 1, y, (short)1182);
-                                Owners.bai(x - 1, y, (short)3465);
-                                this.aao(temp_xpos8, false);
-                                this.bqc(30);
-                                Updates.baq(x - 1, y, true);
+                                Cells.Codes[x, y] = 2523;
+                                this.SetCode(x - 1, y, (short)1182);
+                                Owners.SetOwner(x - 1, y, NoOwner);
+                                this.SetAlive(owner8, false);
+                                this.LoseAfter(30);
+                                Updates.SetUpdated(x - 1, y, true);
 
                                 StepCount = 0;
                             }
@@ -523,15 +523,15 @@ public sealed partial class BoardRules
                             break;
 
                         case 78:
-                            Cells.azz[x, y] = 2523;
-                            this.aap(x - 1, y, (short)2532);
-                            Updates.baq(x - 1, y, true);
+                            Cells.Codes[x, y] = 2523;
+                            this.SetCode(x - 1, y, (short)2532);
+                            Updates.SetUpdated(x - 1, y, true);
 
                             break;
 
                         default:
-                            Cells.azz[x, y] = 2593;
-                            this.aao(3, x, y);
+                            Cells.Codes[x, y] = 2593;
+                            this.AddEffect(3, x, y);
                             break;
 
                     }
@@ -554,17 +554,17 @@ public sealed partial class BoardRules
     /// <param name="y"></param>
     protected void ApplyMoveRules(int x, int y)
     {
-        short tileType = Bootstrap.ab.un(Cells.azz[x, y]);
+        short tileType = Bootstrap.CellKind.Get(Cells.Codes[x, y]);
         switch (tileType)
         {
             case 72:
-                int direction = Random.__n6151d8da6dedfaf1e296ad01(4);
+                int direction = Random.Next(4);
                 switch (direction)
                 {
 
                     case 0: // Move up.
 
-                        short upType = Bootstrap.y.uh(Cells.bsu(x, y - 1));
+                        short upType = Bootstrap.Collision.Get(Cells.GetCode(x, y - 1));
 
                         switch (upType)
                         {
@@ -585,14 +585,14 @@ public sealed partial class BoardRules
                             case 75:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                                 {
-                                    this.aao(x, y - 1, x, y, false);
-                                    Cells.azz[x, y] = 2916;
+                                    this.Hit(x, y - 1, x, y, false);
+                                    Cells.Codes[x, y] = 2916;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
 
                                 break;
@@ -601,20 +601,20 @@ public sealed partial class BoardRules
                             case 78:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    this.aap(x, y - 1, (short)2797);
-                                    Cells.azz[x, y] = 2780;
+                                    this.SetCode(x, y - 1, (short)2797);
+                                    Cells.Codes[x, y] = 2780;
                                 }
                                 else
                                 {
-                                    this.aap(x, y - 1, (short)2636);
-                                    Cells.azz[x, y] = 2619;
+                                    this.SetCode(x, y - 1, (short)2636);
+                                    Cells.Codes[x, y] = 2619;
                                 };
 
 
-                                Owners.bai(x, y - 1, Owners.bsw(x, y));
-                                Updates.baq(x, y - 1, true);
+                                Owners.SetOwner(x, y - 1, Owners.GetOwner(x, y));
+                                Updates.SetUpdated(x, y - 1, true);
 
                                 break;
 
@@ -622,13 +622,13 @@ public sealed partial class BoardRules
                             default:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2755;
+                                    Cells.Codes[x, y] = 2755;
                                 }
 
                                 break;
@@ -640,7 +640,7 @@ public sealed partial class BoardRules
 
                     case 1: // Move right.
 
-                        int rightType = Bootstrap.y.uh(Cells.bsu(x + 1, y));
+                        int rightType = Bootstrap.Collision.Get(Cells.GetCode(x + 1, y));
 
                         switch (rightType)
                         {
@@ -661,14 +661,14 @@ public sealed partial class BoardRules
                             case 75:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                                 {
-                                    this.aao(x + 1, y, x, y, true);
-                                    Cells.azz[x, y] = 2941;
+                                    this.Hit(x + 1, y, x, y, true);
+                                    Cells.Codes[x, y] = 2941;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
 
                                 break;
@@ -677,19 +677,19 @@ public sealed partial class BoardRules
                             case 78:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2899;
-                                    this.aao(x + 1, y, (short)2881);
+                                    Cells.Codes[x, y] = 2899;
+                                    this.SetCodeUpdated(x + 1, y, (short)2881);
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2738;
-                                    this.aao(x + 1, y, (short)2720);
+                                    Cells.Codes[x, y] = 2738;
+                                    this.SetCodeUpdated(x + 1, y, (short)2720);
                                 };
 
 
-                                Owners.bai(x + 1, y, Owners.bsw(x, y));
+                                Owners.SetOwner(x + 1, y, Owners.GetOwner(x, y));
 
                                 break;
 
@@ -697,13 +697,13 @@ public sealed partial class BoardRules
                             default:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2755;
+                                    Cells.Codes[x, y] = 2755;
                                 }
 
                                 break;
@@ -715,7 +715,7 @@ public sealed partial class BoardRules
 
                     case 2: // Move down.
 
-                        int downType = Bootstrap.y.uh(Cells.bsu(x, y + 1));
+                        int downType = Bootstrap.Collision.Get(Cells.GetCode(x, y + 1));
 
                         switch (downType)
                         {
@@ -736,14 +736,14 @@ public sealed partial class BoardRules
                             case 75:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                                 {
-                                    this.aao(x, y + 1, x, y, true);
-                                    Cells.azz[x, y] = 2925;
+                                    this.Hit(x, y + 1, x, y, true);
+                                    Cells.Codes[x, y] = 2925;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
 
                                 break;
@@ -751,33 +751,33 @@ public sealed partial class BoardRules
 
                             case 78:
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2831;
-                                    this.aao(x, y + 1, (short)2813);
+                                    Cells.Codes[x, y] = 2831;
+                                    this.SetCodeUpdated(x, y + 1, (short)2813);
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2670;
-                                    this.aao(x, y + 1, (short)2652);
+                                    Cells.Codes[x, y] = 2670;
+                                    this.SetCodeUpdated(x, y + 1, (short)2652);
                                 };
 
 
-                                Owners.bai(x, y + 1, Owners.bsw(x, y));
-                                Updates.baq(x, y + 1, true);
+                                Owners.SetOwner(x, y + 1, Owners.GetOwner(x, y));
+                                Updates.SetUpdated(x, y + 1, true);
 
                                 break;
 
 
                             case 79:
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2831;
+                                    Cells.Codes[x, y] = 2831;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2670;
+                                    Cells.Codes[x, y] = 2670;
                                 };
 
 
@@ -787,13 +787,13 @@ public sealed partial class BoardRules
                             default:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2755;
+                                    Cells.Codes[x, y] = 2755;
                                 }
 
                                 break;
@@ -805,7 +805,7 @@ public sealed partial class BoardRules
 
                     case 3: // Move left.
 
-                        int leftType = Bootstrap.y.uh(Cells.bsu(x - 1, y));
+                        int leftType = Bootstrap.Collision.Get(Cells.GetCode(x - 1, y));
 
                         switch (leftType)
                         {
@@ -826,14 +826,14 @@ public sealed partial class BoardRules
                             case 75:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                                 {
-                                    this.aao(x - 1, y, x, y, false);
-                                    Cells.azz[x, y] = 2934;
+                                    this.Hit(x - 1, y, x, y, false);
+                                    Cells.Codes[x, y] = 2934;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
 
                                 break;
@@ -842,20 +842,20 @@ public sealed partial class BoardRules
                             case 78:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2848;
-                                    this.aap(x - 1, y, (short)2865);
+                                    Cells.Codes[x, y] = 2848;
+                                    this.SetCode(x - 1, y, (short)2865);
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2687;
-                                    this.aap(x - 1, y, (short)2704);
+                                    Cells.Codes[x, y] = 2687;
+                                    this.SetCode(x - 1, y, (short)2704);
                                 };
 
 
-                                Owners.bai(x - 1, y, Owners.bsw(x, y));
-                                Updates.baq(x - 1, y, true);
+                                Owners.SetOwner(x - 1, y, Owners.GetOwner(x, y));
+                                Updates.SetUpdated(x - 1, y, true);
 
                                 break;
 
@@ -863,13 +863,13 @@ public sealed partial class BoardRules
                             default:
 
 
-                                if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                                if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                                 {
-                                    Cells.azz[x, y] = 2950;
+                                    Cells.Codes[x, y] = 2950;
                                 }
                                 else
                                 {
-                                    Cells.azz[x, y] = 2755;
+                                    Cells.Codes[x, y] = 2755;
                                 }
 
                                 break;
@@ -886,7 +886,7 @@ public sealed partial class BoardRules
             case 73:
 
                 {
-                    int upType = Bootstrap.y.uh(Cells.bsu(x, y - 1));
+                    int upType = Bootstrap.Collision.Get(Cells.GetCode(x, y - 1));
 
                     switch (upType)
                     {
@@ -907,14 +907,14 @@ public sealed partial class BoardRules
                         case 75:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                             {
-                                this.aao(x, y - 1, x, y, false);
-                                Cells.azz[x, y] = 2916;
+                                this.Hit(x, y - 1, x, y, false);
+                                Cells.Codes[x, y] = 2916;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
 
                             break;
@@ -923,20 +923,20 @@ public sealed partial class BoardRules
                         case 78:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                this.aap(x, y - 1, (short)2797);
-                                Cells.azz[x, y] = 2780;
+                                this.SetCode(x, y - 1, (short)2797);
+                                Cells.Codes[x, y] = 2780;
                             }
                             else
                             {
-                                this.aap(x, y - 1, (short)2636);
-                                Cells.azz[x, y] = 2619;
+                                this.SetCode(x, y - 1, (short)2636);
+                                Cells.Codes[x, y] = 2619;
                             };
 
 
-                            Owners.bai(x, y - 1, Owners.bsw(x, y));
-                            Updates.baq(x, y - 1, true);
+                            Owners.SetOwner(x, y - 1, Owners.GetOwner(x, y));
+                            Updates.SetUpdated(x, y - 1, true);
 
                             break;
 
@@ -944,13 +944,13 @@ public sealed partial class BoardRules
                         default:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2755;
+                                Cells.Codes[x, y] = 2755;
                             }
 
                             break;
@@ -964,7 +964,7 @@ public sealed partial class BoardRules
             case 74:
 
                 {
-                    int rightType = Bootstrap.y.uh(Cells.bsu(x + 1, y));
+                    int rightType = Bootstrap.Collision.Get(Cells.GetCode(x + 1, y));
 
                     switch (rightType)
                     {
@@ -985,14 +985,14 @@ public sealed partial class BoardRules
                         case 75:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                             {
-                                this.aao(x + 1, y, x, y, true);
-                                Cells.azz[x, y] = 2941;
+                                this.Hit(x + 1, y, x, y, true);
+                                Cells.Codes[x, y] = 2941;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
 
                             break;
@@ -1001,19 +1001,19 @@ public sealed partial class BoardRules
                         case 78:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2899;
-                                this.aao(x + 1, y, (short)2881);
+                                Cells.Codes[x, y] = 2899;
+                                this.SetCodeUpdated(x + 1, y, (short)2881);
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2738;
-                                this.aao(x + 1, y, (short)2720);
+                                Cells.Codes[x, y] = 2738;
+                                this.SetCodeUpdated(x + 1, y, (short)2720);
                             };
 
 
-                            Owners.bai(x + 1, y, Owners.bsw(x, y));
+                            Owners.SetOwner(x + 1, y, Owners.GetOwner(x, y));
 
                             break;
 
@@ -1021,13 +1021,13 @@ public sealed partial class BoardRules
                         default:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2755;
+                                Cells.Codes[x, y] = 2755;
                             }
 
                             break;
@@ -1041,7 +1041,7 @@ public sealed partial class BoardRules
             case 75:
 
                 {
-                    int downType = Bootstrap.y.uh(Cells.bsu(x, y + 1));
+                    int downType = Bootstrap.Collision.Get(Cells.GetCode(x, y + 1));
 
                     switch (downType)
                     {
@@ -1062,14 +1062,14 @@ public sealed partial class BoardRules
                         case 75:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                             {
-                                this.aao(x, y + 1, x, y, true);
-                                Cells.azz[x, y] = 2925;
+                                this.Hit(x, y + 1, x, y, true);
+                                Cells.Codes[x, y] = 2925;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
 
                             break;
@@ -1077,33 +1077,33 @@ public sealed partial class BoardRules
 
                         case 78:
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2831;
-                                this.aao(x, y + 1, (short)2813);
+                                Cells.Codes[x, y] = 2831;
+                                this.SetCodeUpdated(x, y + 1, (short)2813);
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2670;
-                                this.aao(x, y + 1, (short)2652);
+                                Cells.Codes[x, y] = 2670;
+                                this.SetCodeUpdated(x, y + 1, (short)2652);
                             };
 
 
-                            Owners.bai(x, y + 1, Owners.bsw(x, y));
-                            Updates.baq(x, y + 1, true);
+                            Owners.SetOwner(x, y + 1, Owners.GetOwner(x, y));
+                            Updates.SetUpdated(x, y + 1, true);
 
                             break;
 
 
                         case 79:
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2831;
+                                Cells.Codes[x, y] = 2831;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2670;
+                                Cells.Codes[x, y] = 2670;
                             };
 
 
@@ -1113,13 +1113,13 @@ public sealed partial class BoardRules
                         default:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2755;
+                                Cells.Codes[x, y] = 2755;
                             }
 
                             break;
@@ -1133,7 +1133,7 @@ public sealed partial class BoardRules
             case 76:
 
                 {
-                    int leftType = Bootstrap.y.uh(Cells.bsu(x - 1, y));
+                    int leftType = Bootstrap.Collision.Get(Cells.GetCode(x - 1, y));
 
                     switch (leftType)
                     {
@@ -1154,14 +1154,14 @@ public sealed partial class BoardRules
                         case 75:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 71)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 71)
                             {
-                                this.aao(x - 1, y, x, y, false);
-                                Cells.azz[x, y] = 2934;
+                                this.Hit(x - 1, y, x, y, false);
+                                Cells.Codes[x, y] = 2934;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
 
                             break;
@@ -1170,20 +1170,20 @@ public sealed partial class BoardRules
                         case 78:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2848;
-                                this.aap(x - 1, y, (short)2865);
+                                Cells.Codes[x, y] = 2848;
+                                this.SetCode(x - 1, y, (short)2865);
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2687;
-                                this.aap(x - 1, y, (short)2704);
+                                Cells.Codes[x, y] = 2687;
+                                this.SetCode(x - 1, y, (short)2704);
                             };
 
 
-                            Owners.bai(x - 1, y, Owners.bsw(x, y));
-                            Updates.baq(x - 1, y, true);
+                            Owners.SetOwner(x - 1, y, Owners.GetOwner(x, y));
+                            Updates.SetUpdated(x - 1, y, true);
 
                             break;
 
@@ -1191,13 +1191,13 @@ public sealed partial class BoardRules
                         default:
 
 
-                            if (Bootstrap.y.uh(Cells.azz[x, y]) == 72)
+                            if (Bootstrap.Collision.Get(Cells.Codes[x, y]) == 72)
                             {
-                                Cells.azz[x, y] = 2950;
+                                Cells.Codes[x, y] = 2950;
                             }
                             else
                             {
-                                Cells.azz[x, y] = 2755;
+                                Cells.Codes[x, y] = 2755;
                             }
 
                             break;
@@ -1209,7 +1209,7 @@ public sealed partial class BoardRules
 
         };
 
-        this.aao(36, x, y);
+        this.AddEffect(36, x, y);
     }
 
 
@@ -1223,20 +1223,20 @@ public sealed partial class BoardRules
         if (IsActive)
         {
 
-            if (Cells.azz[x, y] == 1557)
+            if (Cells.Codes[x, y] == 1557)
             {
-                Cells.azz[x, y] = 1550;
+                Cells.Codes[x, y] = 1550;
             }
-            else if (Cells.azz[x, y] == 1565)
+            else if (Cells.Codes[x, y] == 1565)
             {
-                Cells.azz[x, y] = 1558;
+                Cells.Codes[x, y] = 1558;
             }
             else
             {
-                Cells.azz[x, y]++;
+                Cells.Codes[x, y]++;
             }
 
-            aao(10, x, y);
+            AddEffect(10, x, y);
         }
     }
 }

@@ -2,11 +2,11 @@ internal static class Bootstrap
 {
     public static void SetUp()
     {
-        ab.Kinds = new short[3469];
-        y.Classes = new short[3469];
-        for (int code = 0; code < y.Classes.Length; code++)
+        CellKind.Kinds = new short[3469];
+        Collision.Classes = new short[3469];
+        for (int code = 0; code < Collision.Classes.Length; code++)
         {
-            y.Classes[code] = 2;
+            Collision.Classes[code] = 2;
         }
         Set(78, 0, 1, 2559, 2487, 2584, 2550, 2568, 2514, 2577, 2523, 2619, 2670, 2687, 2738, 2755, 2780, 2831, 2848, 2899, 2916, 2925, 2934, 2941);
         Set(2, 0, 2, 1181, 1182);
@@ -44,26 +44,26 @@ internal static class Bootstrap
     {
         foreach (short code in codes)
         {
-            y.Classes[code] = collision;
-            ab.Kinds[code] = kind;
+            Collision.Classes[code] = collision;
+            CellKind.Kinds[code] = kind;
         }
     }
 
-    public static class ab
+    public static class CellKind
     {
         public static short[] Kinds;
 
-        public static short un(short code)
+        public static short Get(short code)
         {
             return Kinds[code];
         }
     }
 
-    public static class y
+    public static class Collision
     {
         public static short[] Classes;
 
-        public static short uh(short code)
+        public static short Get(short code)
         {
             return Classes[code];
         }

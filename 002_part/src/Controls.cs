@@ -14,16 +14,16 @@ public class Controls
 
     protected BoardRules Board;
     protected short Id;
-    public bool aoo;
-    public bool apg;
-    public int aph;
-    public int apj;
-    public int api;
-    public int apk;
-    public int aok;
-    public int aom;
-    public int aol;
-    public int aon;
+    public bool FreshStart;
+    public bool Snap;
+    public int FirstTileX;
+    public int FirstTileY;
+    public int LastTileX;
+    public int LastTileY;
+    public int FirstCellX;
+    public int LastCellX;
+    public int FirstCellY;
+    public int LastCellY;
 
     public Controls(BoardRules board, short id)
     {
@@ -31,12 +31,12 @@ public class Controls
         Id = id;
     }
 
-    public int bsc()
+    public int GetPlayerX()
     {
         return Board.PlayerX[Id];
     }
 
-    public int bse()
+    public int GetPlayerY()
     {
         return Board.PlayerY[Id];
     }

@@ -517,10 +517,10 @@ public sealed partial class GameScreen
     private void DrawView(MapScroller view)
     {
         BoardRules.Grid cells = rules.Cells;
-        int firstX = cells.azt ? view.aph : view.aok;
-        int lastX = cells.azt ? view.api : view.aom;
-        int firstY = cells.azu ? view.apj : view.aol;
-        int lastY = cells.azu ? view.apk : view.aon;
+        int firstX = cells.WrapX ? view.FirstTileX : view.FirstCellX;
+        int lastX = cells.WrapX ? view.LastTileX : view.LastCellX;
+        int firstY = cells.WrapY ? view.FirstTileY : view.FirstCellY;
+        int lastY = cells.WrapY ? view.LastTileY : view.LastCellY;
         Batch.Begin();
         for (int ty = firstY; ty <= lastY; ty++)
         {
@@ -535,13 +535,13 @@ public sealed partial class GameScreen
                 int cx = tx;
                 int cy = ty;
                 cells.Wrap(ref cx, ref cy);
-                if (x < view.OriginX || x + 32 > view.ExtentX || cx < 0 || cy < 0 || cx >= cells.azx || cy >= cells.azy)
+                if (x < view.OriginX || x + 32 > view.ExtentX || cx < 0 || cy < 0 || cx >= cells.Width || cy >= cells.Height)
                 {
                     continue;
                 }
-                short code = cells.azz[cx, cy];
+                short code = cells.Codes[cx, cy];
                 Batch.Draw(Shadow, new Rectangle(x, y, 32, 32), new Rectangle(0, 0, 16, 16), BoardView.Dim(CellColor(code)));
-                if (Config.ShowTarget && rules.IsActive && (Bootstrap.y.uh(code) == 30 || Bootstrap.y.uh(code) == 31))
+                if (Config.ShowTarget && rules.IsActive && (Bootstrap.Collision.Get(code) == 30 || Bootstrap.Collision.Get(code) == 31))
                 {
                     Batch.Draw(Background, new Rectangle(x, y, 32, 32), BoardView.Dim(Color.Red));
                 }
@@ -557,7 +557,7 @@ public sealed partial class GameScreen
         {
             return ItemColors[item];
         }
-        switch (Bootstrap.y.uh(code))
+        switch (Bootstrap.Collision.Get(code))
         {
             case 78:
                 return new Color(24, 24, 24);

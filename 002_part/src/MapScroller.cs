@@ -48,8 +48,8 @@ public sealed class MapScroller : Controls
     }
     public void Initialize(BoardRules board, bool resume)
     {
-        ViewWidth = board.Cells.azx * 16;
-        ViewHeight = board.Cells.azy * 16;
+        ViewWidth = board.Cells.Width * 16;
+        ViewHeight = board.Cells.Height * 16;
         MarginX = (ExtentX - OriginX) / 2;
         MarginY = (ExtentY - OriginY) / 2;
         if (ViewWidth < MarginX)
@@ -78,27 +78,27 @@ public sealed class MapScroller : Controls
         TileCountY = ClampedMarginY / 16 + 1;
         MaxOffsetX = ViewWidth - (TileCountX - 1) * 16;
         MaxOffsetY = ViewHeight - (TileCountY - 1) * 16;
-        if (!board.Cells.azt)
+        if (!board.Cells.WrapX)
         {
             MinScrollX = ClampedMarginX / 2;
-            MaxScrollX = board.Cells.azx * 16 - MinScrollX;
+            MaxScrollX = board.Cells.Width * 16 - MinScrollX;
         }
         else
         {
             MinScrollX = ClampedMarginX / 2;
-            MaxScrollX = board.Cells.azx * 16 - MinScrollX;
+            MaxScrollX = board.Cells.Width * 16 - MinScrollX;
         }
         MinScrollX = MinScrollX / 16 * 16;
         MaxScrollX = MaxScrollX / 16 * 16;
-        if (!board.Cells.azu)
+        if (!board.Cells.WrapY)
         {
             MinScrollY = ClampedMarginY / 2;
-            MaxScrollY = board.Cells.azy * 16 - MinScrollY;
+            MaxScrollY = board.Cells.Height * 16 - MinScrollY;
         }
         else
         {
             MinScrollY = ClampedMarginY / 2;
-            MaxScrollY = board.Cells.azy * 16 - MinScrollY;
+            MaxScrollY = board.Cells.Height * 16 - MinScrollY;
         }
         MinScrollY = MinScrollY / 16 * 16;
         MaxScrollY = MaxScrollY / 16 * 16;
@@ -112,11 +112,11 @@ public sealed class MapScroller : Controls
         OuterMaxY = MaxScrollY + 16;
         if (!resume)
         {
-            aoo = true;
+            FreshStart = true;
         }
-        TargetX = bsc() * 16;
-        TargetY = bse() * 16;
-        if (!board.Cells.azt)
+        TargetX = GetPlayerX() * 16;
+        TargetY = GetPlayerY() * 16;
+        if (!board.Cells.WrapX)
         {
             PrevTargetX = TargetX;
             ScrollX = System.Math.Max(0, TargetX - MinScrollX);
@@ -127,7 +127,7 @@ public sealed class MapScroller : Controls
             PrevTargetX = TargetX;
             ScrollX = TargetX;
         }
-        if (!board.Cells.azu)
+        if (!board.Cells.WrapY)
         {
             PrevTargetY = TargetY;
             ScrollY = System.Math.Max(0, TargetY - MinScrollY);
@@ -140,24 +140,24 @@ public sealed class MapScroller : Controls
         }
         DeltaX = 0;
         DeltaY = 0;
-        aph = ScrollX / 16;
-        apj = ScrollY / 16;
+        FirstTileX = ScrollX / 16;
+        FirstTileY = ScrollY / 16;
         UpdateTileRange();
         LastScrollX = ScrollX;
         LastScrollY = ScrollY;
-        apg = true;
+        Snap = true;
     }
     private void UpdateTileRange()
     {
-        api = aph + TileCountX;
-        apk = apj + TileCountY;
+        LastTileX = FirstTileX + TileCountX;
+        LastTileY = FirstTileY + TileCountY;
         if (MarginX % 16 != 0)
         {
-            api++;
+            LastTileX++;
         }
         if (MarginY % 16 != 0)
         {
-            apk++;
+            LastTileY++;
         }
     }
     public void Update(BoardRules board, bool follow)
@@ -166,15 +166,15 @@ public sealed class MapScroller : Controls
         {
             PrevTargetX = TargetX;
             PrevTargetY = TargetY;
-            if (!apg)
+            if (!Snap)
             {
-                TargetX = bsc() * 16;
-                TargetY = bse() * 16;
+                TargetX = GetPlayerX() * 16;
+                TargetY = GetPlayerY() * 16;
                 DeltaX = (TargetX - PrevTargetX) / 2;
                 DeltaY = (TargetY - PrevTargetY) / 2;
                 StepX = System.Math.Abs((TargetX - PrevTargetX) / 8);
                 StepY = System.Math.Abs((TargetY - PrevTargetY) / 8);
-                if (!board.Cells.azt)
+                if (!board.Cells.WrapX)
                 {
                     if (DeltaX < 0 && TargetX > InnerMaxX - 1 || DeltaX > 0 && TargetX < OuterMinX + 1)
                     {
@@ -206,7 +206,7 @@ public sealed class MapScroller : Controls
                     DeltaX = 8;
                     StepX = 2;
                 }
-                if (!board.Cells.azu)
+                if (!board.Cells.WrapY)
                 {
                     if (DeltaY < 0 && TargetY > InnerMaxY - 1 || DeltaY > 0 && TargetY < OuterMinY + 1)
                     {
@@ -240,15 +240,15 @@ public sealed class MapScroller : Controls
                 }
             }
         }
-        if (apg)
+        if (Snap)
         {
             DeltaX = 0;
             DeltaY = 0;
-            TargetX = bsc() * 16;
-            TargetY = bse() * 16;
+            TargetX = GetPlayerX() * 16;
+            TargetY = GetPlayerY() * 16;
             PrevTargetX = TargetX;
             PrevTargetY = TargetY;
-            if (board.Cells.azt)
+            if (board.Cells.WrapX)
             {
                 ScrollX = TargetX - MarginX / 2;
             }
@@ -256,7 +256,7 @@ public sealed class MapScroller : Controls
             {
                 ScrollX = TargetX - MinScrollX;
             }
-            if (board.Cells.azu)
+            if (board.Cells.WrapY)
             {
                 ScrollY = TargetY - MarginY / 2;
             }
@@ -265,7 +265,7 @@ public sealed class MapScroller : Controls
                 ScrollY = TargetY - MinScrollY;
             }
         }
-        if (DeltaX != 0 || DeltaY != 0 || apg)
+        if (DeltaX != 0 || DeltaY != 0 || Snap)
         {
             if (DeltaX > 0)
             {
@@ -287,55 +287,55 @@ public sealed class MapScroller : Controls
                 ScrollY -= StepY;
                 DeltaY++;
             }
-            if (!board.Cells.azt)
+            if (!board.Cells.WrapX)
             {
                 ScrollX = System.Math.Min(MaxOffsetX, System.Math.Max(0, ScrollX));
-                aph = ScrollX / 16;
+                FirstTileX = ScrollX / 16;
             }
             else if (ScrollX > 0)
             {
-                aph = ScrollX / 16;
+                FirstTileX = ScrollX / 16;
             }
             else
             {
-                aph = ScrollX / 16 - 1;
+                FirstTileX = ScrollX / 16 - 1;
             }
-            if (!board.Cells.azu)
+            if (!board.Cells.WrapY)
             {
                 ScrollY = System.Math.Min(MaxOffsetY, System.Math.Max(0, ScrollY));
-                apj = ScrollY / 16;
+                FirstTileY = ScrollY / 16;
             }
             else if (ScrollY > 0)
             {
-                apj = ScrollY / 16;
+                FirstTileY = ScrollY / 16;
             }
             else
             {
-                apj = ScrollY / 16 - 1;
+                FirstTileY = ScrollY / 16 - 1;
             }
             UpdateTileRange();
-            if (board.Cells.azt)
+            if (board.Cells.WrapX)
             {
-                aok = -1;
-                aom = board.Cells.azx;
+                FirstCellX = -1;
+                LastCellX = board.Cells.Width;
             }
             else
             {
-                aok = aph;
-                aom = api - 2;
+                FirstCellX = FirstTileX;
+                LastCellX = LastTileX - 2;
             }
-            if (board.Cells.azu)
+            if (board.Cells.WrapY)
             {
-                aol = -1;
-                aon = board.Cells.azy;
+                FirstCellY = -1;
+                LastCellY = board.Cells.Height;
             }
             else
             {
-                aol = apj;
-                aon = apk - 2;
+                FirstCellY = FirstTileY;
+                LastCellY = LastTileY - 2;
             }
         }
-        apg = false;
+        Snap = false;
         LastScrollX = ScrollX;
         LastScrollY = ScrollY;
     }
