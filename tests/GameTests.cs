@@ -37,13 +37,13 @@ public class GameTests : DataFolderTests
     {
         MainGame game = Start();
         WaitFor(game, GameState.MainMenu);
-        Assert.True(Screen(game).ii());
+        Assert.True(Screen(game).IsRunning());
 
         for (int i = 0; i < 4; i++)
             Key(game, Keys.Down);
         Key(game, Keys.Enter);
 
-        Assert.False(Screen(game).ii());
+        Assert.False(Screen(game).IsRunning());
     }
 
     [Fact]
@@ -97,11 +97,11 @@ public class GameTests : DataFolderTests
             MainGame game = Start("-debugmod", file);
             Assert.Equal(MainGame.StartMode2.None, game.StartMode);
             WaitFor(game, GameState.Error);
-            Assert.True(Screen(game).ii());
+            Assert.True(Screen(game).IsRunning());
 
             Key(game, Keys.Space);
 
-            Assert.False(Screen(game).ii());
+            Assert.False(Screen(game).IsRunning());
         }
         finally
         {

@@ -2,7 +2,7 @@ using System.Resources;
 
 internal static class ContentLocator
 {
-    public static ResourceManager bgw()
+    public static ResourceManager GetResourceManager()
     {
         return new ResourceManager("GameContent", typeof(ContentLocator).Assembly);
     }

@@ -34,12 +34,12 @@ public sealed partial class GameScreen
     private GameState keyScreen;
     private string playerName;
 
-    public void ii(TickCallback callback)
+    public void SetTickCallback(TickCallback callback)
     {
         tickCallback = callback;
     }
 
-    public bool ii()
+    public bool IsRunning()
     {
         return running;
     }

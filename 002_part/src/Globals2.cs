@@ -54,14 +54,14 @@ public abstract partial class ReplayPlayer
     {
     }
 
-    public Controls.InputFlags ReadMove(out bool fHolo, out int opt_freezinesstime)
+    public Controls.InputFlags ReadMove(out bool noSwitch, out int dynamite)
     {
         Controls.InputFlags input = Controls.InputFlags.None;
 
         NextReplayStep();
 
-        fHolo = ReplayNoSwitch() == 1;
-        opt_freezinesstime = ReplayDynamite();
+        noSwitch = ReplayNoSwitch() == 1;
+        dynamite = ReplayDynamite();
 
         if (ReplayUp() == 1)
         {
@@ -90,8 +90,8 @@ public abstract partial class ReplayPlayer
 
         return input;
     }
-    public void WriteMove(Controls.InputFlags input, bool fHolo, int opt_freezinesstime)
+    public void WriteMove(Controls.InputFlags input, bool noSwitch, int dynamite)
     {
-        RecordMove((input & Controls.InputFlags.Up) == Controls.InputFlags.Up, (input & Controls.InputFlags.Down) == Controls.InputFlags.Down, (input & Controls.InputFlags.Left) == Controls.InputFlags.Left, (input & Controls.InputFlags.Right) == Controls.InputFlags.Right, (input & Controls.InputFlags.Touch) == Controls.InputFlags.Touch, (input & Controls.InputFlags.Ignite) == Controls.InputFlags.Ignite, fHolo, opt_freezinesstime);
+        RecordMove((input & Controls.InputFlags.Up) == Controls.InputFlags.Up, (input & Controls.InputFlags.Down) == Controls.InputFlags.Down, (input & Controls.InputFlags.Left) == Controls.InputFlags.Left, (input & Controls.InputFlags.Right) == Controls.InputFlags.Right, (input & Controls.InputFlags.Touch) == Controls.InputFlags.Touch, (input & Controls.InputFlags.Ignite) == Controls.InputFlags.Ignite, noSwitch, dynamite);
     }
 }

@@ -52,19 +52,19 @@ public sealed class Highscores
 
     public bool LoadEntries(bool tourney, int playerNetMax)
     {
-        bool b;
+        bool exists;
 
         if (tourney)
         {
-            b = File.Exists(HighscoreFile);
+            exists = File.Exists(HighscoreFile);
         }
         else
         {
-            b = File.Exists(BackupFile);
+            exists = File.Exists(BackupFile);
         }
 
         bool result;
-        if (b)
+        if (exists)
         {
             result = ReadXml(tourney);
         }
@@ -91,29 +91,29 @@ public sealed class Highscores
 
         XmlNode n = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284946), string.Empty);
 
-        XmlNode x1 = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284931), string.Empty);
-        x1.InnerText = LevelName;
-        n.AppendChild(x1);
+        XmlNode groupNode = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284931), string.Empty);
+        groupNode.InnerText = LevelName;
+        n.AppendChild(groupNode);
 
-        XmlNode x2 = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284977), string.Empty);
-        x2.InnerText = Entries.Count.ToString(CultureInfo.InvariantCulture);
-        n.AppendChild(x2);
+        XmlNode countNode = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284977), string.Empty);
+        countNode.InnerText = Entries.Count.ToString(CultureInfo.InvariantCulture);
+        n.AppendChild(countNode);
 
-        XmlNode zzz = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284989), string.Empty);
+        XmlNode tablesNode = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538284989), string.Empty);
         int count = 0;
         foreach (HighscoreTable s in Entries)
         {
-            XmlNode eee = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281542), string.Empty);
+            XmlNode tableNode = xdoc.CreateNode(XmlNodeType.Element, StringTable.Get(-1538281542), string.Empty);
 
-            XmlAttribute aaa = xdoc.CreateAttribute(StringTable.Get(-1538284969));
-            aaa.Value = count.ToString(CultureInfo.InvariantCulture);
-            eee.Attributes.Append(aaa);
+            XmlAttribute attribute = xdoc.CreateAttribute(StringTable.Get(-1538284969));
+            attribute.Value = count.ToString(CultureInfo.InvariantCulture);
+            tableNode.Attributes.Append(attribute);
 
-            s.SaveEntries(xdoc, eee);
-            zzz.AppendChild(eee);
+            s.SaveEntries(xdoc, tableNode);
+            tablesNode.AppendChild(tableNode);
             count++;
         }
-        n.AppendChild(zzz);
+        n.AppendChild(tablesNode);
 
         xdoc.AppendChild(n);
 
@@ -160,7 +160,7 @@ public sealed class Highscores
                 if (string.Compare(n.Name, StringTable.Get(-1538284946), true) == 0)
                 {
                     int number = 0;
-                    XmlNode zzz = null;
+                    XmlNode tablesNode = null;
                     foreach (XmlNode y in n)
                     {
                         if (string.Compare(y.Name, StringTable.Get(-1538284931), true) == 0)
@@ -176,10 +176,10 @@ public sealed class Highscores
                         }
                         else if (string.Compare(y.Name, StringTable.Get(-1538284989), true) == 0)
                         {
-                            zzz = y;
+                            tablesNode = y;
                         }
                     }
-                    if (number > 0 && zzz != null)
+                    if (number > 0 && tablesNode != null)
                     {
                         for (int i = 0; i < number; i++)
                         {
@@ -187,14 +187,14 @@ public sealed class Highscores
                             Entries.Add(newscore);
                         }
 
-                        foreach (XmlNode eee in zzz)
+                        foreach (XmlNode tableNode in tablesNode)
                         {
-                            foreach (XmlAttribute aaa in eee.Attributes)
+                            foreach (XmlAttribute attribute in tableNode.Attributes)
                             {
-                                if (string.Compare(aaa.Name, StringTable.Get(-1538284969), true) == 0)
+                                if (string.Compare(attribute.Name, StringTable.Get(-1538284969), true) == 0)
                                 {
-                                    int index = Convert.ToInt16(aaa.Value, CultureInfo.InvariantCulture);
-                                    Entries[index].LoadEntries(xdoc, eee);
+                                    int index = Convert.ToInt16(attribute.Value, CultureInfo.InvariantCulture);
+                                    Entries[index].LoadEntries(xdoc, tableNode);
                                 }
                             }
                         }

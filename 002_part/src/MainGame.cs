@@ -165,7 +165,7 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
 		this.Log("Loading Content");
 		this.spriteBatch = new SpriteBatch(this.GraphicsDevice);
 		this.Services.AddService(typeof(SpriteBatch), this.spriteBatch);
-		ContentManager content = new ResourceContentManager(this.Services, ContentLocator.bgw());
+		ContentManager content = new ResourceContentManager(this.Services, ContentLocator.GetResourceManager());
 		this.crosshairTexture = content.Load<Texture2D>("Textures/crosshair035");
 		this.imf1000Texture = content.Load<Texture2D>("Textures/imf1000");
 		this.imf1002Texture = content.Load<Texture2D>("Textures/imf1002");
@@ -177,12 +177,12 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
 		this.im1003Texture = content.Load<Texture2D>("Textures/im1003");
 		this.mil1Texture = content.Load<Texture2D>("Textures/mil1");
 		this.ringTexture = content.Load<Texture2D>("Textures/wring_trans");
-		string text = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
-		this.audioEngine = new Microsoft.Xna.Framework.Audio.AudioEngine(Path.Combine(text, "Content/Audio/DuckGame.xgs"));
+		string folder = Path.GetDirectoryName(System.Windows.Forms.Application.ExecutablePath);
+		this.audioEngine = new Microsoft.Xna.Framework.Audio.AudioEngine(Path.Combine(folder, "Content/Audio/DuckGame.xgs"));
 		this.Services.AddService(typeof(Microsoft.Xna.Framework.Audio.AudioEngine), this.audioEngine);
-		this.waveBank = new Microsoft.Xna.Framework.Audio.WaveBank(this.audioEngine, Path.Combine(text, "Content/Audio/Wave Bank.xwb"));
+		this.waveBank = new Microsoft.Xna.Framework.Audio.WaveBank(this.audioEngine, Path.Combine(folder, "Content/Audio/Wave Bank.xwb"));
 		this.Services.AddService(typeof(Microsoft.Xna.Framework.Audio.WaveBank), this.waveBank);
-		this.soundBank = new Microsoft.Xna.Framework.Audio.SoundBank(this.audioEngine, Path.Combine(text, "Content/Audio/Sound Bank.xsb"));
+		this.soundBank = new Microsoft.Xna.Framework.Audio.SoundBank(this.audioEngine, Path.Combine(folder, "Content/Audio/Sound Bank.xsb"));
 		this.Services.AddService(typeof(Microsoft.Xna.Framework.Audio.SoundBank), this.soundBank);
 	}
 
@@ -199,7 +199,7 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
 			{
 				this.Log("Main");
 				this.screen = new GameScreen(this, this.settings, this.crosshairTexture, this.imf1000Texture, this.imf1002Texture, this.imf1001Texture, this.imf1003Texture, this.im1000Texture, this.im1002Texture, this.im1001Texture, this.im1003Texture, this.mil1Texture, this.ringTexture);
-				this.screen.ii(new GameScreen.TickCallback(this.SetFrameRate));
+				this.screen.SetTickCallback(new GameScreen.TickCallback(this.SetFrameRate));
 				this.Components.Add(this.screen);
             } catch (System.Exception ex)
             {
@@ -208,7 +208,7 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
             }
 		}
 		base.Update(gameTime);
-		if (!this.screen.ii())
+		if (!this.screen.IsRunning())
 		{
 			this.Exit();
 			return;
@@ -227,8 +227,7 @@ public sealed class MainGame : Microsoft.Xna.Framework.Game
 
 	protected void SetFrameRate(int rate)
 	{
-		int num = rate;
-		switch (num)
+		switch (rate)
 		{
 		case 0:
 			this.frameTime = TimeSpan.FromMilliseconds(36);
