@@ -23,21 +23,21 @@ public sealed partial class GameScreen
 
     protected void PrepareLevels()
     {
-        if (Loader.GetSelectedLevel() != null)
+        if (Loader.GetSelectedSingle() != null)
         {
-            Loader.GetSelectedLevel().TryLoad(Config.Options.nm(), Config.Options.nn());
+            Loader.GetSelectedSingle().TryLoad(Config.Options.nm(), Config.Options.nn());
         }
-        else if (Loader.GetProfileLevels().Count > 0)
+        else if (Loader.GetSingleLevels().Count > 0)
         {
-            Loader.SetSelectedLevel(Loader.GetProfileLevels()[0]);
+            Loader.SetSelectedSingle(Loader.GetSingleLevels()[0]);
         }
-        if (Loader.GetSelectedArchive() != null)
+        if (Loader.GetSelectedTeam() != null)
         {
-            Loader.GetSelectedArchive().TryLoad(Config.Options.nm(), Config.Options.nn());
+            Loader.GetSelectedTeam().TryLoad(Config.Options.nm(), Config.Options.nn());
         }
-        else if (Loader.GetArchiveLevels().Count > 0)
+        else if (Loader.GetTeamLevels().Count > 0)
         {
-            Loader.SetSelectedArchive(Loader.GetArchiveLevels()[0]);
+            Loader.SetSelectedTeam(Loader.GetTeamLevels()[0]);
         }
         names[1] = Config.PlayerName ?? string.Empty;
         names[2] = Text("SecondPlayer");
@@ -79,7 +79,7 @@ public sealed partial class GameScreen
 
     private LevelImporter SelectedGroup(bool teamGroup)
     {
-        return teamGroup ? Loader.GetSelectedArchive() : Loader.GetSelectedLevel();
+        return teamGroup ? Loader.GetSelectedTeam() : Loader.GetSelectedSingle();
     }
 
     private int SelectedNumber(bool teamGroup)
@@ -105,7 +105,7 @@ public sealed partial class GameScreen
     protected void UpdateLevelSelect()
     {
         bool teamGroup = IsTeam();
-        List<LevelImporter> groups = teamGroup ? Loader.GetArchiveLevels() : Loader.GetProfileLevels();
+        List<LevelImporter> groups = teamGroup ? Loader.GetTeamLevels() : Loader.GetSingleLevels();
         LevelImporter group = SelectedGroup(teamGroup);
         Keys key = ReadKey();
         MoveCursor(key, 7);
@@ -119,11 +119,11 @@ public sealed partial class GameScreen
             group = groups[(groups.IndexOf(group) + step + groups.Count) % groups.Count];
             if (teamGroup)
             {
-                Loader.SetSelectedArchive(group);
+                Loader.SetSelectedTeam(group);
             }
             else
             {
-                Loader.SetSelectedLevel(group);
+                Loader.SetSelectedSingle(group);
             }
             PlaySound(MoveSound);
         }

@@ -78,8 +78,8 @@ public sealed class GameSettings
     public int BonusLast = 120;
     public int BonusIndex;
     public int BonusSpeed;
-    public string LanguageName;
-    public string LanguageTag;
+    public string SingleGroup;
+    public string TeamGroup;
     public int Level = 1;
     public int Stage = 1;
 
@@ -300,13 +300,13 @@ public sealed class GameSettings
         
         if (Thread.CurrentThread.CurrentCulture.TwoLetterISOLanguageName == StringTable.Get(-1538281258))
         {
-            LanguageName = StringTable.Get(-1538285412);
-            LanguageTag = StringTable.Get(-1538285412);
+            SingleGroup = StringTable.Get(-1538285412);
+            TeamGroup = StringTable.Get(-1538285412);
         }
         else
         {
-            LanguageName = StringTable.Get(-1538285389);
-            LanguageTag = StringTable.Get(-1538285389);
+            SingleGroup = StringTable.Get(-1538285389);
+            TeamGroup = StringTable.Get(-1538285389);
         }
 
         if (File.Exists(GetSettingsPath()))
@@ -644,11 +644,11 @@ public sealed class GameSettings
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280711), true) == 0)
             {
-                this.LanguageName = node.InnerText;
+                this.SingleGroup = node.InnerText;
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280761), true) == 0)
             {
-                this.LanguageTag = node.InnerText;
+                this.TeamGroup = node.InnerText;
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538282766), true) == 0)
             {
@@ -789,8 +789,8 @@ public sealed class GameSettings
         AppendIntElement(document, game, StringTable.Get(-1538280923), this.ReplayCount);
         AppendBoolElement(document, game, StringTable.Get(-1538280903), this.ShowScore);
         AppendIntElement(document, game, StringTable.Get(-1538280949), this.ScoreMultiplier);
-        AppendTextElement(document, game, StringTable.Get(-1538280711), this.LanguageName);
-        AppendTextElement(document, game, StringTable.Get(-1538280761), this.LanguageTag);
+        AppendTextElement(document, game, StringTable.Get(-1538280711), this.SingleGroup);
+        AppendTextElement(document, game, StringTable.Get(-1538280761), this.TeamGroup);
         AppendBoolElement(document, game, StringTable.Get(-1538282766), this.ShowTimer);
         AppendBoolElement(document, game, StringTable.Get(-1538280745), this.ShowHud);
         AppendIntElement(document, game, StringTable.Get(-1538280933), this.Level);

@@ -5,54 +5,54 @@ using System.IO;
 public sealed class LevelCatalog
 {
 	protected GameSettings Settings;
-	protected System.Collections.Generic.List<LevelImporter> ProfileLevels;
-	protected System.Collections.Generic.List<LevelImporter> ArchiveLevels;
+	protected System.Collections.Generic.List<LevelImporter> SingleLevels;
+	protected System.Collections.Generic.List<LevelImporter> TeamLevels;
 
-	protected LevelImporter SelectedLevel;
-	protected LevelImporter SelectedArchive;
+	protected LevelImporter SelectedSingle;
+	protected LevelImporter SelectedTeam;
 
 	public LevelCatalog(GameSettings settings, bool load)
 	{
 		this.Settings = settings;
-		this.ProfileLevels = new System.Collections.Generic.List<LevelImporter>();
-		this.ArchiveLevels = new System.Collections.Generic.List<LevelImporter>();
+		this.SingleLevels = new System.Collections.Generic.List<LevelImporter>();
+		this.TeamLevels = new System.Collections.Generic.List<LevelImporter>();
 		this.Reload();
-		this.SelectedLevel = this.FindEntry(this.Settings.LanguageName);
-		if (this.SelectedLevel != null)
+		this.SelectedSingle = this.FindEntry(this.Settings.SingleGroup);
+		if (this.SelectedSingle != null)
 		{
-			if (!this.SelectedLevel.GetSingleEnabled())
+			if (!this.SelectedSingle.GetSingleEnabled())
 			{
-				this.SelectedLevel = null;
+				this.SelectedSingle = null;
 			}
 			else
 			{
 				if (load)
 				{
-					this.SelectedLevel.TryLoad(this.Settings.Options.nm(), this.Settings.Options.nn());
+					this.SelectedSingle.TryLoad(this.Settings.Options.nm(), this.Settings.Options.nn());
 				}
 			}
 		}
-		this.SelectedArchive = this.FindEntry(this.Settings.LanguageTag);
-		if (this.SelectedArchive != null)
+		this.SelectedTeam = this.FindEntry(this.Settings.TeamGroup);
+		if (this.SelectedTeam != null)
 		{
-			if (!this.SelectedArchive.GetTeamEnabled())
+			if (!this.SelectedTeam.GetTeamEnabled())
 			{
-				this.SelectedArchive = null;
+				this.SelectedTeam = null;
 			}
 			else
 			{
 				if (load)
 				{
-					this.SelectedArchive.TryLoad(this.Settings.Options.nm(), this.Settings.Options.nn());
+					this.SelectedTeam.TryLoad(this.Settings.Options.nm(), this.Settings.Options.nn());
 				}
 			}
 		}
-		int levelLimit = this.Settings.GetHandicap(this.Settings.LanguageName);
+		int levelLimit = this.Settings.GetHandicap(this.Settings.SingleGroup);
 		if (this.Settings.Level > levelLimit)
 		{
 			this.Settings.Level = levelLimit;
 		}
-		int stageLimit = this.Settings.GetHandicap(this.Settings.LanguageTag);
+		int stageLimit = this.Settings.GetHandicap(this.Settings.TeamGroup);
 		if (this.Settings.Stage > stageLimit)
 		{
 			this.Settings.Stage = stageLimit;
@@ -91,8 +91,8 @@ public sealed class LevelCatalog
 
 	public void Reload()
 	{
-		this.ProfileLevels.Clear();
-		this.ArchiveLevels.Clear();
+		this.SingleLevels.Clear();
+		this.TeamLevels.Clear();
 		System.IO.DirectoryInfo folder = new System.IO.DirectoryInfo(LevelCatalog.GetDataFolder());
 		if (folder.Exists)
 		{
@@ -115,8 +115,8 @@ public sealed class LevelCatalog
 				this.AddFile(contentFile);
 			}
 		}
-		this.ProfileLevels.Sort(new Comparison<LevelImporter>(CompareEntries));
-		this.ArchiveLevels.Sort(new Comparison<LevelImporter>(CompareEntries));
+		this.SingleLevels.Sort(new Comparison<LevelImporter>(CompareEntries));
+		this.TeamLevels.Sort(new Comparison<LevelImporter>(CompareEntries));
 	}
 
 	private LevelImporter AddFile(FileInfo file)
@@ -126,7 +126,7 @@ public sealed class LevelCatalog
 		{
             if (entry.GetId() == "Crafted" || entry.GetId() == "Vanilla" || entry.GetId() == StringTable.Get(-1538285207) || this.Settings.Options.bob())
 			{
-				List<LevelImporter> levels = this.ProfileLevels;
+				List<LevelImporter> levels = this.SingleLevels;
 				for (int i = 0; i < levels.Count; i++)
 				{
 					LevelImporter existing = levels[i];
@@ -134,22 +134,22 @@ public sealed class LevelCatalog
 					{
 						return existing;
 					}
-				} levels = this.ArchiveLevels;
+				} levels = this.TeamLevels;
 				for (int i = 0; i < levels.Count; i++)
 				{
-					LevelImporter existingArchive = levels[i];
-					if (existingArchive.GetId() == entry.GetId())
+					LevelImporter existingTeam = levels[i];
+					if (existingTeam.GetId() == entry.GetId())
 					{
-						return existingArchive;
+						return existingTeam;
 					}
 				}
 				if (entry.GetSingleEnabled())
 				{
-					this.ProfileLevels.Add(entry);
+					this.SingleLevels.Add(entry);
 				}
 				if (entry.GetTeamEnabled())
 				{
-					this.ArchiveLevels.Add(entry);
+					this.TeamLevels.Add(entry);
 				}
 			}
 			return entry;
@@ -182,21 +182,21 @@ public sealed class LevelCatalog
 
 	public void RemoveEntry(LevelImporter entry)
 	{
-		if (this.SelectedLevel == entry)
+		if (this.SelectedSingle == entry)
 		{
-			this.SelectedLevel = null;
+			this.SelectedSingle = null;
 		}
-		this.ProfileLevels.Remove(entry);
-		if (this.SelectedArchive == entry)
+		this.SingleLevels.Remove(entry);
+		if (this.SelectedTeam == entry)
 		{
-			this.SelectedArchive = null;
+			this.SelectedTeam = null;
 		}
-		this.ArchiveLevels.Remove(entry);
+		this.TeamLevels.Remove(entry);
 	}
 
 	public LevelImporter FindEntry(string id)
 	{
-		List<LevelImporter> levels = this.ProfileLevels;
+		List<LevelImporter> levels = this.SingleLevels;
 		for (int i = 0; i < levels.Count; i++)
 		{
 			LevelImporter entry = levels[i];
@@ -204,90 +204,90 @@ public sealed class LevelCatalog
 			{
 				return entry;
 			}
-		} levels = this.ArchiveLevels;
+		} levels = this.TeamLevels;
 		for (int i = 0; i < levels.Count; i++)
 		{
-			LevelImporter archiveEntry = levels[i];
-			if (archiveEntry.GetId() == id)
+			LevelImporter teamEntry = levels[i];
+			if (teamEntry.GetId() == id)
 			{
-				return archiveEntry;
+				return teamEntry;
 			}
 		}
 		return null;
 	}
 
-	public LevelImporter GetSelectedLevel()
+	public LevelImporter GetSelectedSingle()
 	{
-		return this.SelectedLevel;
+		return this.SelectedSingle;
 	}
 
-	public void SetSelectedLevel(LevelImporter level)
+	public void SetSelectedSingle(LevelImporter level)
 	{
-		this.SelectedLevel = level;
-		this.Settings.LanguageName = level.GetId();
-		this.SelectedLevel.LoadLevels(this.SelectedLevel.GetFilePath(), true, this.Settings.Options.nm(), this.Settings.Options.nn());
-		this.Settings.Level = this.GetSelectedLevelIndex();
+		this.SelectedSingle = level;
+		this.Settings.SingleGroup = level.GetId();
+		this.SelectedSingle.LoadLevels(this.SelectedSingle.GetFilePath(), true, this.Settings.Options.nm(), this.Settings.Options.nn());
+		this.Settings.Level = this.GetSelectedSingleIndex();
 	}
 
-	public LevelImporter GetSelectedArchive()
+	public LevelImporter GetSelectedTeam()
 	{
-		return this.SelectedArchive;
+		return this.SelectedTeam;
 	}
 
-	public void SetSelectedArchive(LevelImporter archive)
+	public void SetSelectedTeam(LevelImporter team)
 	{
-		this.SelectedArchive = archive;
-		this.Settings.LanguageTag = archive.GetId();
-		this.SelectedArchive.LoadLevels(this.SelectedArchive.GetFilePath(), true, this.Settings.Options.nm(), this.Settings.Options.nn());
-		this.Settings.Stage = this.GetSelectedArchiveIndex();
+		this.SelectedTeam = team;
+		this.Settings.TeamGroup = team.GetId();
+		this.SelectedTeam.LoadLevels(this.SelectedTeam.GetFilePath(), true, this.Settings.Options.nm(), this.Settings.Options.nn());
+		this.Settings.Stage = this.GetSelectedTeamIndex();
 	}
 
-	public string GetSelectedLevelName()
+	public string GetSelectedSingleName()
 	{
-		if (this.SelectedLevel != null)
+		if (this.SelectedSingle != null)
 		{
-			return this.SelectedLevel.GetId();
+			return this.SelectedSingle.GetId();
 		}
 		return string.Empty;
 	}
 
-	public void SelectLevelByName(string id)
+	public void SelectSingleByName(string id)
 	{
-		this.SelectedLevel = this.FindEntry(id);
+		this.SelectedSingle = this.FindEntry(id);
 	}
 
-	public string GetSelectedArchiveName()
+	public string GetSelectedTeamName()
 	{
-		if (this.SelectedArchive != null)
+		if (this.SelectedTeam != null)
 		{
-			return this.SelectedArchive.GetId();
+			return this.SelectedTeam.GetId();
 		}
 		return string.Empty;
 	}
 
-	public void SelectArchiveByName(string id)
+	public void SelectTeamByName(string id)
 	{
-		this.SelectedArchive = this.FindEntry(id);
+		this.SelectedTeam = this.FindEntry(id);
 	}
 
-	public int GetSelectedLevelIndex()
+	public int GetSelectedSingleIndex()
 	{
-		return this.Settings.GetHandicap(this.Settings.LanguageName);
+		return this.Settings.GetHandicap(this.Settings.SingleGroup);
 	}
 
-	public int GetSelectedArchiveIndex()
+	public int GetSelectedTeamIndex()
 	{
-		return this.Settings.GetHandicap(this.Settings.LanguageTag);
+		return this.Settings.GetHandicap(this.Settings.TeamGroup);
 	}
 
-	public System.Collections.Generic.List<LevelImporter> GetProfileLevels()
+	public System.Collections.Generic.List<LevelImporter> GetSingleLevels()
 	{
-		return this.ProfileLevels;
+		return this.SingleLevels;
 	}
 
-	public System.Collections.Generic.List<LevelImporter> GetArchiveLevels()
+	public System.Collections.Generic.List<LevelImporter> GetTeamLevels()
 	{
-		return this.ArchiveLevels;
+		return this.TeamLevels;
 	}
 
 	public bool HasEntry(string id)

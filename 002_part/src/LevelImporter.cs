@@ -229,7 +229,7 @@ public sealed partial class LevelImporter
                 }
                 try
                 {
-                    FirstDate = new DateTime((int)Dat1Year(), (int)Dat1Month(), (int)Dat1Day(), (int)Dat1Hour(), (int)Dat1Minute(), (int)Dat1Second(), (int)Dat1Millisecond());
+                    FirstDate = new DateTime(Dat1Year(), Dat1Month(), Dat1Day(), Dat1Hour(), Dat1Minute(), Dat1Second(), Dat1Millisecond());
                 }
                 catch
                 {
@@ -237,7 +237,7 @@ public sealed partial class LevelImporter
                 }
                 try
                 {
-                    SecondDate = new DateTime((int)Dat2Year(), (int)Dat2Month(), (int)Dat2Day(), (int)Dat2Hour(), (int)Dat2Minute(), (int)Dat2Second(), (int)Dat2Millisecond());
+                    SecondDate = new DateTime(Dat2Year(), Dat2Month(), Dat2Day(), Dat2Hour(), Dat2Minute(), Dat2Second(), Dat2Millisecond());
                 }
                 catch
                 {
