@@ -56,8 +56,8 @@ public class PlayTests : DataFolderTests
     {
         LevelCatalog catalog = new LevelCatalog(new GameSettings(), false);
 
-        List<string> single = catalog.GetSingleLevels().ConvertAll(group => group.GetId());
-        List<string> team = catalog.GetTeamLevels().ConvertAll(group => group.GetId());
+        List<string> single = catalog.GetSingleGroups().ConvertAll(group => group.GetId());
+        List<string> team = catalog.GetTeamGroups().ConvertAll(group => group.GetId());
         Assert.Equal(new[] { "Crafted", "Vanilla" }, single);
         Assert.Equal(new[] { "Vanilla", "Vanilla-DE" }, team);
         LevelImporter crafted = catalog.FindEntry("Crafted");

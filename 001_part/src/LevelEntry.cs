@@ -25,7 +25,7 @@ public sealed class LevelEntry
 
     public EntryState GetState()
     {
-        HighscoreTable2 table = this.owner.GetSingleLevels() ?? this.owner.GetTeamLevels();
+        HighscoreTable2 table = this.owner.GetSingleScores() ?? this.owner.GetTeamScores();
         if (table != null && table.GetEntry(this.number - 1).GetName(0).Length > 0)
         {
             return EntryState.Solved;

@@ -14,15 +14,15 @@ public sealed partial class LevelFile
     protected bool ListReady;
     protected DateTime FirstDate;
     protected DateTime SecondDate;
-    protected short RowNumber;
+    protected short RoundNumber;
     protected string GroupId;
     protected string GroupTitle;
     protected string FilePath;
     protected bool IsPending;
     protected bool IsListLoaded;
     protected int LevelCount;
-    protected HighscoreTable2 SingleLevels;
-    protected HighscoreTable2 TeamLevels;
+    protected HighscoreTable2 SingleScores;
+    protected HighscoreTable2 TeamScores;
     protected List<LevelEntry> Levels;
 
     // Methods
@@ -54,21 +54,21 @@ public sealed partial class LevelFile
             {
                 stream = new FileStream(path, FileMode.Open, FileAccess.Read);
                 BinaryReader reader = new BinaryReader(stream);
-                string str = string.Empty;
+                string header = string.Empty;
                 for (int i = 1; i <= StringLookup.Get(-621659019).Length; i++)
                 {
                     char ch = reader.ReadChar();
-                    str = str + ch;
+                    header = header + ch;
                 }
-                if (str == StringLookup.Get(-621659019))
+                if (header == StringLookup.Get(-621659019))
                 {
-                    short num3 = reader.ReadInt16();
-                    if (num3 == 3)
+                    short version = reader.ReadInt16();
+                    if (version == 3)
                     {
                         this.GroupTitle = reader.ReadString();
                         this.FirstDate = DateTime.FromBinary(reader.ReadInt64());
                         this.SecondDate = DateTime.FromBinary(reader.ReadInt64());
-                        this.RowNumber = reader.ReadInt16();
+                        this.RoundNumber = reader.ReadInt16();
                         this.SingleEnabled = reader.ReadBoolean();
                         this.TeamEnabled = reader.ReadBoolean();
                         result = LoadResult.Success;
@@ -131,9 +131,9 @@ public sealed partial class LevelFile
         this.ListReady = true;
     }
 
-    public HighscoreTable2 GetSingleLevels()
+    public HighscoreTable2 GetSingleScores()
     {
-        return this.SingleLevels;
+        return this.SingleScores;
     }
 
     public bool IsReady()
@@ -165,15 +165,15 @@ public sealed partial class LevelFile
 
     public bool LoadGroup(string path, bool loadLevels, string userName, string password)
     {
-        bool flag = false;
+        bool loaded = false;
         this.Levels.Clear();
         if (File.Exists(path))
         {
             this.FilePath = path;
-            this.SingleLevels = null;
-            this.TeamLevels = null;
-            int num = LevelFile.LoadLevelGroup(path, loadLevels, userName, password);
-            if (num == 0)
+            this.SingleScores = null;
+            this.TeamScores = null;
+            int status = LevelFile.LoadLevelGroup(path, loadLevels, userName, password);
+            if (status == 0)
             {
                 try
                 {
@@ -185,7 +185,7 @@ public sealed partial class LevelFile
                 }
                 try
                 {
-                    this.FirstDate = new DateTime((int) LevelFile.Dat1Year(), (int) LevelFile.Dat1Month(), (int) LevelFile.Dat1Day(), (int) LevelFile.Dat1Hour(), (int) LevelFile.Dat1Minute(), (int) LevelFile.Dat1Second(), (int) LevelFile.Dat1Millisecond());
+                    this.FirstDate = new DateTime(LevelFile.Dat1Year(), LevelFile.Dat1Month(), LevelFile.Dat1Day(), LevelFile.Dat1Hour(), LevelFile.Dat1Minute(), LevelFile.Dat1Second(), LevelFile.Dat1Millisecond());
                 }
                 catch (Exception)
                 {
@@ -193,13 +193,13 @@ public sealed partial class LevelFile
                 }
                 try
                 {
-                    this.SecondDate = new DateTime((int) LevelFile.Dat2Year(), (int) LevelFile.Dat2Month(), (int) LevelFile.Dat2Day(), (int) LevelFile.Dat2Hour(), (int) LevelFile.Dat2Minute(), (int) LevelFile.Dat2Second(), (int) LevelFile.Dat2Millisecond());
+                    this.SecondDate = new DateTime(LevelFile.Dat2Year(), LevelFile.Dat2Month(), LevelFile.Dat2Day(), LevelFile.Dat2Hour(), LevelFile.Dat2Minute(), LevelFile.Dat2Second(), LevelFile.Dat2Millisecond());
                 }
                 catch (Exception)
                 {
                     this.SecondDate = DateTime.Now;
                 }
-                this.RowNumber = LevelFile.RNum();
+                this.RoundNumber = LevelFile.RNum();
                 this.SingleEnabled = LevelFile.IsSingle() != 0;
                 this.TeamEnabled = LevelFile.IsTeam() != 0;
                 this.GroupId = LevelRecords.Decode(LevelFile.IdString());
@@ -212,36 +212,36 @@ public sealed partial class LevelFile
                         item.SetNumber(this.Levels.Count + 1);
                         item.Load();
                         this.Levels.Add(item);
-                        flag = true;
+                        loaded = true;
                     }
                     this.IsListLoaded = true;
                 }
                 else
                 {
                     this.IsListLoaded = false;
-                    flag = true;
+                    loaded = true;
                 }
                 if (this.SingleEnabled)
                 {
-                    this.SingleLevels = new HighscoreTable2(this.GroupId);
-                    this.SingleLevels.LoadEntries(true, this.GetLevelCount());
+                    this.SingleScores = new HighscoreTable2(this.GroupId);
+                    this.SingleScores.LoadEntries(true, this.GetLevelCount());
                 }
                 else
                 {
-                    this.SingleLevels = null;
+                    this.SingleScores = null;
                 }
                 if (this.TeamEnabled)
                 {
-                    this.TeamLevels = new HighscoreTable2(this.GroupId);
-                    this.TeamLevels.LoadEntries(false, this.GetLevelCount());
+                    this.TeamScores = new HighscoreTable2(this.GroupId);
+                    this.TeamScores.LoadEntries(false, this.GetLevelCount());
                 }
                 else
                 {
-                    this.TeamLevels = null;
+                    this.TeamScores = null;
                 }
             }
         }
-        return flag;
+        return loaded;
     }
 
     public string GetFilePath()
@@ -254,9 +254,9 @@ public sealed partial class LevelFile
         return this.GroupTitle;
     }
 
-    public HighscoreTable2 GetTeamLevels()
+    public HighscoreTable2 GetTeamScores()
     {
-        return this.TeamLevels;
+        return this.TeamScores;
     }
 
     public string GetGroupKey()

@@ -27,17 +27,17 @@ public sealed partial class GameScreen
         {
             Loader.GetSelectedSingle().TryLoad(Config.Options.nm(), Config.Options.nn());
         }
-        else if (Loader.GetSingleLevels().Count > 0)
+        else if (Loader.GetSingleGroups().Count > 0)
         {
-            Loader.SetSelectedSingle(Loader.GetSingleLevels()[0]);
+            Loader.SetSelectedSingle(Loader.GetSingleGroups()[0]);
         }
         if (Loader.GetSelectedTeam() != null)
         {
             Loader.GetSelectedTeam().TryLoad(Config.Options.nm(), Config.Options.nn());
         }
-        else if (Loader.GetTeamLevels().Count > 0)
+        else if (Loader.GetTeamGroups().Count > 0)
         {
-            Loader.SetSelectedTeam(Loader.GetTeamLevels()[0]);
+            Loader.SetSelectedTeam(Loader.GetTeamGroups()[0]);
         }
         names[1] = Config.PlayerName ?? string.Empty;
         names[2] = Text("SecondPlayer");
@@ -105,7 +105,7 @@ public sealed partial class GameScreen
     protected void UpdateLevelSelect()
     {
         bool teamGroup = IsTeam();
-        List<LevelImporter> groups = teamGroup ? Loader.GetTeamLevels() : Loader.GetSingleLevels();
+        List<LevelImporter> groups = teamGroup ? Loader.GetTeamGroups() : Loader.GetSingleGroups();
         LevelImporter group = SelectedGroup(teamGroup);
         Keys key = ReadKey();
         MoveCursor(key, 7);
@@ -260,7 +260,7 @@ public sealed partial class GameScreen
             return;
         }
         int number = ScoresLevel(teamGroup);
-        HighscoreTable table = (teamGroup ? group.GetSecondaryList() : group.GetPrimaryList()).GetEntry(number - 1);
+        HighscoreTable table = (teamGroup ? group.GetTeamScores() : group.GetSingleScores()).GetEntry(number - 1);
         EntryPanel panel = new EntryPanel(0, 0, true, true, 40, 19, group.GetGroupName() + " - " + number + ". " + group.GetLevel(number - 1).Name, BoardView, Audio);
         for (int i = 0; i < 15; i++)
         {
@@ -722,7 +722,7 @@ public sealed partial class GameScreen
         }
         PlaySound(SelectSound);
         LevelImporter group = SelectedGroup(team);
-        Highscores list = team ? group.GetSecondaryList() : group.GetPrimaryList();
+        Highscores list = team ? group.GetTeamScores() : group.GetSingleScores();
         place = list.GetEntry(scoresLevel - 1).InsertEntry(names[0], rules.Score, Seconds());
         list.SaveXml(!team);
         ChangeState(team ? GameState.LevelScores2 : GameState.LevelScores);

@@ -5,8 +5,8 @@ using System.IO;
 public sealed class LevelCatalog
 {
 	protected GameSettings Settings;
-	protected System.Collections.Generic.List<LevelImporter> SingleLevels;
-	protected System.Collections.Generic.List<LevelImporter> TeamLevels;
+	protected System.Collections.Generic.List<LevelImporter> SingleGroups;
+	protected System.Collections.Generic.List<LevelImporter> TeamGroups;
 
 	protected LevelImporter SelectedSingle;
 	protected LevelImporter SelectedTeam;
@@ -14,8 +14,8 @@ public sealed class LevelCatalog
 	public LevelCatalog(GameSettings settings, bool load)
 	{
 		this.Settings = settings;
-		this.SingleLevels = new System.Collections.Generic.List<LevelImporter>();
-		this.TeamLevels = new System.Collections.Generic.List<LevelImporter>();
+		this.SingleGroups = new System.Collections.Generic.List<LevelImporter>();
+		this.TeamGroups = new System.Collections.Generic.List<LevelImporter>();
 		this.Reload();
 		this.SelectedSingle = this.FindEntry(this.Settings.SingleGroup);
 		if (this.SelectedSingle != null)
@@ -91,8 +91,8 @@ public sealed class LevelCatalog
 
 	public void Reload()
 	{
-		this.SingleLevels.Clear();
-		this.TeamLevels.Clear();
+		this.SingleGroups.Clear();
+		this.TeamGroups.Clear();
 		System.IO.DirectoryInfo folder = new System.IO.DirectoryInfo(LevelCatalog.GetDataFolder());
 		if (folder.Exists)
 		{
@@ -115,8 +115,8 @@ public sealed class LevelCatalog
 				this.AddFile(contentFile);
 			}
 		}
-		this.SingleLevels.Sort(new Comparison<LevelImporter>(CompareEntries));
-		this.TeamLevels.Sort(new Comparison<LevelImporter>(CompareEntries));
+		this.SingleGroups.Sort(new Comparison<LevelImporter>(CompareEntries));
+		this.TeamGroups.Sort(new Comparison<LevelImporter>(CompareEntries));
 	}
 
 	private LevelImporter AddFile(FileInfo file)
@@ -126,7 +126,7 @@ public sealed class LevelCatalog
 		{
             if (entry.GetId() == "Crafted" || entry.GetId() == "Vanilla" || entry.GetId() == StringTable.Get(-1538285207) || this.Settings.Options.bob())
 			{
-				List<LevelImporter> levels = this.SingleLevels;
+				List<LevelImporter> levels = this.SingleGroups;
 				for (int i = 0; i < levels.Count; i++)
 				{
 					LevelImporter existing = levels[i];
@@ -134,7 +134,7 @@ public sealed class LevelCatalog
 					{
 						return existing;
 					}
-				} levels = this.TeamLevels;
+				} levels = this.TeamGroups;
 				for (int i = 0; i < levels.Count; i++)
 				{
 					LevelImporter existingTeam = levels[i];
@@ -145,11 +145,11 @@ public sealed class LevelCatalog
 				}
 				if (entry.GetSingleEnabled())
 				{
-					this.SingleLevels.Add(entry);
+					this.SingleGroups.Add(entry);
 				}
 				if (entry.GetTeamEnabled())
 				{
-					this.TeamLevels.Add(entry);
+					this.TeamGroups.Add(entry);
 				}
 			}
 			return entry;
@@ -186,17 +186,17 @@ public sealed class LevelCatalog
 		{
 			this.SelectedSingle = null;
 		}
-		this.SingleLevels.Remove(entry);
+		this.SingleGroups.Remove(entry);
 		if (this.SelectedTeam == entry)
 		{
 			this.SelectedTeam = null;
 		}
-		this.TeamLevels.Remove(entry);
+		this.TeamGroups.Remove(entry);
 	}
 
 	public LevelImporter FindEntry(string id)
 	{
-		List<LevelImporter> levels = this.SingleLevels;
+		List<LevelImporter> levels = this.SingleGroups;
 		for (int i = 0; i < levels.Count; i++)
 		{
 			LevelImporter entry = levels[i];
@@ -204,7 +204,7 @@ public sealed class LevelCatalog
 			{
 				return entry;
 			}
-		} levels = this.TeamLevels;
+		} levels = this.TeamGroups;
 		for (int i = 0; i < levels.Count; i++)
 		{
 			LevelImporter teamEntry = levels[i];
@@ -280,14 +280,14 @@ public sealed class LevelCatalog
 		return this.Settings.GetHandicap(this.Settings.TeamGroup);
 	}
 
-	public System.Collections.Generic.List<LevelImporter> GetSingleLevels()
+	public System.Collections.Generic.List<LevelImporter> GetSingleGroups()
 	{
-		return this.SingleLevels;
+		return this.SingleGroups;
 	}
 
-	public System.Collections.Generic.List<LevelImporter> GetTeamLevels()
+	public System.Collections.Generic.List<LevelImporter> GetTeamGroups()
 	{
-		return this.TeamLevels;
+		return this.TeamGroups;
 	}
 
 	public bool HasEntry(string id)

@@ -81,7 +81,7 @@ public class LevelEntry
         Highscores scores = null;
         if (Owner != null)
         {
-            scores = Owner.GetPrimaryList() ?? Owner.GetSecondaryList();
+            scores = Owner.GetSingleScores() ?? Owner.GetTeamScores();
         }
         if (scores != null && scores.GetEntry(Number - 1).GetName(0).Length > 0)
         {

@@ -20,8 +20,8 @@ public sealed partial class LevelImporter
     protected bool IsBusy;
     protected bool LevelsLoaded;
     protected int TotalLevels;
-    protected Highscores PrimaryList;
-    protected Highscores SecondaryList;
+    protected Highscores SingleScores;
+    protected Highscores TeamScores;
     protected List<LevelEntry> Levels;
     [System.Runtime.InteropServices.DllImport("LevelImport.dll", EntryPoint = "LoadLevelGroup")]
     protected static extern int LoadLevelGroup(string path, bool loadAll, string param1, string param2);
@@ -147,13 +147,13 @@ public sealed partial class LevelImporter
     {
         TeamEnabled = enabled;
     }
-    public Highscores GetPrimaryList()
+    public Highscores GetSingleScores()
     {
-        return PrimaryList;
+        return SingleScores;
     }
-    public Highscores GetSecondaryList()
+    public Highscores GetTeamScores()
     {
-        return SecondaryList;
+        return TeamScores;
     }
     public int IndexOfLevel(LevelEntry level)
     {
@@ -214,8 +214,8 @@ public sealed partial class LevelImporter
         if (System.IO.File.Exists(path))
         {
             SourcePath = path;
-            PrimaryList = null;
-            SecondaryList = null;
+            SingleScores = null;
+            TeamScores = null;
             int status = LoadLevelGroup(path, loadAll, param1, param2);
             if (status == 0)
             {
@@ -267,21 +267,21 @@ public sealed partial class LevelImporter
                 }
                 if (SingleEnabled)
                 {
-                    PrimaryList = new Highscores(IdValue);
-                    PrimaryList.LoadEntries(true, GetLevelCount());
+                    SingleScores = new Highscores(IdValue);
+                    SingleScores.LoadEntries(true, GetLevelCount());
                 }
                 else
                 {
-                    PrimaryList = null;
+                    SingleScores = null;
                 }
                 if (TeamEnabled)
                 {
-                    SecondaryList = new Highscores(IdValue);
-                    SecondaryList.LoadEntries(false, GetLevelCount());
+                    TeamScores = new Highscores(IdValue);
+                    TeamScores.LoadEntries(false, GetLevelCount());
                 }
                 else
                 {
-                    SecondaryList = null;
+                    TeamScores = null;
                 }
             }
         }
