@@ -64,7 +64,7 @@ public sealed partial class DetailsForm
     private void DetailsForm_Load(object sender, EventArgs e)
     {
         label1.Text = Title;
-        label3.Text = LocalizedStrings.LocalizedText07();
+        label3.Text = LocalizedStrings.GetCaptureHint();
     }
 
     protected override bool ProcessCmdKey(ref Message msg, Keys keyData)

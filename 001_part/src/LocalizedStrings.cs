@@ -20,7 +20,7 @@ internal sealed class LocalizedStrings
         return resourceCulture;
     }
 
-    internal static string LocalizedText01()
+    internal static string GetAboutButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660375), resourceCulture);
     }
@@ -40,177 +40,177 @@ internal sealed class LocalizedStrings
         resourceCulture = value;
     }
 
-    internal static string LocalizedText02()
+    internal static string GetAboutLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661375), resourceCulture);
     }
 
-    internal static string LocalizedText03()
+    internal static string GetAppTitle()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661089), resourceCulture);
     }
 
-    internal static string LocalizedText04()
+    internal static string GetBrowseFilter()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661359), resourceCulture);
     }
 
-    internal static string LocalizedText05()
+    internal static string GetCannotCopyFile()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661321), resourceCulture);
     }
 
-    internal static string LocalizedText06()
+    internal static string GetCannotStartGame()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658255), resourceCulture);
     }
 
-    internal static string LocalizedText07()
+    internal static string GetCaptureHint()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659679), resourceCulture);
     }
 
-    internal static string LocalizedText08()
+    internal static string GetChangeLevelButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658262), resourceCulture);
     }
 
-    internal static string LocalizedText09()
+    internal static string GetChangeLevelLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659808), resourceCulture);
     }
 
-    internal static string LocalizedText10()
+    internal static string GetCheckFailed()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659973), resourceCulture);
     }
 
-    internal static string LocalizedText11()
+    internal static string GetDllNotFound()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660102), resourceCulture);
     }
 
-    internal static string LocalizedText12()
+    internal static string GetExitButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661023), resourceCulture);
     }
 
-    internal static string LocalizedText13()
+    internal static string GetExitLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658280), resourceCulture);
     }
 
-    internal static string LocalizedText14()
+    internal static string GetGuideUrl()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659817), resourceCulture);
     }
 
-    internal static string LocalizedText15()
+    internal static string GetNewVersionAvailable()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660003), resourceCulture);
     }
 
-    internal static string LocalizedText16()
+    internal static string GetNoFileSelected()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658296), resourceCulture);
     }
 
-    internal static string LocalizedText17()
+    internal static string GetNoGroupsFound()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659836), resourceCulture);
     }
 
-    internal static string LocalizedText18()
+    internal static string GetNoNewVersion()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659986), resourceCulture);
     }
 
-    internal static string LocalizedText19()
+    internal static string GetPlayButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661487), resourceCulture);
     }
 
-    internal static string LocalizedText20()
+    internal static string GetPlayLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658178), resourceCulture);
     }
 
-    internal static string LocalizedText21()
+    internal static string GetSaveFilter()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661039), resourceCulture);
     }
 
-    internal static string LocalizedText22()
+    internal static string GetSettingsButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660405), resourceCulture);
     }
 
-    internal static string LocalizedText23()
+    internal static string GetSettingsLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660295), resourceCulture);
     }
 
-    internal static string LocalizedText24()
+    internal static string GetSingleGroup()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658193), resourceCulture);
     }
 
-    internal static string LocalizedText25()
+    internal static string GetStarterButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660363), resourceCulture);
     }
 
-    internal static string LocalizedText26()
+    internal static string GetStarterLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661341), resourceCulture);
     }
 
-    internal static string LocalizedText27()
+    internal static string GetTeamGroup()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661440), resourceCulture);
     }
 
-    internal static string LocalizedText28()
+    internal static string GetTitleColumn()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658213), resourceCulture);
     }
 
-    internal static string LocalizedText29()
+    internal static string GetTypeColumn()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658232), resourceCulture);
     }
 
-    internal static string LocalizedText30()
+    internal static string GetUpdateButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621659299), resourceCulture);
     }
 
-    internal static string LocalizedText31()
+    internal static string GetUpdateLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658119), resourceCulture);
     }
 
-    internal static string LocalizedText32()
+    internal static string GetViewLevelsButton()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658134), resourceCulture);
     }
 
-    internal static string LocalizedText33()
+    internal static string GetViewLevelsLabel()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621658149), resourceCulture);
     }
 
-    internal static string LocalizedText34()
+    internal static string GetWebLevelsUrl()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660211), resourceCulture);
     }
 
-    internal static string LocalizedText35()
+    internal static string GetWebsiteUrl()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621661121), resourceCulture);
     }
 
-    internal static string LocalizedText36()
+    internal static string GetWrongFileFormat()
     {
         return GetResourceManager().GetString(StringLookup.Get(-621660229), resourceCulture);
     }
