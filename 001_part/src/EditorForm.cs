@@ -242,23 +242,23 @@ public sealed partial class EditorForm
 
     private void EditorForm_Shown(object sender, EventArgs e)
     {
-        Text = resourceManager1.GetString("AppTitle");
-        button1.Text = resourceManager1.GetString("PlayButton");
-        label1.Text = resourceManager1.GetString("PlayLabel");
-        button2.Text = resourceManager1.GetString("SettingsButton");
-        label2.Text = resourceManager1.GetString("SettingsLabel");
-        button3.Text = resourceManager1.GetString("ViewLevelsButton");
-        label3.Text = resourceManager1.GetString("ViewLevelsLabel");
-        button5.Text = resourceManager1.GetString("ChangeLevelButton");
-        label5.Text = resourceManager1.GetString("ChangeLevelLabel");
-        button6.Text = resourceManager1.GetString("StarterButton");
-        label6.Text = resourceManager1.GetString("StarterLabel");
-        button7.Text = resourceManager1.GetString("UpdateButton");
-        label7.Text = resourceManager1.GetString("UpdateLabel");
-        button8.Text = resourceManager1.GetString("AboutButton");
-        label8.Text = resourceManager1.GetString("AboutLabel");
-        button9.Text = resourceManager1.GetString("ExitButton");
-        label9.Text = resourceManager1.GetString("ExitLabel");
+        Text = localizedStrings.GetString("AppTitle");
+        button1.Text = localizedStrings.GetString("PlayButton");
+        label1.Text = localizedStrings.GetString("PlayLabel");
+        button2.Text = localizedStrings.GetString("SettingsButton");
+        label2.Text = localizedStrings.GetString("SettingsLabel");
+        button3.Text = localizedStrings.GetString("ViewLevelsButton");
+        label3.Text = localizedStrings.GetString("ViewLevelsLabel");
+        button5.Text = localizedStrings.GetString("ChangeLevelButton");
+        label5.Text = localizedStrings.GetString("ChangeLevelLabel");
+        button6.Text = localizedStrings.GetString("StarterButton");
+        label6.Text = localizedStrings.GetString("StarterLabel");
+        button7.Text = localizedStrings.GetString("UpdateButton");
+        label7.Text = localizedStrings.GetString("UpdateLabel");
+        button8.Text = localizedStrings.GetString("AboutButton");
+        label8.Text = localizedStrings.GetString("AboutLabel");
+        button9.Text = localizedStrings.GetString("ExitButton");
+        label9.Text = localizedStrings.GetString("ExitLabel");
         settings.LoadSettings();
         FindLevelGroups();
     }
@@ -285,7 +285,7 @@ public sealed partial class EditorForm
         }
         if (levelGroups.Count == 0)
         {
-            comboBox1.Items.Add(resourceManager1.GetString("NoGroupsFound"));
+            comboBox1.Items.Add(localizedStrings.GetString("NoGroupsFound"));
         }
         comboBox1.SelectedIndex = 0;
         button5.Enabled = levelGroups.Count > 0;
@@ -295,7 +295,7 @@ public sealed partial class EditorForm
     {
         if (!MainForm.StartGame(commandLine))
         {
-            MessageBox.Show(this, resourceManager1.GetString("CannotStartGame"), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            MessageBox.Show(this, localizedStrings.GetString("CannotStartGame"), Text, MessageBoxButtons.OK, MessageBoxIcon.Error);
         }
     }
 
@@ -303,9 +303,9 @@ public sealed partial class EditorForm
     {
         SettingsForm form = new SettingsForm();
         form.CurrentSettings = settings;
-        form.MessageStrings = resourceManager1;
-        form.MenuStrings = resourceManager2;
-        form.KeyNameStrings = resourceManager3;
+        form.MessageStrings = localizedStrings;
+        form.MenuStrings = menuStrings;
+        form.KeyNameStrings = keyNameStrings;
         if (form.ShowDialog(this) == DialogResult.OK)
         {
             form.SaveSettings();
@@ -315,7 +315,7 @@ public sealed partial class EditorForm
     private void button3_Click(object sender, EventArgs e)
     {
         LevelListForm form = new LevelListForm();
-        form.Resources = resourceManager1;
+        form.Resources = localizedStrings;
         form.ShowDialog(this);
         FindLevelGroups();
     }
@@ -351,21 +351,21 @@ public sealed partial class EditorForm
     {
         MainForm form = new MainForm();
         form.Options = settings;
-        form.Resources = resourceManager1;
+        form.Resources = localizedStrings;
         form.ShowDialog(this);
     }
 
     private void button7_Click(object sender, EventArgs e)
     {
         UpdateCheckForm form = new UpdateCheckForm();
-        form.Resources = resourceManager1;
+        form.Resources = localizedStrings;
         form.ShowDialog(this);
     }
 
     private void button8_Click(object sender, EventArgs e)
     {
         AboutForm form = new AboutForm();
-        form.Resources = resourceManager1;
+        form.Resources = localizedStrings;
         form.ShowDialog(this);
     }
 

@@ -56,18 +56,18 @@ public sealed partial class EditorForm : Form
     private Label label7;
     private Label label8;
     private Label label9;
-    private ResourceManager resourceManager1;
-    private ResourceManager resourceManager2;
-    private ResourceManager resourceManager3;
+    private ResourceManager localizedStrings;
+    private ResourceManager menuStrings;
+    private ResourceManager keyNameStrings;
     private GameSettings settings;
     private ReplayState replayState;
 
     public EditorForm()
     {
         InitializeComponent();
-        resourceManager1 = new ResourceManager(StringLookup.Get(-621660498), Assembly.GetExecutingAssembly());
-        resourceManager2 = new ResourceManager(StringLookup.Get(-621660529), Assembly.GetExecutingAssembly());
-        resourceManager3 = new ResourceManager(StringLookup.Get(-621660458), Assembly.GetExecutingAssembly());
+        localizedStrings = new ResourceManager(StringLookup.Get(-621660498), Assembly.GetExecutingAssembly());
+        menuStrings = new ResourceManager(StringLookup.Get(-621660529), Assembly.GetExecutingAssembly());
+        keyNameStrings = new ResourceManager(StringLookup.Get(-621660458), Assembly.GetExecutingAssembly());
         settings = new GameSettings();
     }
 
