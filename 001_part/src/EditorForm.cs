@@ -350,7 +350,7 @@ public sealed partial class EditorForm
     private void button6_Click(object sender, EventArgs e)
     {
         MainForm form = new MainForm();
-        form.Options = settings;
+        form.CurrentSettings = settings;
         form.Resources = localizedStrings;
         form.ShowDialog(this);
     }

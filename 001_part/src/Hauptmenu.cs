@@ -13,7 +13,7 @@ public sealed partial class MainForm : Form
     private Label lblExecutable;
     private Button cmdSaveStarter;
     private LinkLabel lnkGuide;
-    public GameSettings Options;
+    public GameSettings CurrentSettings;
     public ResourceManager Resources;
 
     public MainForm()
