@@ -111,8 +111,7 @@ public sealed class AboutForm : Form
         string path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringLookup.Get(-621659459));
         if (File.Exists(path))
         {
-            FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(path);
-            this.libraryVersionLabel.Text = versionInfo.ProductVersion;
+            this.libraryVersionLabel.Text = FileVersionInfo.GetVersionInfo(path).ProductVersion;
         }
         else
         {
@@ -121,8 +120,7 @@ public sealed class AboutForm : Form
         path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringLookup.Get(-621659501));
         if (File.Exists(path))
         {
-            FileVersionInfo info2 = FileVersionInfo.GetVersionInfo(path);
-            this.secondLibraryVersionLabel.Text = info2.ProductVersion;
+            this.secondLibraryVersionLabel.Text = FileVersionInfo.GetVersionInfo(path).ProductVersion;
         }
         else
         {

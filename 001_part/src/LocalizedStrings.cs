@@ -29,8 +29,7 @@ internal sealed class LocalizedStrings
     {
         if (ReferenceEquals(resourceManager, null))
         {
-            ResourceManager manager = new ResourceManager(StringLookup.Get(-621660498), typeof(LocalizedStrings).Assembly);
-            resourceManager = manager;
+            resourceManager = new ResourceManager(StringLookup.Get(-621660498), typeof(LocalizedStrings).Assembly);
         }
         return resourceManager;
     }

@@ -161,8 +161,7 @@ public sealed class UpdateCheckForm : Form
         string libraryPath = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringLookup.Get(-621659459));
         if (File.Exists(libraryPath))
         {
-            FileVersionInfo versionInfo = FileVersionInfo.GetVersionInfo(libraryPath);
-            lblLibraryVersion.Text = versionInfo.ProductVersion;
+            lblLibraryVersion.Text = FileVersionInfo.GetVersionInfo(libraryPath).ProductVersion;
         }
         else
         {

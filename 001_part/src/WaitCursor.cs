@@ -21,7 +21,6 @@ public static class WaitCursor
             Form frm = Form.ActiveForm;
             if (frm != null)
             {
-                IntPtr hWnd = frm.Handle;
                 const int WM_SETCURSOR = 0x0020;
                 NativeMethods.SendMessage(frm.Handle, WM_SETCURSOR, frm.Handle, (IntPtr)1);
             }
