@@ -217,7 +217,7 @@ public sealed class ValuePromptDialog : Form
         this.Icon = null;
         this.MaximizeBox = false;
         this.MinimizeBox = false;
-        this.Name = "CKmyn";
+        this.Name = "ValuePromptDialog";
         this.ShowInTaskbar = false;
         this.Shown += new System.EventHandler(this.OnFormShown);
         ((System.ComponentModel.ISupportInitialize)(this.num_newvalue)).EndInit();
