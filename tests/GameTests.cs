@@ -64,7 +64,7 @@ public class GameTests : DataFolderTests
 
         GameSettings saved = new GameSettings();
         saved.LoadSettings();
-        Assert.Equal(1, saved.MinLevel);
+        Assert.Equal(1, saved.StartScreen);
 
         WaitFor(Start(), GameState.LevelSelect);
     }
@@ -73,7 +73,7 @@ public class GameTests : DataFolderTests
     public void SpeedSettingSetsTheFrameTimeThroughTheCallback()
     {
         GameSettings settings = new GameSettings();
-        settings.MaxLevel = 2;
+        settings.Speed = 2;
         settings.ScreenWidth = 1234;
         settings.ScreenHeight = 567;
         settings.Fullscreen = true;
@@ -151,7 +151,7 @@ public class GameTests : DataFolderTests
         GameSettings corrupt = new GameSettings();
         Assert.False(corrupt.LoadSettings());
         Assert.Equal(800, corrupt.ScreenWidth);
-        Assert.Equal(24, corrupt.TipDelay);
+        Assert.Equal(24, corrupt.SoundVolume);
     }
 
     [Fact]

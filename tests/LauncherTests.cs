@@ -112,11 +112,11 @@ public class LauncherTests : DataFolderTests
 
         GameSettings reread = new GameSettings();
         Assert.True(reread.LoadSettings());
-        Assert.Equal(3, reread.ReplayCount);
-        Assert.False(reread.ShowTimer);
-        Assert.False(reread.ShowScore);
-        Assert.Equal(2, reread.MinLevel);
-        Assert.Equal(23, reread.TipDelay);
+        Assert.Equal(3, reread.Player1Input);
+        Assert.False(reread.ShowNames);
+        Assert.False(reread.SharedInput);
+        Assert.Equal(2, reread.StartScreen);
+        Assert.Equal(23, reread.SoundVolume);
         Assert.Equal(0, reread.Set1Up);
         Assert.Equal(40, reread.Set1Down);
     }

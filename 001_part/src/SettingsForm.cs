@@ -1162,10 +1162,10 @@ public sealed class SettingsForm : Form
 
     public void SaveSettings()
     {
-        CurrentSettings.ReplayCount = player1InputComboBox.SelectedIndex;
-        CurrentSettings.ScoreMultiplier = player2InputComboBox.SelectedIndex;
-        CurrentSettings.ShowScore = player2SharedInputRadioButton.Checked;
-        CurrentSettings.ShowTimer = showNamesCheckBox.Checked;
+        CurrentSettings.Player1Input = player1InputComboBox.SelectedIndex;
+        CurrentSettings.Player2Input = player2InputComboBox.SelectedIndex;
+        CurrentSettings.SharedInput = player2SharedInputRadioButton.Checked;
+        CurrentSettings.ShowNames = showNamesCheckBox.Checked;
 
         CurrentSettings.Set1Up = (int)(player1UpKey);
         CurrentSettings.Set1Down = (int)(player1DownKey);
@@ -1200,8 +1200,8 @@ public sealed class SettingsForm : Form
         CurrentSettings.BonusIndex = (int)(menuAltKey);
         CurrentSettings.BonusSpeed = (int)(menuAltActionKey);
 
-        CurrentSettings.ShowTips = verticalSyncCheckBox.Checked;
-        CurrentSettings.TipDelay = colorDepthProgressBar.Value;
+        CurrentSettings.SoundEnabled = verticalSyncCheckBox.Checked;
+        CurrentSettings.SoundVolume = colorDepthProgressBar.Value;
         CurrentSettings.Fullscreen = fullscreenCheckBox.Checked;
         int width, height;
         if (fullscreenListView.SelectedItems.Count == 1 &&
@@ -1220,17 +1220,17 @@ public sealed class SettingsForm : Form
             CurrentSettings.WindowHeight = height;
         }
         if (difficultyMediumRadioButton.Checked)
-            CurrentSettings.MinLevel = 1;
+            CurrentSettings.StartScreen = 1;
         else if (difficultyHighRadioButton.Checked)
-            CurrentSettings.MinLevel = 2;
+            CurrentSettings.StartScreen = 2;
         else
-            CurrentSettings.MinLevel = 0;
+            CurrentSettings.StartScreen = 0;
         if (speedMediumRadioButton.Checked)
-            CurrentSettings.MaxLevel = 1;
+            CurrentSettings.Speed = 1;
         else if (speedHighRadioButton.Checked)
-            CurrentSettings.MaxLevel = 2;
+            CurrentSettings.Speed = 2;
         else
-            CurrentSettings.MaxLevel = 0;
+            CurrentSettings.Speed = 0;
 
         if (CurrentSettings.SaveSettings() == false)
         {
@@ -1248,7 +1248,7 @@ public sealed class SettingsForm : Form
         player1InputComboBox.Items.Add(MenuStrings.GetString("DI_Axis_XY"));
         player1InputComboBox.Items.Add(MenuStrings.GetString("DI_POV"));
         player1InputComboBox.EndUpdate();
-        player1InputComboBox.SelectedIndex = CurrentSettings.ReplayCount;
+        player1InputComboBox.SelectedIndex = CurrentSettings.Player1Input;
 
         player2InputComboBox.BeginUpdate();
         player2InputComboBox.Items.Clear();
@@ -1258,9 +1258,9 @@ public sealed class SettingsForm : Form
         player2InputComboBox.Items.Add(MenuStrings.GetString("DI_Axis_XY"));
         player2InputComboBox.Items.Add(MenuStrings.GetString("DI_POV"));
         player2InputComboBox.EndUpdate();
-        player2InputComboBox.SelectedIndex = CurrentSettings.ScoreMultiplier;
+        player2InputComboBox.SelectedIndex = CurrentSettings.Player2Input;
 
-        if (CurrentSettings.ShowScore)
+        if (CurrentSettings.SharedInput)
         {
             player2SharedInputRadioButton.Checked = true;
             player2InputComboBox.Enabled = false;
@@ -1271,8 +1271,8 @@ public sealed class SettingsForm : Form
             player2InputComboBox.Enabled = true;
         }
 
-        showNamesCheckBox.Checked = CurrentSettings.ShowTimer;
-        switch (CurrentSettings.MinLevel)
+        showNamesCheckBox.Checked = CurrentSettings.ShowNames;
+        switch (CurrentSettings.StartScreen)
         {
             case 1:
                 difficultyMediumRadioButton.Checked = true;
@@ -1284,7 +1284,7 @@ public sealed class SettingsForm : Form
                 difficultyLowRadioButton.Checked = true;
                 break;
         }
-        switch (CurrentSettings.MaxLevel)
+        switch (CurrentSettings.Speed)
         {
             case 1:
                 speedMediumRadioButton.Checked = true;
@@ -1364,8 +1364,8 @@ public sealed class SettingsForm : Form
         menuAltButton.Text = KeyNameResolver.GetKeyName(menuAltKey, KeyNameStrings);
         menuAltActionButton.Text = KeyNameResolver.GetKeyName(menuAltActionKey, KeyNameStrings);
 
-        verticalSyncCheckBox.Checked = CurrentSettings.ShowTips;
-        colorDepthProgressBar.Value = CurrentSettings.TipDelay;
+        verticalSyncCheckBox.Checked = CurrentSettings.SoundEnabled;
+        colorDepthProgressBar.Value = CurrentSettings.SoundVolume;
 
         fullscreenCheckBox.Checked = CurrentSettings.Fullscreen;
         windowedCheckBox.Checked = CurrentSettings.Borderless;

@@ -46,7 +46,7 @@ public sealed partial class GameScreen
 
     private void SetDeviceSettings()
     {
-        tickCallback(Config.MaxLevel + 1);
+        tickCallback(Config.Speed + 1);
     }
 
     protected void ChangeState(GameState next)
@@ -111,7 +111,7 @@ public sealed partial class GameScreen
 
     protected void PlaySound(string cue)
     {
-        if (Config.ShowTips)
+        if (Config.SoundEnabled)
         {
             Audio.Play(cue);
         }
@@ -332,12 +332,12 @@ public sealed partial class GameScreen
         }
         if (MenuIndex == 0)
         {
-            Config.ShowTips = !Config.ShowTips;
+            Config.SoundEnabled = !Config.SoundEnabled;
         }
         else
         {
-            Config.TipDelay = Math.Max(0, Math.Min(24, Config.TipDelay + step));
-            Audio.SetVolume(Config.TipDelay / 24f, Config.TipDelay / 24f);
+            Config.SoundVolume = Math.Max(0, Math.Min(24, Config.SoundVolume + step));
+            Audio.SetVolume(Config.SoundVolume / 24f, Config.SoundVolume / 24f);
         }
         SaveSettings();
     }
@@ -345,8 +345,8 @@ public sealed partial class GameScreen
     private void DrawSettings3()
     {
         MenuPanel menu = new MenuPanel(Text("SoundTitle"), MenuIndex);
-        menu.Add(Text("SoundEnabled"), OnOff(Config.ShowTips));
-        menu.Add(Text("SoundVolume"), Config.TipDelay + " / 24");
+        menu.Add(Text("SoundEnabled"), OnOff(Config.SoundEnabled));
+        menu.Add(Text("SoundVolume"), Config.SoundVolume + " / 24");
         menu.Add(Text("Back"));
         menu.Draw(BoardView, Audio);
     }
@@ -482,10 +482,10 @@ public sealed partial class GameScreen
         switch (MenuIndex)
         {
             case 0:
-                Config.MinLevel = Cycle(Config.MinLevel, step, 3);
+                Config.StartScreen = Cycle(Config.StartScreen, step, 3);
                 break;
             case 1:
-                Config.ShowTimer = !Config.ShowTimer;
+                Config.ShowNames = !Config.ShowNames;
                 break;
             default:
                 ChangeOption(MenuIndex - 2, step);
@@ -497,8 +497,8 @@ public sealed partial class GameScreen
     private void DrawSettings9()
     {
         MenuPanel menu = new MenuPanel(Text("GameTitle"), MenuIndex);
-        menu.Add(Text("StartScreen"), Text(StartScreens[Cycle(Config.MinLevel, 0, 3)]));
-        menu.Add(Text("ShowNames"), OnOff(Config.ShowTimer));
+        menu.Add(Text("StartScreen"), Text(StartScreens[Cycle(Config.StartScreen, 0, 3)]));
+        menu.Add(Text("ShowNames"), OnOff(Config.ShowNames));
         AddOptions(menu);
         menu.Draw(BoardView, Audio);
     }
@@ -508,8 +508,8 @@ public sealed partial class GameScreen
         switch (option)
         {
             case 0:
-                Config.MaxLevel = Cycle(Config.MaxLevel, step, 3);
-                tickCallback(Config.MaxLevel + 1);
+                Config.Speed = Cycle(Config.Speed, step, 3);
+                tickCallback(Config.Speed + 1);
                 break;
             case 1:
                 Config.ShowHud = !Config.ShowHud;
@@ -522,7 +522,7 @@ public sealed partial class GameScreen
 
     private void AddOptions(MenuPanel menu)
     {
-        menu.Add(Text("Speed"), Text(Speeds[Cycle(Config.MaxLevel, 0, 3)]));
+        menu.Add(Text("Speed"), Text(Speeds[Cycle(Config.Speed, 0, 3)]));
         menu.Add(Text("ShowHud"), OnOff(Config.ShowHud));
         menu.Add(Text("ShowTarget"), OnOff(Config.ShowTarget));
         menu.Add(Text("Back"));

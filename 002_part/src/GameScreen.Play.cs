@@ -497,7 +497,7 @@ public sealed partial class GameScreen
         for (int p = 0; p < scrollers.Length; p++)
         {
             DrawView(scrollers[p]);
-            if (Config.ShowTimer && team)
+            if (Config.ShowNames && team)
             {
                 BoardView.DrawText(names[p + 1], 1, scrollers[p].OriginY / 16, true);
             }

@@ -174,7 +174,7 @@ public sealed partial class GameScreen : DrawableGameComponent
             case MainGame.StartMode2.Normal:
                 PendingState = GameState.MainMenu;
                 State = GameState.FadeIn;
-                switch (Config.MinLevel)
+                switch (Config.StartScreen)
                 {
                     case 1:
                         NextState = GameState.LevelSelect;
@@ -209,7 +209,7 @@ public sealed partial class GameScreen : DrawableGameComponent
         Waves = ((WaveBank)(Host.Services.GetService(typeof(WaveBank))));
         Sounds = ((SoundBank)(Host.Services.GetService(typeof(SoundBank))));
 
-        Audio = new SoundPlayer(SoundEngine, Sounds, Config.TipDelay / 24f, Config.TipDelay / 24f);
+        Audio = new SoundPlayer(SoundEngine, Sounds, Config.SoundVolume / 24f, Config.SoundVolume / 24f);
 
         Host.Log(StringTable.Get(-1538283306));
         Bootstrap.SetUp();

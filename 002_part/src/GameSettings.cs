@@ -13,15 +13,15 @@ public sealed class GameSettings
     public ConfigStore Options;
 
     public bool Fullscreen, Borderless;
-    public int MinLevel, MaxLevel;
+    public int StartScreen, Speed;
 
     public int ScreenWidth = 800, ScreenHeight = 600, WindowWidth = 800, WindowHeight = 600;
-    public bool ShowTips = true;
-    public int TipDelay = 24;
-    public int ReplayCount = 2;
-    public bool ShowScore = true;
-    public int ScoreMultiplier = 2;
-    public bool ShowTimer = true;
+    public bool SoundEnabled = true;
+    public int SoundVolume = 24;
+    public int Player1Input = 2;
+    public bool SharedInput = true;
+    public int Player2Input = 2;
+    public bool ShowNames = true;
     public bool ShowHud = true;
     public string PlayerName;
     public string[] HandicapGroups = new string[8];
@@ -474,11 +474,11 @@ public sealed class GameSettings
         {
             if (string.Compare(node.Name, StringTable.Get(-1538281043), true) == 0)
             {
-                this.ShowTips = node.InnerText == StringTable.Get(-1538278012);
+                this.SoundEnabled = node.InnerText == StringTable.Get(-1538278012);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538281028), true) == 0)
             {
-                this.TipDelay = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+                this.SoundVolume = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
         }
     }
@@ -624,15 +624,15 @@ public sealed class GameSettings
         {
             if (string.Compare(node.Name, StringTable.Get(-1538280923), true) == 0)
             {
-                this.ReplayCount = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+                this.Player1Input = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280903), true) == 0)
             {
-                this.ShowScore = node.InnerText == StringTable.Get(-1538278012);
+                this.SharedInput = node.InnerText == StringTable.Get(-1538278012);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280949), true) == 0)
             {
-                this.ScoreMultiplier = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+                this.Player2Input = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280933), true) == 0)
             {
@@ -652,7 +652,7 @@ public sealed class GameSettings
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538282766), true) == 0)
             {
-                this.ShowTimer = node.InnerText == StringTable.Get(-1538278012);
+                this.ShowNames = node.InnerText == StringTable.Get(-1538278012);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280745), true) == 0)
             {
@@ -660,11 +660,11 @@ public sealed class GameSettings
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280795), true) == 0)
             {
-                this.MinLevel = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+                this.StartScreen = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280781), true) == 0)
             {
-                this.MaxLevel = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
+                this.Speed = Convert.ToInt16(node.InnerText, CultureInfo.InvariantCulture);
             }
             else if (string.Compare(node.Name, StringTable.Get(-1538280801), true) == 0)
             {
@@ -781,22 +781,22 @@ public sealed class GameSettings
         root.AppendChild(display);
 
         tips = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538282902), string.Empty);
-        AppendBoolElement(document, tips, StringTable.Get(-1538281043), this.ShowTips);
-        AppendIntElement(document, tips, StringTable.Get(-1538281028), this.TipDelay);
+        AppendBoolElement(document, tips, StringTable.Get(-1538281043), this.SoundEnabled);
+        AppendIntElement(document, tips, StringTable.Get(-1538281028), this.SoundVolume);
         root.AppendChild(tips);
 
         game = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538283132), string.Empty);
-        AppendIntElement(document, game, StringTable.Get(-1538280923), this.ReplayCount);
-        AppendBoolElement(document, game, StringTable.Get(-1538280903), this.ShowScore);
-        AppendIntElement(document, game, StringTable.Get(-1538280949), this.ScoreMultiplier);
+        AppendIntElement(document, game, StringTable.Get(-1538280923), this.Player1Input);
+        AppendBoolElement(document, game, StringTable.Get(-1538280903), this.SharedInput);
+        AppendIntElement(document, game, StringTable.Get(-1538280949), this.Player2Input);
         AppendTextElement(document, game, StringTable.Get(-1538280711), this.SingleGroup);
         AppendTextElement(document, game, StringTable.Get(-1538280761), this.TeamGroup);
-        AppendBoolElement(document, game, StringTable.Get(-1538282766), this.ShowTimer);
+        AppendBoolElement(document, game, StringTable.Get(-1538282766), this.ShowNames);
         AppendBoolElement(document, game, StringTable.Get(-1538280745), this.ShowHud);
         AppendIntElement(document, game, StringTable.Get(-1538280933), this.Level);
         AppendIntElement(document, game, StringTable.Get(-1538280727), this.Stage);
-        AppendIntElement(document, game, StringTable.Get(-1538280795), this.MinLevel);
-        AppendIntElement(document, game, StringTable.Get(-1538280781), this.MaxLevel);
+        AppendIntElement(document, game, StringTable.Get(-1538280795), this.StartScreen);
+        AppendIntElement(document, game, StringTable.Get(-1538280781), this.Speed);
         AppendTextElement(document, game, StringTable.Get(-1538280801), this.PlayerName);
         AppendBoolElement(document, game, StringTable.Get(-1538280606), this.ShowTarget);
         for (index = 0; index < 8; index++)
