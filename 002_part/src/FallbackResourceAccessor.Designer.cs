@@ -24,23 +24,23 @@ internal sealed class FallbackResourceAccessor
     {
         resourceCulture = value;
     }
-    internal static string GetFallbackResourceText1()
+    internal static string GetErrorLevelFile()
     {
         return GetFallbackResourceManager().GetString(StringTable.Get(-1538278741), resourceCulture);
     }
-    internal static string GetFallbackResourceText2()
+    internal static string GetErrorNotRegistered()
     {
         return GetFallbackResourceManager().GetString(StringTable.Get(-1538278727), resourceCulture);
     }
-    internal static string GetFallbackResourceText3()
+    internal static string GetErrorPressKey()
     {
         return GetFallbackResourceManager().GetString(StringTable.Get(-1538278780), resourceCulture);
     }
-    internal static string GetFallbackResourceText4()
+    internal static string GetErrorReplayFile()
     {
         return GetFallbackResourceManager().GetString(StringTable.Get(-1538278764), resourceCulture);
     }
-    internal static string GetFallbackResourceText5()
+    internal static string GetErrorTitle()
     {
         return GetFallbackResourceManager().GetString(StringTable.Get(-1538278556), resourceCulture);
     }

@@ -586,20 +586,20 @@ public sealed partial class GameScreen
         string reason;
         if (Host.RecordFile != null && File.Exists(Host.RecordFile))
         {
-            reason = FallbackResourceAccessor.GetFallbackResourceText2();
+            reason = FallbackResourceAccessor.GetErrorNotRegistered();
         }
         else if (Host.PlaybackFile != null)
         {
-            reason = FallbackResourceAccessor.GetFallbackResourceText4();
+            reason = FallbackResourceAccessor.GetErrorReplayFile();
         }
         else if (Host.LevelFile != null || Host.RecordFile != null)
         {
-            reason = FallbackResourceAccessor.GetFallbackResourceText1();
+            reason = FallbackResourceAccessor.GetErrorLevelFile();
         }
         else
         {
             reason = Text("ErrorStartMode");
         }
-        ShowMessage(FallbackResourceAccessor.GetFallbackResourceText5() + ": " + reason + " " + FallbackResourceAccessor.GetFallbackResourceText3());
+        ShowMessage(FallbackResourceAccessor.GetErrorTitle() + ": " + reason + " " + FallbackResourceAccessor.GetErrorPressKey());
     }
 }
