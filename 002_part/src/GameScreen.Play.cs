@@ -302,7 +302,7 @@ public sealed partial class GameScreen
         else if (key == Keys.Enter && SelectedGroup(teamGroup) != null)
         {
             PlaySound(SelectSound);
-            Prompt = SelectedGroup(teamGroup).GetLevel(SelectedNumber(teamGroup) - 1);
+            ChosenLevel = SelectedGroup(teamGroup).GetLevel(SelectedNumber(teamGroup) - 1);
             rules = null;
             Config.SaveSettings();
             ChangeState(teamGroup ? GameState.PlayAlt : GameState.Play);
@@ -322,18 +322,18 @@ public sealed partial class GameScreen
 
     private void StartPlay()
     {
-        LevelEntry level = Prompt;
+        LevelEntry level = ChosenLevel;
         if (State == GameState.PlayLevel)
         {
-            level = Intro;
+            level = FileLevel;
         }
         else if (State == GameState.PlayRecord || State == GameState.PlayNoRecord)
         {
-            level = Countdown;
+            level = RecordLevel;
         }
         else if (State == GameState.Playback || State == GameState.PlaybackAlt)
         {
-            level = Ranking;
+            level = PlaybackLevel;
         }
         playState = State;
         team = State == GameState.PlayAlt;
@@ -466,7 +466,7 @@ public sealed partial class GameScreen
             return;
         }
         LevelImporter group = SelectedGroup(team);
-        int number = group.IndexOfLevel(Prompt);
+        int number = group.IndexOfLevel(ChosenLevel);
         if (number == Config.GetHandicap(group.GetId()) && number < group.GetLevelCount())
         {
             Config.SetHandicap(group.GetId(), number + 1);

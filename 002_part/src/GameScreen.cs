@@ -36,14 +36,14 @@ public sealed partial class GameScreen : DrawableGameComponent
     protected WaveBank Waves;
     protected SoundBank Sounds;
     protected MenuPanel Panel;
-    protected LevelEntry Prompt;
+    protected LevelEntry ChosenLevel;
     protected RandomGenerator Rng;
     protected LevelCatalog Loader;
-    protected LevelEntry Intro;
-    protected LevelImporter Replay;
-    protected LevelEntry Countdown;
-    protected LevelImporter ReplayAlt;
-    protected LevelEntry Ranking;
+    protected LevelEntry FileLevel;
+    protected LevelImporter RecordGroup;
+    protected LevelEntry RecordLevel;
+    protected LevelImporter PlaybackGroup;
+    protected LevelEntry PlaybackLevel;
     protected GameState State;
     protected GameState PendingState;
     protected GameState NextState;
@@ -131,16 +131,16 @@ public sealed partial class GameScreen : DrawableGameComponent
         switch (Host.StartMode)
         {
             case MainGame.StartMode2.LoadLevel:
-                Intro = new LevelEntry(Host.LevelFile);
+                FileLevel = new LevelEntry(Host.LevelFile);
                 PendingState = GameState.MainMenu;
                 State = GameState.FadeIn;
                 NextState = GameState.PlayLevel;
                 Host.IsMouseVisible = false;
                 return;
             case MainGame.StartMode2.Record:
-                Replay = new LevelImporter(DateTime.Now);
-                Replay.LoadLevels(Host.RecordFile, true, Config.Options.GetName(), Config.Options.GetCode());
-                Countdown = Replay.GetLevel(0);
+                RecordGroup = new LevelImporter(DateTime.Now);
+                RecordGroup.LoadLevels(Host.RecordFile, true, Config.Options.GetName(), Config.Options.GetCode());
+                RecordLevel = RecordGroup.GetLevel(0);
                 PendingState = GameState.MainMenu;
                 State = GameState.FadeIn;
                 if (Host.IsRecording)
@@ -154,9 +154,9 @@ public sealed partial class GameScreen : DrawableGameComponent
                 Host.IsMouseVisible = false;
                 return;
             case MainGame.StartMode2.Playback:
-                ReplayAlt = new LevelImporter(DateTime.Now);
-                ReplayAlt.LoadLevels(Host.PlaybackFile, true, Config.Options.GetName(), Config.Options.GetCode());
-                Ranking = ReplayAlt.GetLevel(0);
+                PlaybackGroup = new LevelImporter(DateTime.Now);
+                PlaybackGroup.LoadLevels(Host.PlaybackFile, true, Config.Options.GetName(), Config.Options.GetCode());
+                PlaybackLevel = PlaybackGroup.GetLevel(0);
                 PendingState = GameState.MainMenu;
                 State = GameState.FadeIn;
                 if (Host.IsPlayback)
