@@ -3,38 +3,38 @@ using System.Resources;
 
 public sealed class KeyNameResolver
 {
-	public static string GetKeyName(ReplayInterop.ReplayStep key, ResourceManager lng)
+	public static string GetKeyName(ReplayInterop.ReplayStep key, ResourceManager resources)
 	{
 		switch (key)
 		{
 			case ReplayInterop.ReplayStep.Up:
-				return lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Down:
-				return lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Left:
-				return lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Right:
-				return lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Space:
-				return lng.GetString(StringLookup.Get(-621663280));
+				return resources.GetString(StringLookup.Get(-621663280));
 			case ReplayInterop.ReplayStep.LMenu:
-				return lng.GetString(StringLookup.Get(-621663268));
+				return resources.GetString(StringLookup.Get(-621663268));
 			case ReplayInterop.ReplayStep.LControlKey:
-				return lng.GetString(StringLookup.Get(-621663282));
+				return resources.GetString(StringLookup.Get(-621663282));
 			case ReplayInterop.ReplayStep.LShiftKey:
-				return lng.GetString(StringLookup.Get(-621664196));
+				return resources.GetString(StringLookup.Get(-621664196));
 			case ReplayInterop.ReplayStep.LWin:
-				return lng.GetString(StringLookup.Get(-621664212));
+				return resources.GetString(StringLookup.Get(-621664212));
 			case ReplayInterop.ReplayStep.RMenu:
-				return lng.GetString(StringLookup.Get(-621664254));
+				return resources.GetString(StringLookup.Get(-621664254));
 			case ReplayInterop.ReplayStep.RControlKey:
-				return lng.GetString(StringLookup.Get(-621664243));
+				return resources.GetString(StringLookup.Get(-621664243));
 			case ReplayInterop.ReplayStep.RShiftKey:
-				return lng.GetString(StringLookup.Get(-621664160));
+				return resources.GetString(StringLookup.Get(-621664160));
 			case ReplayInterop.ReplayStep.RWin:
-				return lng.GetString(StringLookup.Get(-621664175));
+				return resources.GetString(StringLookup.Get(-621664175));
 			case ReplayInterop.ReplayStep.Escape:
-				return lng.GetString(StringLookup.Get(-621664188));
+				return resources.GetString(StringLookup.Get(-621664188));
 			case ReplayInterop.ReplayStep.A:
 				return StringLookup.Get(-621664079);
 			case ReplayInterop.ReplayStep.B:
@@ -156,339 +156,339 @@ public sealed class KeyNameResolver
 			case ReplayInterop.ReplayStep.F24:
 				return StringLookup.Get(-621662542);
 			case ReplayInterop.ReplayStep.NumPad0:
-				return StringLookup.Get(-621662536) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662536) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad1:
-				return StringLookup.Get(-621662574) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662574) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad2:
-				return StringLookup.Get(-621662565) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662565) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad3:
-				return StringLookup.Get(-621662592) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662592) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad4:
-				return StringLookup.Get(-621662583) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662583) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad5:
-				return StringLookup.Get(-621662474) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662474) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad6:
-				return StringLookup.Get(-621662465) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662465) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad7:
-				return StringLookup.Get(-621662492) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662492) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad8:
-				return StringLookup.Get(-621662483) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662483) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.NumPad9:
-				return StringLookup.Get(-621662502) + lng.GetString(StringLookup.Get(-621662559));
+				return StringLookup.Get(-621662502) + resources.GetString(StringLookup.Get(-621662559));
 			case ReplayInterop.ReplayStep.Add:
-				return lng.GetString(StringLookup.Get(-621662525));
+				return resources.GetString(StringLookup.Get(-621662525));
 			case ReplayInterop.ReplayStep.Apps:
-				return lng.GetString(StringLookup.Get(-621662519));
+				return resources.GetString(StringLookup.Get(-621662519));
 			case ReplayInterop.ReplayStep.Back:
-				return lng.GetString(StringLookup.Get(-621662412));
+				return resources.GetString(StringLookup.Get(-621662412));
 			case ReplayInterop.ReplayStep.Capital:
-				return lng.GetString(StringLookup.Get(-621662429));
+				return resources.GetString(StringLookup.Get(-621662429));
 			case ReplayInterop.ReplayStep.Decimal:
-				return lng.GetString(StringLookup.Get(-621662446));
+				return resources.GetString(StringLookup.Get(-621662446));
 			case ReplayInterop.ReplayStep.Delete:
-				return lng.GetString(StringLookup.Get(-621662436));
+				return resources.GetString(StringLookup.Get(-621662436));
 			case ReplayInterop.ReplayStep.Divide:
-				return lng.GetString(StringLookup.Get(-621662455));
+				return resources.GetString(StringLookup.Get(-621662455));
 			case ReplayInterop.ReplayStep.End:
-				return lng.GetString(StringLookup.Get(-621662342));
+				return resources.GetString(StringLookup.Get(-621662342));
 			case ReplayInterop.ReplayStep.Return:
-				return lng.GetString(StringLookup.Get(-621662368));
+				return resources.GetString(StringLookup.Get(-621662368));
 			case ReplayInterop.ReplayStep.Execute:
-				return lng.GetString(StringLookup.Get(-621662356));
+				return resources.GetString(StringLookup.Get(-621662356));
 			case ReplayInterop.ReplayStep.Help:
-				return lng.GetString(StringLookup.Get(-621662370));
+				return resources.GetString(StringLookup.Get(-621662370));
 			case ReplayInterop.ReplayStep.Home:
-				return lng.GetString(StringLookup.Get(-621662395));
+				return resources.GetString(StringLookup.Get(-621662395));
 			case ReplayInterop.ReplayStep.Insert:
-				return lng.GetString(StringLookup.Get(-621662288));
+				return resources.GetString(StringLookup.Get(-621662288));
 			case ReplayInterop.ReplayStep.Multiply:
-				return lng.GetString(StringLookup.Get(-621662275));
+				return resources.GetString(StringLookup.Get(-621662275));
 			case ReplayInterop.ReplayStep.NumLock:
-				return lng.GetString(StringLookup.Get(-621662292));
+				return resources.GetString(StringLookup.Get(-621662292));
 			case ReplayInterop.ReplayStep.Next:
-				return lng.GetString(StringLookup.Get(-621662306));
+				return resources.GetString(StringLookup.Get(-621662306));
 			case ReplayInterop.ReplayStep.Prior:
-				return lng.GetString(StringLookup.Get(-621662327));
+				return resources.GetString(StringLookup.Get(-621662327));
 			case ReplayInterop.ReplayStep.Pause:
-				return lng.GetString(StringLookup.Get(-621662214));
+				return resources.GetString(StringLookup.Get(-621662214));
 			case ReplayInterop.ReplayStep.Print:
-				return lng.GetString(StringLookup.Get(-621662234));
+				return resources.GetString(StringLookup.Get(-621662234));
 			case ReplayInterop.ReplayStep.Snapshot:
-				return lng.GetString(StringLookup.Get(-621662254));
+				return resources.GetString(StringLookup.Get(-621662254));
 			case ReplayInterop.ReplayStep.Scroll:
-				return lng.GetString(StringLookup.Get(-621662272));
+				return resources.GetString(StringLookup.Get(-621662272));
 			case ReplayInterop.ReplayStep.Select:
-				return lng.GetString(StringLookup.Get(-621662259));
+				return resources.GetString(StringLookup.Get(-621662259));
 			case ReplayInterop.ReplayStep.Separator:
-				return lng.GetString(StringLookup.Get(-621663170));
+				return resources.GetString(StringLookup.Get(-621663170));
 			case ReplayInterop.ReplayStep.Sleep:
-				return lng.GetString(StringLookup.Get(-621663186));
+				return resources.GetString(StringLookup.Get(-621663186));
 			case ReplayInterop.ReplayStep.Subtract:
-				return lng.GetString(StringLookup.Get(-621663206));
+				return resources.GetString(StringLookup.Get(-621663206));
 			case ReplayInterop.ReplayStep.Tab:
-				return lng.GetString(StringLookup.Get(-621663227));
+				return resources.GetString(StringLookup.Get(-621663227));
 			case ReplayInterop.ReplayStep.BrowserBack:
-				return lng.GetString(StringLookup.Get(-621663117));
+				return resources.GetString(StringLookup.Get(-621663117));
 			case ReplayInterop.ReplayStep.BrowserForward:
-				return lng.GetString(StringLookup.Get(-621663135));
+				return resources.GetString(StringLookup.Get(-621663135));
 			case ReplayInterop.ReplayStep.BrowserRefresh:
-				return lng.GetString(StringLookup.Get(-621663142));
+				return resources.GetString(StringLookup.Get(-621663142));
 			case ReplayInterop.ReplayStep.BrowserStop:
-				return lng.GetString(StringLookup.Get(-621663153));
+				return resources.GetString(StringLookup.Get(-621663153));
 			case ReplayInterop.ReplayStep.BrowserSearch:
-				return lng.GetString(StringLookup.Get(-621663043));
+				return resources.GetString(StringLookup.Get(-621663043));
 			case ReplayInterop.ReplayStep.BrowserFavorites:
-				return lng.GetString(StringLookup.Get(-621663087));
+				return resources.GetString(StringLookup.Get(-621663087));
 			case ReplayInterop.ReplayStep.BrowserHome:
-				return lng.GetString(StringLookup.Get(-621663096));
+				return resources.GetString(StringLookup.Get(-621663096));
 			case ReplayInterop.ReplayStep.VolumeMute:
-				return lng.GetString(StringLookup.Get(-621662978));
+				return resources.GetString(StringLookup.Get(-621662978));
 			case ReplayInterop.ReplayStep.VolumeDown:
-				return lng.GetString(StringLookup.Get(-621662993));
+				return resources.GetString(StringLookup.Get(-621662993));
 			case ReplayInterop.ReplayStep.VolumeUp:
-				return lng.GetString(StringLookup.Get(-621663012));
+				return resources.GetString(StringLookup.Get(-621663012));
 			case ReplayInterop.ReplayStep.MediaNextTrack:
-				return lng.GetString(StringLookup.Get(-621663025));
+				return resources.GetString(StringLookup.Get(-621663025));
 			case ReplayInterop.ReplayStep.MediaPreviousTrack:
-				return lng.GetString(StringLookup.Get(-621662944));
+				return resources.GetString(StringLookup.Get(-621662944));
 			case ReplayInterop.ReplayStep.MediaStop:
-				return lng.GetString(StringLookup.Get(-621662951));
+				return resources.GetString(StringLookup.Get(-621662951));
 			case ReplayInterop.ReplayStep.MediaPlayPause:
-				return lng.GetString(StringLookup.Get(-621662967));
+				return resources.GetString(StringLookup.Get(-621662967));
 			case ReplayInterop.ReplayStep.LaunchMail:
-				return lng.GetString(StringLookup.Get(-621662878));
+				return resources.GetString(StringLookup.Get(-621662878));
 			case ReplayInterop.ReplayStep.SelectMedia:
-				return lng.GetString(StringLookup.Get(-621662893));
+				return resources.GetString(StringLookup.Get(-621662893));
 			case ReplayInterop.ReplayStep.LaunchApplication1:
-				return lng.GetString(StringLookup.Get(-621662911));
+				return resources.GetString(StringLookup.Get(-621662911));
 			case ReplayInterop.ReplayStep.LaunchApplication2:
-				return lng.GetString(StringLookup.Get(-621662786));
+				return resources.GetString(StringLookup.Get(-621662786));
 			case ReplayInterop.ReplayStep.OemSemicolon:
-				return lng.GetString(StringLookup.Get(-621662825));
+				return resources.GetString(StringLookup.Get(-621662825));
 			case ReplayInterop.ReplayStep.OemPlus:
-				return lng.GetString(StringLookup.Get(-621662838));
+				return resources.GetString(StringLookup.Get(-621662838));
 			case ReplayInterop.ReplayStep.OemComma:
-				return lng.GetString(StringLookup.Get(-621662732));
+				return resources.GetString(StringLookup.Get(-621662732));
 			case ReplayInterop.ReplayStep.OemMinus:
-				return lng.GetString(StringLookup.Get(-621662745));
+				return resources.GetString(StringLookup.Get(-621662745));
 			case ReplayInterop.ReplayStep.OemPeriod:
-				return lng.GetString(StringLookup.Get(-621662762));
+				return resources.GetString(StringLookup.Get(-621662762));
 			case ReplayInterop.ReplayStep.OemQuestion:
-				return lng.GetString(StringLookup.Get(-621662778));
+				return resources.GetString(StringLookup.Get(-621662778));
 			case ReplayInterop.ReplayStep.OemTilde:
-				return lng.GetString(StringLookup.Get(-621669836));
+				return resources.GetString(StringLookup.Get(-621669836));
 			case ReplayInterop.ReplayStep.Oem202:
-				return lng.GetString(StringLookup.Get(-621669849));
+				return resources.GetString(StringLookup.Get(-621669849));
 			case ReplayInterop.ReplayStep.Oem203:
-				return lng.GetString(StringLookup.Get(-621669862));
+				return resources.GetString(StringLookup.Get(-621669862));
 			case ReplayInterop.ReplayStep.OemOpenBrackets:
-				return lng.GetString(StringLookup.Get(-621669874));
+				return resources.GetString(StringLookup.Get(-621669874));
 			case ReplayInterop.ReplayStep.OemPipe:
-				return lng.GetString(StringLookup.Get(-621669792));
+				return resources.GetString(StringLookup.Get(-621669792));
 			case ReplayInterop.ReplayStep.OemCloseBrackets:
-				return lng.GetString(StringLookup.Get(-621669806));
+				return resources.GetString(StringLookup.Get(-621669806));
 			case ReplayInterop.ReplayStep.OemQuotes:
-				return lng.GetString(StringLookup.Get(-621669819));
+				return resources.GetString(StringLookup.Get(-621669819));
 			case ReplayInterop.ReplayStep.Oem8:
-				return lng.GetString(StringLookup.Get(-621669707));
+				return resources.GetString(StringLookup.Get(-621669707));
 			case ReplayInterop.ReplayStep.OemBackslash:
-				return lng.GetString(StringLookup.Get(-621669728));
+				return resources.GetString(StringLookup.Get(-621669728));
 			case ReplayInterop.ReplayStep.ProcessKey:
-				return lng.GetString(StringLookup.Get(-621669737));
+				return resources.GetString(StringLookup.Get(-621669737));
 			case ReplayInterop.ReplayStep.Attn:
-				return lng.GetString(StringLookup.Get(-621669756));
+				return resources.GetString(StringLookup.Get(-621669756));
 			case ReplayInterop.ReplayStep.Crsel:
-				return lng.GetString(StringLookup.Get(-621669645));
+				return resources.GetString(StringLookup.Get(-621669645));
 			case ReplayInterop.ReplayStep.Exsel:
-				return lng.GetString(StringLookup.Get(-621669633));
+				return resources.GetString(StringLookup.Get(-621669633));
 			case ReplayInterop.ReplayStep.EraseEof:
-				return lng.GetString(StringLookup.Get(-621669653));
+				return resources.GetString(StringLookup.Get(-621669653));
 			case ReplayInterop.ReplayStep.Play:
-				return lng.GetString(StringLookup.Get(-621669670));
+				return resources.GetString(StringLookup.Get(-621669670));
 			case ReplayInterop.ReplayStep.Zoom:
-				return lng.GetString(StringLookup.Get(-621669695));
+				return resources.GetString(StringLookup.Get(-621669695));
 			case ReplayInterop.ReplayStep.Pa1:
-				return lng.GetString(StringLookup.Get(-621669684));
+				return resources.GetString(StringLookup.Get(-621669684));
 			case ReplayInterop.ReplayStep.OemClear:
-				return lng.GetString(StringLookup.Get(-621669574));
+				return resources.GetString(StringLookup.Get(-621669574));
 			case ReplayInterop.ReplayStep.Joystick1Button1:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
 			case ReplayInterop.ReplayStep.Joystick1Button2:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
 			case ReplayInterop.ReplayStep.Joystick1Button3:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
 			case ReplayInterop.ReplayStep.Joystick1Button4:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
 			case ReplayInterop.ReplayStep.Joystick1Left:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Joystick1Right:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Joystick1Up:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Joystick1Down:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Joystick2Button1:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
 			case ReplayInterop.ReplayStep.Joystick2Button2:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
 			case ReplayInterop.ReplayStep.Joystick2Button3:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
 			case ReplayInterop.ReplayStep.Joystick2Button4:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
 			case ReplayInterop.ReplayStep.Joystick2Left:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Joystick2Right:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Joystick2Up:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Joystick2Down:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Joystick3Button1:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
 			case ReplayInterop.ReplayStep.Joystick3Button2:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
 			case ReplayInterop.ReplayStep.Joystick3Button3:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
 			case ReplayInterop.ReplayStep.Joystick3Button4:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
 			case ReplayInterop.ReplayStep.Joystick3Left:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Joystick3Right:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Joystick3Up:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Joystick3Down:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Joystick4Button1:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669517);
 			case ReplayInterop.ReplayStep.Joystick4Button2:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669512);
 			case ReplayInterop.ReplayStep.Joystick4Button3:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669535);
 			case ReplayInterop.ReplayStep.Joystick4Button4:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669522);
 			case ReplayInterop.ReplayStep.Joystick4Left:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Joystick4Right:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Joystick4Up:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Joystick4Down:
-				return lng.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669595)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad1Button1:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad1Button2:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad1Button3:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad1Button4:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad1Button5:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad1Button6:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad1Button7:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad1Button8:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad1Button9:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad1Button10:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad1Left:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad1Right:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Gamepad1Up:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Gamepad1Down:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669608) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad2Button1:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad2Button2:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad2Button3:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad2Button4:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad2Button5:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad2Button6:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad2Button7:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad2Button8:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad2Button9:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad2Button10:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad2Left:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad2Right:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Gamepad2Up:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Gamepad2Down:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669545) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad3Button1:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad3Button2:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad3Button3:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad3Button4:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad3Button5:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad3Button6:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad3Button7:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad3Button8:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad3Button9:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad3Button10:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad3Left:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad3Right:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Gamepad3Up:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Gamepad3Down:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669539) + resources.GetString(StringLookup.Get(-621663246));
 			case ReplayInterop.ReplayStep.Gamepad4Button1:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669469);
 			case ReplayInterop.ReplayStep.Gamepad4Button2:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669464);
 			case ReplayInterop.ReplayStep.Gamepad4Button3:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669487);
 			case ReplayInterop.ReplayStep.Gamepad4Button4:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669474);
 			case ReplayInterop.ReplayStep.Gamepad4Button5:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669497);
 			case ReplayInterop.ReplayStep.Gamepad4Button6:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669492);
 			case ReplayInterop.ReplayStep.Gamepad4Button7:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669387);
 			case ReplayInterop.ReplayStep.Gamepad4Button8:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669406);
 			case ReplayInterop.ReplayStep.Gamepad4Button9:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669397);
 			case ReplayInterop.ReplayStep.Gamepad4Button10:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621669626)) + StringLookup.Get(-621669424);
 			case ReplayInterop.ReplayStep.Gamepad4Left:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663239));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663239));
 			case ReplayInterop.ReplayStep.Gamepad4Right:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663260));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663260));
 			case ReplayInterop.ReplayStep.Gamepad4Up:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663355));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663355));
 			case ReplayInterop.ReplayStep.Gamepad4Down:
-				return lng.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + lng.GetString(StringLookup.Get(-621663246));
+				return resources.GetString(StringLookup.Get(-621669455)) + StringLookup.Get(-621669557) + resources.GetString(StringLookup.Get(-621663246));
 			default:
-				return lng.GetString(StringLookup.Get(-621669415));
+				return resources.GetString(StringLookup.Get(-621669415));
 		}
 	}
 }
