@@ -68,21 +68,21 @@ public sealed class HighscoreTable
 	}
 
 	[DllImport("LevelImport.dll")]
-	protected static extern string HighscoreName(int level, int entry, bool IsPlayerLoaded);
+	protected static extern string HighscoreName(int level, int entry, bool single);
 
 	[DllImport("LevelImport.dll")]
-	protected static extern int HighscoreScore(int level, int entry, bool IsPlayerLoaded);
+	protected static extern int HighscoreScore(int level, int entry, bool single);
 
 	[DllImport("LevelImport.dll")]
-	protected static extern int HighscoreTime(int level, int entry, bool IsPlayerLoaded);
+	protected static extern int HighscoreTime(int level, int entry, bool single);
 
-	public void LoadScores(int level, bool IsPlayerLoaded)
+	public void LoadScores(int level, bool single)
 	{
 		for (int i = 0; i < 15; i++)
 		{
-			PlayerNames[i] = HighscoreName(level, i + 1, IsPlayerLoaded);
-			Scores[i] = HighscoreScore(level, i + 1, IsPlayerLoaded);
-			Times[i] = HighscoreTime(level, i + 1, IsPlayerLoaded);
+			PlayerNames[i] = HighscoreName(level, i + 1, single);
+			Scores[i] = HighscoreScore(level, i + 1, single);
+			Times[i] = HighscoreTime(level, i + 1, single);
 		}
 	}
 

@@ -9,16 +9,16 @@ public sealed class HighscoreTable2 {
 	// protected members
 	protected string LevelName;
 	protected List<HighscoreTable> Entries;
-	protected string LevelPath;
-	protected string PrimaryFilePath;
-	protected string SecondaryFilePath;
+	protected string ImportPath;
+	protected string SingleFilePath;
+	protected string TeamFilePath;
 	// public methods
 	public HighscoreTable2(string name){
 		LevelName = name;
 		Entries = new List<HighscoreTable>();
-		LevelPath =   Path.Combine(StringLookup.Get(-621660715), Path.Combine(StringLookup.Get(-621660736), LevelName+StringLookup.Get(-621659594)));
-		PrimaryFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.Get(-621659614));
-		SecondaryFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.Get(-621659601));
+		ImportPath =   Path.Combine(StringLookup.Get(-621660715), Path.Combine(StringLookup.Get(-621660736), LevelName+StringLookup.Get(-621659594)));
+		SingleFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.Get(-621659614));
+		TeamFilePath =   Path.Combine(GetSaveDirectory(), LevelName+StringLookup.Get(-621659601));
 	}
 	#region imports
 	[DllImport("LevelImport.dll", EntryPoint = "LoadHighscore")] 
@@ -39,22 +39,22 @@ public sealed class HighscoreTable2 {
 	public HighscoreTable GetEntry( int index ) {
 		return Entries[index];
 	}
-	public bool LoadEntries(bool file10Format, int interpretedItems){
-		bool loadPS = false;
-		if(file10Format){
-			loadPS = File.Exists(PrimaryFilePath);
+	public bool LoadEntries(bool single, int levelCount){
+		bool exists = false;
+		if(single){
+			exists = File.Exists(SingleFilePath);
 		} else {
-			loadPS = File.Exists(SecondaryFilePath);
+			exists = File.Exists(TeamFilePath);
 		}
 		bool success;
 	
-		if( loadPS ) {
-			success = ReadEntries( file10Format );
+		if( exists ) {
+			success = ReadEntries( single );
 		} else {
-			success = (this.FetchNativeEntries(file10Format)==0);				
+			success = (this.FetchNativeEntries(single)==0);				
 		}
-		if( Entries.Count < interpretedItems ) {
-			for( int i = Entries.Count; i < interpretedItems; i++ ) {
+		if( Entries.Count < levelCount ) {
+			for( int i = Entries.Count; i < levelCount; i++ ) {
 				HighscoreTable tmpStat = new HighscoreTable();
 				Entries.Add(tmpStat);
 			}
@@ -62,7 +62,7 @@ public sealed class HighscoreTable2 {
 		return success;
 	}
 	// load/save
-	public bool SaveEntries(bool file10Format) {
+	public bool SaveEntries(bool single) {
 		XmlDocument doc = new XmlDocument();
 		XmlNode hsNode = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621659636), string.Empty);
 		XmlNode fileNode = doc.CreateNode(XmlNodeType.Element, StringLookup.Get(-621659549), string.Empty);
@@ -85,28 +85,28 @@ public sealed class HighscoreTable2 {
 		hsNode.AppendChild( psCollectionNode );
 		doc.AppendChild( hsNode );
 		try {
-			if( file10Format ) {
-				doc.Save(PrimaryFilePath);
-				GameSettings.GrantUsersFileAccess(PrimaryFilePath);
+			if( single ) {
+				doc.Save(SingleFilePath);
+				GameSettings.GrantUsersFileAccess(SingleFilePath);
 			} else {
-				doc.Save(SecondaryFilePath);
-				GameSettings.GrantUsersFileAccess(SecondaryFilePath);
+				doc.Save(TeamFilePath);
+				GameSettings.GrantUsersFileAccess(TeamFilePath);
 			}
 			return true;
 		} catch {
 			return false;
 		}
 	}
-	public bool ReadEntries( bool file10Format ) {
+	public bool ReadEntries( bool single ) {
 		// clear old entries
 		Entries.Clear(); 
 		try {
 			XmlDocument doc = new XmlDocument();
 			doc.XmlResolver = null;
-			if( file10Format ) {
-				doc.Load(PrimaryFilePath);
+			if( single ) {
+				doc.Load(SingleFilePath);
 			} else {
-				doc.Load(SecondaryFilePath);
+				doc.Load(TeamFilePath);
 			}
 			foreach( XmlNode outerNode in doc.ChildNodes ) {
 				// find the root node
@@ -153,14 +153,14 @@ public sealed class HighscoreTable2 {
 		}
 	}				
 	// original load
-	public int FetchNativeEntries( bool file10Format ) {
-		int ret = LoadHighscore(LevelPath);
+	public int FetchNativeEntries( bool single ) {
+		int ret = LoadHighscore(ImportPath);
 		if( ret == 0 ) {
 			Entries.Clear();
 			int numStats = HighscoreCount();
 			for(int i = 0; i < numStats; i++ ) {
 				HighscoreTable stats = new HighscoreTable();
-				stats.LoadScores( i, file10Format );
+				stats.LoadScores( i, single );
 				Entries.Add( stats );
 			}
 		}

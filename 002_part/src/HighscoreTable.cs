@@ -11,11 +11,11 @@ using System.Windows.Forms;
 public sealed class HighscoreTable
 {
 	[DllImport("LevelImport.dll")]
-	protected static extern string HighscoreName(int i, int level, bool adventure_highscore);
+	protected static extern string HighscoreName(int level, int entry, bool single);
 	[DllImport("LevelImport.dll")]
-	protected static extern int HighscoreScore(int i, int level, bool adventure_highscore);
+	protected static extern int HighscoreScore(int level, int entry, bool single);
 	[DllImport("LevelImport.dll")]
-	protected static extern int HighscoreTime(int i, int level, bool adventure_highscore);
+	protected static extern int HighscoreTime(int level, int entry, bool single);
 	
 	protected string[] names;
 	protected int[]    scores;
@@ -80,13 +80,13 @@ public sealed class HighscoreTable
 		return position;
 	}
 	
-	public void LoadNativeEntries(int level, bool adventureHighscore)
+	public void LoadNativeEntries(int level, bool single)
 	{
 		for (int i = 0; i < 15; i++)
 		{
-			names[i] = HighscoreName(level, (i + 1), adventureHighscore);
-			scores[i] = HighscoreScore(level, (i + 1), adventureHighscore);
-			times[i] = HighscoreTime(level, (i + 1), adventureHighscore);
+			names[i] = HighscoreName(level, (i + 1), single);
+			scores[i] = HighscoreScore(level, (i + 1), single);
+			times[i] = HighscoreTime(level, (i + 1), single);
 		}
 	}
 

@@ -10,9 +10,9 @@ public sealed class Highscores
 {
     protected string LevelName;
     protected List<HighscoreTable> Entries;
-    protected string ArchivePath;
-    protected string HighscoreFile;
-    protected string BackupFile;
+    protected string ImportPath;
+    protected string SingleFile;
+    protected string TeamFile;
 
     #region Imports
 
@@ -29,9 +29,9 @@ public sealed class Highscores
         LevelName = levelName;
         Entries = new List<HighscoreTable>();
 
-        ArchivePath = Path.Combine(StringTable.Get(-1538285113), Path.Combine(StringTable.Get(-1538285094), LevelName + StringTable.Get(-1538285144)));
-        HighscoreFile = Path.Combine(GetDataFolder(), LevelName + StringTable.Get(-1538285124));
-        BackupFile = Path.Combine(GetDataFolder(), LevelName + StringTable.Get(-1538285135));
+        ImportPath = Path.Combine(StringTable.Get(-1538285113), Path.Combine(StringTable.Get(-1538285094), LevelName + StringTable.Get(-1538285144)));
+        SingleFile = Path.Combine(GetDataFolder(), LevelName + StringTable.Get(-1538285124));
+        TeamFile = Path.Combine(GetDataFolder(), LevelName + StringTable.Get(-1538285135));
     }
 
     public static string GetDataFolder()
@@ -50,33 +50,33 @@ public sealed class Highscores
         return Entries[index];
     }
 
-    public bool LoadEntries(bool tourney, int playerNetMax)
+    public bool LoadEntries(bool single, int levelCount)
     {
         bool exists;
 
-        if (tourney)
+        if (single)
         {
-            exists = File.Exists(HighscoreFile);
+            exists = File.Exists(SingleFile);
         }
         else
         {
-            exists = File.Exists(BackupFile);
+            exists = File.Exists(TeamFile);
         }
 
         bool result;
         if (exists)
         {
-            result = ReadXml(tourney);
+            result = ReadXml(single);
         }
         else
         {
-            result = SyncFromNative(tourney) == 0;
+            result = SyncFromNative(single) == 0;
         }
 
         //Additional entries? Add!
-        if (Entries.Count < playerNetMax)
+        if (Entries.Count < levelCount)
         {
-            for (int i = Entries.Count; i < playerNetMax; i++)
+            for (int i = Entries.Count; i < levelCount; i++)
             {
                 HighscoreTable newItem = new HighscoreTable();
                 Entries.Add(newItem);
@@ -85,7 +85,7 @@ public sealed class Highscores
         return result;
     }
 
-    public bool SaveXml(bool tourney)
+    public bool SaveXml(bool single)
     {
         XmlDocument xdoc = new XmlDocument();
 
@@ -119,15 +119,15 @@ public sealed class Highscores
 
         try
         {
-            if (tourney)
+            if (single)
             {
-                xdoc.Save(HighscoreFile);
-                GameSettings.GrantUsersFileAccess(HighscoreFile);
+                xdoc.Save(SingleFile);
+                GameSettings.GrantUsersFileAccess(SingleFile);
             }
             else
             {
-                xdoc.Save(BackupFile);
-                GameSettings.GrantUsersFileAccess(BackupFile);
+                xdoc.Save(TeamFile);
+                GameSettings.GrantUsersFileAccess(TeamFile);
             }
             return true;
         }
@@ -137,7 +137,7 @@ public sealed class Highscores
         }
     }
 
-    public bool ReadXml(bool tourney)
+    public bool ReadXml(bool single)
     {
         Entries.Clear();
 
@@ -146,13 +146,13 @@ public sealed class Highscores
             XmlDocument xdoc = new XmlDocument();
             xdoc.XmlResolver = null;
 
-            if (tourney)
+            if (single)
             {
-                xdoc.Load(HighscoreFile);
+                xdoc.Load(SingleFile);
             }
             else
             {
-                xdoc.Load(BackupFile);
+                xdoc.Load(TeamFile);
             }
 
             foreach (XmlNode n in xdoc.ChildNodes)
@@ -210,9 +210,9 @@ public sealed class Highscores
         }
     }
 
-    public int SyncFromNative(bool tourney)
+    public int SyncFromNative(bool single)
     {
-        int lResult = LoadHighscore(ArchivePath);
+        int lResult = LoadHighscore(ImportPath);
 
         if (lResult == 0)
         {
@@ -221,7 +221,7 @@ public sealed class Highscores
             for (int i = 0; i < hiscore; i++)
             {
                 HighscoreTable newscore = new HighscoreTable();
-                newscore.LoadNativeEntries(i, tourney);
+                newscore.LoadNativeEntries(i, single);
                 Entries.Add(newscore);
             }
         }
