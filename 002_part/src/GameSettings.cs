@@ -336,7 +336,7 @@ public sealed class GameSettings
                                 }
                                 else if (string.Compare(section.Name, StringTable.Get(-1538282902), true) == 0)
                                 {
-                                    this.ReadTipsNode(section);
+                                    this.ReadSoundNode(section);
                                 }
                                 else if (string.Compare(section.Name, StringTable.Get(-1538281282), true) == 0)
                                 {
@@ -468,7 +468,7 @@ public sealed class GameSettings
         }
     }
 
-    private void ReadTipsNode(XmlNode section)
+    private void ReadSoundNode(XmlNode section)
     {
         foreach (XmlNode node in section.ChildNodes)
         {
@@ -764,7 +764,7 @@ public sealed class GameSettings
     public bool SaveSettings()
     {
         XmlDocument document;
-        XmlNode root, display, tips;
+        XmlNode root, display, sound;
         XmlNode game;
         int index;
 
@@ -780,10 +780,10 @@ public sealed class GameSettings
         AppendBoolElement(document, display, StringTable.Get(-1538281024), this.Borderless);
         root.AppendChild(display);
 
-        tips = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538282902), string.Empty);
-        AppendBoolElement(document, tips, StringTable.Get(-1538281043), this.SoundEnabled);
-        AppendIntElement(document, tips, StringTable.Get(-1538281028), this.SoundVolume);
-        root.AppendChild(tips);
+        sound = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538282902), string.Empty);
+        AppendBoolElement(document, sound, StringTable.Get(-1538281043), this.SoundEnabled);
+        AppendIntElement(document, sound, StringTable.Get(-1538281028), this.SoundVolume);
+        root.AppendChild(sound);
 
         game = document.CreateNode(XmlNodeType.Element, StringTable.Get(-1538283132), string.Empty);
         AppendIntElement(document, game, StringTable.Get(-1538280923), this.Player1Input);
