@@ -4,8 +4,8 @@ public sealed class EntryPanel : TextPanel
 {
     protected List<TextPanel.Segment> entries;
 
-    public EntryPanel(int a_Width, int a_Height, bool a_Active, bool a_Visible, int a_X, int a_Y, string a_Header, Board a_Owner, SoundPlayer a_Sound)
-        : base(a_Width, a_Height, a_Active, a_Visible, a_X, a_Y, a_Header, a_Owner, a_Sound)
+    public EntryPanel(int a_X, int a_Y, bool a_CenterX, bool a_CenterY, int a_Width, int a_Height, string a_Header, Board a_Owner, SoundPlayer a_Sound)
+        : base(a_X, a_Y, a_CenterX, a_CenterY, a_Width, a_Height, a_Header, a_Owner, a_Sound)
     {
         this.entries = new List<TextPanel.Segment>();
     }
@@ -33,67 +33,67 @@ public sealed class EntryPanel : TextPanel
         base.updateSize(board);
         List<TextPanel.Segment> listClone = new List<TextPanel.Segment>();
 
-        TextPanel.Segment twTextItem3;
+        TextPanel.Segment segment;
         foreach (TextPanel.Segment item in entries)
         {
-            twTextItem3 = default(TextPanel.Segment);
+            segment = default(TextPanel.Segment);
             if (item.Right == -1)
             {
-                twTextItem3.Left = -1;
+                segment.Left = -1;
             }
             else
             {
-                twTextItem3.Left = item.Right + this.X;
+                segment.Left = item.Right + this.X;
             }
             if (this.Text.Length > 0)
             {
-                twTextItem3.Top = item.Bottom + this.Y + 2;
+                segment.Top = item.Bottom + this.Y + 2;
             }
             else
             {
-                twTextItem3.Top = item.Bottom + this.Y;
+                segment.Top = item.Bottom + this.Y;
             }
-            twTextItem3.Right = item.Right;
-            twTextItem3.Bottom = item.Bottom;
-            twTextItem3.Index = item.Index;
-            twTextItem3.Text = item.Text;
-            twTextItem3.Selected = item.Selected;
-            listClone.Add(twTextItem3);
+            segment.Right = item.Right;
+            segment.Bottom = item.Bottom;
+            segment.Index = item.Index;
+            segment.Text = item.Text;
+            segment.Selected = item.Selected;
+            listClone.Add(segment);
         }
         this.entries = listClone;
     }
 
-    public int addOtherComponent(int a_Row, int a_Col, string a_Text, bool a_Selected)
+    public int addOtherComponent(int a_Col, int a_Row, string a_Text, bool a_Selected)
     {
-        TextPanel.Segment twTextItem2 = default(TextPanel.Segment);
-        if (a_Row == -1)
+        TextPanel.Segment segment = default(TextPanel.Segment);
+        if (a_Col == -1)
         {
-            twTextItem2.Left = -1;
+            segment.Left = -1;
         }
         else
         {
-            twTextItem2.Left = a_Row + this.X;
+            segment.Left = a_Col + this.X;
         }
         if (this.Text.Length > 0)
         {
-            twTextItem2.Top = a_Col + this.Y + 2;
+            segment.Top = a_Row + this.Y + 2;
         }
         else
         {
-            twTextItem2.Top = a_Col + this.Y;
+            segment.Top = a_Row + this.Y;
         }
-        twTextItem2.Right = a_Row;
-        twTextItem2.Bottom = a_Col;
-        twTextItem2.Text = a_Text;
+        segment.Right = a_Col;
+        segment.Bottom = a_Row;
+        segment.Text = a_Text;
         if (a_Selected)
         {
-            twTextItem2.Index = -1;
+            segment.Index = -1;
         }
         else
         {
-            twTextItem2.Index = 0;
+            segment.Index = 0;
         }
-        this.entries.Add(twTextItem2);
+        this.entries.Add(segment);
         return this.entries.Count - 1;
     }
 
@@ -104,31 +104,31 @@ public sealed class EntryPanel : TextPanel
 
     public void setOtherComponentText(int index, string a_text)
     {
-        TextPanel.Segment twTextItem2 = this.entries[index];
-        twTextItem2.Text = a_text;
-        this.entries[index] = twTextItem2;
+        TextPanel.Segment segment = this.entries[index];
+        segment.Text = a_text;
+        this.entries[index] = segment;
     }
 
     public void setOtherComponentText(int index, string a_text, bool a_selected)
     {
-        TextPanel.Segment twTextItem2 = this.entries[index];
-        twTextItem2.Text = a_text;
+        TextPanel.Segment segment = this.entries[index];
+        segment.Text = a_text;
         if (a_selected)
         {
-            twTextItem2.Index = -1;
+            segment.Index = -1;
         }
         else
         {
-            twTextItem2.Index = 0;
+            segment.Index = 0;
         }
-        this.entries[index] = twTextItem2;
+        this.entries[index] = segment;
     }
 
     public void setMultiItemText(int index, string a_text)
     {
-        TextPanel.Segment twTextItem2 = this.Entries[index];
-        twTextItem2.Text = a_text;
-        this.Entries[index] = twTextItem2;
+        TextPanel.Segment segment = this.Entries[index];
+        segment.Text = a_text;
+        this.Entries[index] = segment;
     }
 
     public override void draw()
