@@ -132,7 +132,7 @@ public class LauncherTests : DataFolderTests
         Assert.Equal("Player 1 :: Modifier", Field<Label>(form, "label1").Text);
         Message message = Message.Create(form.Handle, 0x100, (IntPtr)(int)key, (IntPtr)lParam);
         Assert.True(form.PreProcessMessage(ref message));
-        Assert.Equal(step, form.Step);
+        Assert.Equal(step, form.Key);
         Assert.Equal(result, form.DialogResult);
     }
 
@@ -189,7 +189,7 @@ public class LauncherTests : DataFolderTests
             WaitFor(() => version.Text.Length > 0);
             Assert.Equal("1.0.0.1", version.Text);
             string game = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), "DuckGame.exe");
-            Assert.Equal(FileVersionInfo.GetVersionInfo(game).ProductVersion, Field<Label>(form, "secondLibraryVersionLabel").Text);
+            Assert.Equal(FileVersionInfo.GetVersionInfo(game).ProductVersion, Field<Label>(form, "gameVersionLabel").Text);
             form.Close();
         });
         editor.Close();

@@ -19,8 +19,8 @@ public sealed class AboutForm : Form
     private Label infoLabel2;
     private Label infoLabel3;
     private Label linkLabel;
-    private Label secondLibraryVersionLabel;
-    private Label secondLibraryCaptionLabel;
+    private Label gameVersionLabel;
+    private Label gameCaptionLabel;
     public ResourceManager Resources;
 
     // Methods
@@ -50,8 +50,8 @@ public sealed class AboutForm : Form
         this.infoLabel2 = new Label();
         this.infoLabel3 = new Label();
         this.linkLabel = new Label();
-        this.secondLibraryVersionLabel = new Label();
-        this.secondLibraryCaptionLabel = new Label();
+        this.gameVersionLabel = new Label();
+        this.gameCaptionLabel = new Label();
         ((ISupportInitialize) this.logoPictureBox).BeginInit();
         base.SuspendLayout();
         this.logoPictureBox.BorderStyle = BorderStyle.Fixed3D;
@@ -77,14 +77,14 @@ public sealed class AboutForm : Form
         this.linkLabel.ForeColor = Color.Blue;
         this.linkLabel.Name = StringLookup.Get(-621658170);
         this.linkLabel.Click += new EventHandler(this.linkLabel_Click);
-        manager.ApplyResources(this.secondLibraryVersionLabel, StringLookup.Get(-621659088));
-        this.secondLibraryVersionLabel.Name = StringLookup.Get(-621659088);
-        manager.ApplyResources(this.secondLibraryCaptionLabel, StringLookup.Get(-621659097));
-        this.secondLibraryCaptionLabel.Name = StringLookup.Get(-621659097);
+        manager.ApplyResources(this.gameVersionLabel, StringLookup.Get(-621659088));
+        this.gameVersionLabel.Name = StringLookup.Get(-621659088);
+        manager.ApplyResources(this.gameCaptionLabel, StringLookup.Get(-621659097));
+        this.gameCaptionLabel.Name = StringLookup.Get(-621659097);
         manager.ApplyResources(this, StringLookup.Get(-621661449));
         this.AutoScaleMode = AutoScaleMode.Font;
-        this.Controls.Add(this.secondLibraryCaptionLabel);
-        this.Controls.Add(this.secondLibraryVersionLabel);
+        this.Controls.Add(this.gameCaptionLabel);
+        this.Controls.Add(this.gameVersionLabel);
         this.Controls.Add(this.linkLabel);
         this.Controls.Add(this.infoLabel2);
         this.Controls.Add(this.infoLabel3);
@@ -120,11 +120,11 @@ public sealed class AboutForm : Form
         path = Path.Combine(Path.GetDirectoryName(Application.ExecutablePath), StringLookup.Get(-621659501));
         if (File.Exists(path))
         {
-            this.secondLibraryVersionLabel.Text = FileVersionInfo.GetVersionInfo(path).ProductVersion;
+            this.gameVersionLabel.Text = FileVersionInfo.GetVersionInfo(path).ProductVersion;
         }
         else
         {
-            this.secondLibraryVersionLabel.Text = StringLookup.Get(-621659136);
+            this.gameVersionLabel.Text = StringLookup.Get(-621659136);
         }
         this.linkLabel.Text = this.Resources.GetString(StringLookup.Get(-621661121));
     }

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 public sealed partial class DetailsForm : Form
 {
     public string Title;
-    public ReplayInterop.ReplayStep Step;
+    public ReplayInterop.ReplayStep Key;
     private IContainer components;
     private Panel panel1;
     private Label label1;

@@ -78,13 +78,13 @@ public sealed partial class DetailsForm
         else
         {
             if (key == Keys.ShiftKey)
-                Step = right ? ReplayInterop.ReplayStep.RShiftKey : ReplayInterop.ReplayStep.LShiftKey;
+                Key = right ? ReplayInterop.ReplayStep.RShiftKey : ReplayInterop.ReplayStep.LShiftKey;
             else if (key == Keys.ControlKey)
-                Step = right ? ReplayInterop.ReplayStep.RControlKey : ReplayInterop.ReplayStep.LControlKey;
+                Key = right ? ReplayInterop.ReplayStep.RControlKey : ReplayInterop.ReplayStep.LControlKey;
             else if (key == Keys.Menu)
-                Step = right ? ReplayInterop.ReplayStep.RMenu : ReplayInterop.ReplayStep.LMenu;
+                Key = right ? ReplayInterop.ReplayStep.RMenu : ReplayInterop.ReplayStep.LMenu;
             else
-                Step = (ReplayInterop.ReplayStep)key;
+                Key = (ReplayInterop.ReplayStep)key;
             DialogResult = DialogResult.OK;
         }
         Close();

@@ -1998,7 +1998,7 @@ public sealed class SettingsForm : Form
         DetailsForm form = new DetailsForm();
         form.Title = title;
         bool hasOkDialogResult = form.ShowDialog(this) == DialogResult.OK;
-        key = form.Step;
+        key = form.Key;
         form.Dispose();
         return hasOkDialogResult;
     }
