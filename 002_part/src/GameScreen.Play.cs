@@ -510,7 +510,7 @@ public sealed partial class GameScreen
         foreach (Particle particle in Particles)
         {
             int size = 4 + particle.sprite % 4 * 4;
-            BoardView.DrawRegion(Shadow, new Rectangle(0, 0, size, size), particle.posX, particle.posY, ItemColors[particle.sprite / 4 % 5]);
+            BoardView.DrawRegion(Mil1Texture, new Rectangle(0, 0, size, size), particle.posX, particle.posY, ItemColors[particle.sprite / 4 % 5]);
         }
     }
 
@@ -540,10 +540,10 @@ public sealed partial class GameScreen
                     continue;
                 }
                 short code = cells.Codes[cx, cy];
-                Batch.Draw(Shadow, new Rectangle(x, y, 32, 32), new Rectangle(0, 0, 16, 16), BoardView.Dim(CellColor(code)));
+                Batch.Draw(Mil1Texture, new Rectangle(x, y, 32, 32), new Rectangle(0, 0, 16, 16), BoardView.Dim(CellColor(code)));
                 if (Config.ShowTarget && rules.IsActive && (Bootstrap.Collision.Get(code) == 30 || Bootstrap.Collision.Get(code) == 31))
                 {
-                    Batch.Draw(Background, new Rectangle(x, y, 32, 32), BoardView.Dim(Color.Red));
+                    Batch.Draw(CrosshairTexture, new Rectangle(x, y, 32, 32), BoardView.Dim(Color.Red));
                 }
             }
         }

@@ -16,17 +16,17 @@ public sealed partial class GameScreen : DrawableGameComponent
     protected Board BoardView;
 
     //Graphics for the menu
-    protected Texture2D Background;
-    protected Texture2D Logo;
-    protected Texture2D Title;
-    protected Texture2D Cursor;
-    protected Texture2D Button;
-    protected Texture2D Frame;
-    protected Texture2D Icon;
-    protected Texture2D Overlay;
-    protected Texture2D Tile;
-    protected Texture2D Shadow;
-    protected Texture2D Highlight;
+    protected Texture2D CrosshairTexture;
+    protected Texture2D Imf1000Texture;
+    protected Texture2D Imf1002Texture;
+    protected Texture2D Imf1001Texture;
+    protected Texture2D Imf1003Texture;
+    protected Texture2D Im1000Texture;
+    protected Texture2D Im1002Texture;
+    protected Texture2D Im1001Texture;
+    protected Texture2D Im1003Texture;
+    protected Texture2D Mil1Texture;
+    protected Texture2D RingTexture;
 
     protected List<ScreenPoint> Points;
     protected GameSettings Config;
@@ -96,11 +96,11 @@ public sealed partial class GameScreen : DrawableGameComponent
     [DllImport("LevelImport.dll", EntryPoint = "StopRecord")]
     protected static extern void StopRecord(string file);
 
-    public GameScreen(MainGame game, GameSettings settings, Texture2D background,
-                     Texture2D logo, Texture2D title, Texture2D cursor,
-                     Texture2D button, Texture2D frame, Texture2D icon,
-                     Texture2D overlay, Texture2D tile, Texture2D shadow,
-                     Texture2D highlight)
+    public GameScreen(MainGame game, GameSettings settings, Texture2D crosshair,
+                     Texture2D imf1000, Texture2D imf1002, Texture2D imf1001,
+                     Texture2D imf1003, Texture2D im1000, Texture2D im1002,
+                     Texture2D im1001, Texture2D im1003, Texture2D mil1,
+                     Texture2D ring)
         : base(game)
     {
         Host = game;
@@ -108,17 +108,17 @@ public sealed partial class GameScreen : DrawableGameComponent
         Config = settings;
 
         //Setting references
-        Background = background;
-        Logo = logo;
-        Title = title;
-        Cursor = cursor;
-        Button = button;
-        Frame = frame;
-        Icon = icon;
-        Tile = tile;
-        Overlay = overlay;
-        Shadow = shadow;
-        Highlight = highlight;
+        CrosshairTexture = crosshair;
+        Imf1000Texture = imf1000;
+        Imf1002Texture = imf1002;
+        Imf1001Texture = imf1001;
+        Imf1003Texture = imf1003;
+        Im1000Texture = im1000;
+        Im1002Texture = im1002;
+        Im1003Texture = im1003;
+        Im1001Texture = im1001;
+        Mil1Texture = mil1;
+        RingTexture = ring;
 
         Particles = new List<Particle>();
 
@@ -222,9 +222,9 @@ public sealed partial class GameScreen : DrawableGameComponent
         Batch = ((SpriteBatch)(Host.Services.GetService(typeof(SpriteBatch))));
         Graphics = ((GraphicsDeviceManager)(Host.Services.GetService(typeof(GraphicsDeviceManager))));
         BoardView = new Board(Host,
-                         Background, Logo, Title, Cursor, Button,
-                         Frame, Icon, Overlay,
-                         Tile, Shadow, Highlight);
+                         CrosshairTexture, Imf1000Texture, Imf1002Texture, Imf1001Texture, Imf1003Texture,
+                         Im1000Texture, Im1002Texture, Im1001Texture,
+                         Im1003Texture, Mil1Texture, RingTexture);
         Host.Log(StringTable.Get(-1538283146));
 
         base.Initialize();
